@@ -1,0 +1,15 @@
+namespace Quavitor.Bases.AppUserService {
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
+    public class GetLotteryAllCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        public System.Collections.Generic.List<Quavitor.Bases.AppUserService.LotteryData> Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Collections.Generic.List<Quavitor.Bases.AppUserService.LotteryData>)(this.results[0]));
+            }
+        }
+    }
+}

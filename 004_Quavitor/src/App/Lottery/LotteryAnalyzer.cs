@@ -1,0 +1,418 @@
+using Quavitor.Safes.ClassTypes;
+using Quavitor.Safes.EnumTypes;
+
+
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+namespace App.Lottery
+{
+
+    internal class LotteryAnalyzer
+    {
+        /// <summary>
+        /// Holds the draw passed to AnalyzeDraw. Every helper casts it back and writes its headers
+        /// and labels into it.
+        /// </summary>
+        private object currentDraw;
+        private int maxCount;
+
+        /// <summary>
+        /// Stores the draw, loads maxCount for the chosen item, then dispatches on the group.
+        /// maxCount must be set before the switch because the remainder, sum and sum-tail headers
+        /// are sized by it. A group with no case returns the draw unchanged, and the same object
+        /// passed in is returned.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal CVeTvEJasb2rKHuQbAu.LotteryDraw AnalyzeDraw(CVeTvEJasb2rKHuQbAu.LotteryDraw draw)
+        {
+            currentDraw = draw;
+            SAnalyTypeDefaultSetUp setUp = LottoAnalysis2.LottoAnalysisExtensions.OtgJ1wBEIW(((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9());
+            maxCount = setUp.MaxCount;
+
+            switch (draw.aptVkCLCwU())
+            {
+                case EChoiceItemList_Group.數字 /*0*/:
+                    {
+                        AnalyzeFirstNumber();
+                        break;
+                    }
+                case EChoiceItemList_Group.第 /*1*/:
+                    {
+                        AnalyzeNumbers();
+                        break;
+                    }
+                case EChoiceItemList_Group.期數 /*2*/:
+                    {
+                        AnalyzePeriodNumbers();
+                        break;
+                    }
+                case EChoiceItemList_Group.星 /*3*/:
+                    {
+                        AnalyzeStarNumbers();
+                        break;
+                    }
+                case EChoiceItemList_Group.操作 /*4*/:
+                    {
+                        AnalyzeFirstNumberSize();
+                        break;
+                    }
+                case EChoiceItemList_Group.期開 /*5*/:
+                    {
+                        AnalyzeFirstNumberParity();
+                        break;
+                    }
+                case EChoiceItemList_Group.倍數 /*6*/:
+                    {
+                        AnalyzeFirstNumberPrime();
+                        break;
+                    }
+                case EChoiceItemList_Group.特別號 /*7*/:
+                    {
+                        AnalyzeFirstNumberModThree();
+                        break;
+                    }
+                case EChoiceItemList_Group.第開 /*8*/:
+                    {
+                        AnalyzeFirstNumberRemainder();
+                        break;
+                    }
+                case EChoiceItemList_Group.尾數 /*9*/:
+                    {
+                        AnalyzeSum();
+                        break;
+                    }
+                case EChoiceItemList_Group.特色碼 /*10*/:
+                    {
+                        AnalyzeSumTail();
+                        break;
+                    }
+                case EChoiceItemList_Group.相關 /*11*/:
+                    {
+                        AnalyzeFirstLastOrder();
+                        break;
+                    }
+                case EChoiceItemList_Group.組合 /*12*/:
+                    {
+                        AnalyzeCombination();
+                        break;
+                    }
+            }
+            return (CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw;
+        }
+
+        /// <summary>
+        /// Headers are 100 entries alternating label 38 at even indexes and 44 at odd ones. A draw
+        /// whose first number is 5 or less gets 44, otherwise 38. First() throws on a draw with no
+        /// numbers.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstNumberSize()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
+            var text = string.Empty;
+
+            foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                if (item.AnalyLottNumb.First() <= 5)
+                    text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44);
+                else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38);
+
+                item.AnalyLottNumbTrans = new List<string>() { text };
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeCombination()
+        {
+            var choice = ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9();
+            string text;
+
+            // Each branch first sets 100 headers that alternate two labels by index parity, then
+            // gives every draw one label from the sum of its numbers. An empty number list sums to
+            // 0. A choice other than these three leaves headers and labels untouched.
+            if (choice == EChoiceItemList.組合和值大小)
+            {
+                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
+
+                foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+                {
+                    // Sums up to 29 take label 44, e.g. 29 takes 44 and 30 takes 38.
+                    if (item.AnalyLottNumb.Sum() <= 29)
+                        text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44);
+                    else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38);
+
+                    item.AnalyLottNumbTrans = new List<string>() { text };
+                }
+            }
+            else if (choice == EChoiceItemList.組合和值單雙)
+            {
+                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56)).ToList();
+
+                foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+                {
+                    // Even sums take 56 and odd sums 50, matching the header pattern where even
+                    // indexes carry 56.
+                    if (item.AnalyLottNumb.Sum() % 2 == 0)
+                        text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56);
+                    else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50);
+
+                    item.AnalyLottNumbTrans = new List<string>() { text };
+                }
+            }
+            else if (choice == EChoiceItemList.組合和尾大小)
+            {
+                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
+
+                foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+                {
+                    var sum = item.AnalyLottNumb.Sum();
+                    // The last character of the decimal string is the sum's last digit. For
+                    // example, 47 gives '7', which is above 4 and gets label 38.
+                    var lastDigit = sum.ToString().Last();
+
+                    if (int.Parse(lastDigit.ToString()) <= 4)
+                        text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44);
+                    else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38);
+
+                    item.AnalyLottNumbTrans = new List<string>() { text };
+                }
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzePeriodNumbers()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+
+            foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeStarNumbers()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            }
+        }
+
+        /// <summary>
+        /// One padded label per draw, taken from its first number, e.g. 7 gives "07". Headers are
+        /// "01" to "11".
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstNumber()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                item.AnalyLottNumbTrans = new List<string>() { item.AnalyLottNumb.First().ToString().PadLeft(2, '0') };
+            }
+        }
+
+        /// <summary>
+        /// One padded label per number in the draw, kept in draw order. Headers are "01" to "11".
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeNumbers()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            }
+        }
+
+        /// <summary>
+        /// Even first numbers take 56 and odd ones 50. The headers alternate the same two labels,
+        /// with 56 at even indexes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstNumberParity()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56)).ToList();
+            var text = string.Empty;
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                if (item.AnalyLottNumb.First() % 2 == 0)
+                    text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56);
+                else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50);
+                item.AnalyLottNumbTrans = new List<string>() { text };
+            }
+        }
+
+        /// <summary>
+        /// Prime first numbers take 62 and all others 68. The headers alternate with 62 at even
+        /// indexes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstNumberPrime()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(68) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(62)).ToList();
+            var text = string.Empty;
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                if (Quavitor.Core.NumberTheory.PrimeChecker.IsPrime(item.AnalyLottNumb.First()))
+                    text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(62);
+                else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(68);
+                item.AnalyLottNumbTrans = new List<string>() { text };
+            }
+        }
+
+        /// <summary>
+        /// Headers are "0" to maxCount - 1, while the label is the first number mod 3. In C#, %
+        /// keeps the dividend's sign, so a negative number gives a negative remainder.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstNumberModThree()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
+
+            var divisor = 3;
+            var text = string.Empty;
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                var remainder = item.AnalyLottNumb.First() % divisor;
+                text = remainder.ToString();
+
+                item.AnalyLottNumbTrans = new List<string>() { text };
+            }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstNumberRemainder()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
+
+            var choiceName = ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9().ToString();
+            // If the choice name contains neither resource string 74 nor 86, divisor stays
+            // int.MaxValue, so a non-negative first number is its own remainder: 17 gives "17".
+            var divisor = int.MaxValue;
+
+            if (choiceName.Contains(FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(74)))
+            {
+                divisor = 4;
+            }
+            else if (choiceName.Contains(FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(86)))
+            {
+                divisor = 5;
+            }
+
+            var text = string.Empty;
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                var remainder = item.AnalyLottNumb.First() % divisor;
+                text = remainder.ToString();
+
+                item.AnalyLottNumbTrans = new List<string>() { text };
+            }
+        }
+
+        /// <summary>
+        /// Labels each draw with the zero-padded sum of its numbers, e.g. 3 + 5 + 9 gives "17" and
+        /// 1 + 2 gives "03". Sums of 100 or more keep three digits. The lowest header depends on
+        /// the chosen item, and any item not listed starts at 0.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeSum()
+        {
+            // Headers run from start up to maxCount. Range yields maxCount + 1 values from start,
+            // and the filter drops those above maxCount. With start 10 and maxCount 20, Range
+            // gives 10..30 and the headers are "10".."20". A start above maxCount leaves no
+            // headers.
+            var start = 0;
+
+            switch (((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9())
+            {
+                case EChoiceItemList.數字31組:
+                case EChoiceItemList.數字32組:
+                    {
+                        start = 3;
+                        break;
+                    }
+                case EChoiceItemList.數字30組:
+                case EChoiceItemList.數字26組:
+                case EChoiceItemList.數字27組:
+                    {
+                        start = 6;
+                        break;
+                    }
+                case EChoiceItemList.數字36組:
+                case EChoiceItemList.數字37組:
+                    {
+                        start = 10;
+                        break;
+                    }
+                case EChoiceItemList.數字35組:
+                    {
+                        start = 15;
+                        break;
+                    }
+                default:
+                    {
+                        start = 0;
+                        break;
+                    }
+            }
+
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(start, maxCount + 1).Where(number => number <= maxCount).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                item.AnalyLottNumbTrans = new List<string>() { item.AnalyLottNumb.Sum().ToString().PadLeft(2, '0') };
+            }
+        }
+
+
+        /// <summary>
+        /// Labels each draw with the last digit of its sum, unpadded, so sum 103 gives "3". Headers
+        /// are "0" to maxCount - 1.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeSumTail()
+        {
+            string text = null;
+
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
+            text = string.Empty;
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                var sum = item.AnalyLottNumb.Sum();
+                item.AnalyLottNumbTrans = new List<string>() { (text
+                = sum.ToString().Last().ToString()) };
+            }
+        }
+
+        /// <summary>
+        /// A first number greater than the last gets 104, and an equal or smaller one gets 98, so a
+        /// draw with a single number always gets 98. Headers alternate with 104 at even indexes.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AnalyzeFirstLastOrder()
+        {
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(98) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(104)).ToList();
+            var text = string.Empty;
+
+            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            {
+                item.AnalyLottNumbTrans = new List<string>() { (text
+                = item.AnalyLottNumb.First() > item.AnalyLottNumb.Last() ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(104) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(98))
+                };
+            }
+        }
+    }
+}

@@ -1,0 +1,288 @@
+using System;
+using System.Collections.Generic;
+using System.Xml.Linq;
+using System.Runtime.CompilerServices;
+namespace PlanExport {
+    
+    
+    internal partial class PlanXmlExporter {
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool ExportPlanXml() {
+            // Plans are copied out of the tabs into this list first, so the index file and the
+            // per-plan files below see the same plans in the same tab order.
+            List<Quavitor.Safes.PlanItem> planItems = new System.Collections.Generic.List<Quavitor.Safes.PlanItem>();
+            string planFilePath = string.Empty;
+            System.Collections.Generic.IEnumerator<System.Windows.Controls.TabItem> tabEnumerator = ((Quavitor.Safes.MenuPlan)GetPlanProject()).AllPlanItems.GetEnumerator();
+            try 
+            {
+                while (AdvanceEnumerator(tabEnumerator)) 
+                {
+                    System.Windows.Controls.TabItem tabItem = tabEnumerator.Current;
+                    // Each tab's content must be a UserControl whose DataContext is a PlanItem;
+                    // any other content throws InvalidCastException. A null DataContext is added
+                    // as null and only fails later, when its title is read.
+                    Quavitor.Safes.PlanItem planItem = (Quavitor.Safes.PlanItem)GetDataContext((System.Windows.Controls.UserControl)GetContent(tabItem));
+                    planItems.Add(planItem);
+                }
+            }
+            finally
+            {
+                // Disposal runs even when a cast inside the loop throws part way through the tabs.
+                if (tabEnumerator != null) 
+                {
+                    DisposeEnumerator(tabEnumerator);
+                }
+            }
+            // The root carries the selected plan's index as an attribute, and one child per plan
+            // follows in tab order. With no tabs, only the attribute is written and the loop over
+            // plans writes no per-plan files.
+            XElement listElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3230)), new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2634)), 
+            GetNowPlanItemIndex(GetPlanProject())));
+            System.Collections.Generic.List<Quavitor.Safes.PlanItem>.Enumerator listEnumerator = planItems.GetEnumerator();
+            try 
+            {
+                while (listEnumerator.MoveNext()) 
+                {
+                    Quavitor.Safes.PlanItem planItem = listEnumerator.Current;
+                    // The same name key is used for these title entries and for the formula
+                    // entries of a plan file.
+                    AddChild(listElement, new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(1300)), GetTitleName(planItem)));
+                }
+            }
+            finally
+            {
+                listEnumerator.Dispose();
+            }
+            SetXmlValue(listElement, 
+            GetPlanBetListFilePath(GetQuavitorPathProject()));
+            // The folder is ensured before the loop because every per-plan path below is built
+            // inside it.
+            EnsureFolderExists(GetPlanBetItemFolderPath(GetQuavitorPathProject()));
+            System.Collections.Generic.List<Quavitor.Safes.PlanItem>.Enumerator itemEnumerator = planItems.GetEnumerator();
+            try 
+            {
+                while (itemEnumerator.MoveNext()) 
+                {
+                    Quavitor.Safes.PlanItem planItem = itemEnumerator.Current;
+                    // XAttribute turns the two enum values into their member names via ToString,
+                    // and turns the two bools into lowercase "true"/"false".
+                    XElement planElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3258)), new object[] {
+                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2662)), GetTitleName(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(508)), GetChoiceItemName(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(528)), GetChoiceItemGroupName(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2684)), 
+                            IsSureItem(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2700)), 
+                            IsQqSend(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2720)), 
+                            GetFormulaIndex(planItem))});
+                    System.Collections.Generic.IEnumerator<Quavitor.Safes.ClassTypes.CFormulaItem> formulaEnumerator = planItem.FormulaItems.GetEnumerator();
+                    try 
+                    {
+                        while (AdvanceEnumerator(formulaEnumerator)) 
+                        {
+                            Quavitor.Safes.ClassTypes.CFormulaItem formulaItem = formulaEnumerator.Current;
+                            XElement formulaElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(1300)), 
+                                new object[] {
+                            new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2748)), GetGuid(formulaItem)), 
+                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2760)), GetFormulaName(formulaItem)), 
+                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2786)), 
+                                GetFormulaCode(formulaItem)), 
+                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2812)), 
+                                GetStartIssue(formulaItem)), 
+                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2836)), 
+                                GetAnalyIssueCount(formulaItem)), 
+                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2870)), 
+                                GetCodeCount(formulaItem)), 
+                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2892)), 
+                                GetPlanCycle(formulaItem))});
+                            AddChild(planElement, formulaElement);
+                        }
+                    }
+                    finally
+                    {
+                        // Formula enumerators are disposed per plan, so a throw while building one
+                        // plan's formulas stops the rest of the plans from being written.
+                        if (formulaEnumerator != null) 
+                        {
+                            DisposeEnumerator(formulaEnumerator);
+                        }
+                    }
+                    // The folder is argument 0 and the plan title is argument 1 of the format. Two
+                    // plans with the same title produce the same path, so both are handed to the
+                    // same file.
+                    planFilePath = (string)FormatString(NameTable.uackqURuOdQXbvegla.rSOueCKno(
+                        484), GetPlanBetItemFolderPath(GetQuavitorPathProject()), GetTitleName(planItem));
+                    // The helper's bool result is not checked here, so the method still reaches
+                    // the final return either way.
+                    SetXmlValue(planElement, planFilePath);
+                }
+            }
+            finally
+            {
+                itemEnumerator.Dispose();
+            }
+            // This is reached only when nothing above threw; an exception from any cast, format or
+            // helper call propagates to the caller instead.
+            return true;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public PlanXmlExporter() : 
+                base() {
+            // Settings are initialized before the instance is registered, so the instance is
+            // registered only after that setup has run.
+            InitializeSettings();
+            RegisterInstance(this);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetPlanProject() {
+            return Quavitor.Safes.App.PlanProject;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetContent(object control) {
+            return ((System.Windows.Controls.ContentControl)control).Content;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetDataContext(object element) {
+            return ((System.Windows.FrameworkElement)element).DataContext;
+        }
+        
+        /// <summary>
+        /// Takes object and casts to the non-generic IEnumerator, so it serves both the tab and the
+        /// formula enumerators.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool AdvanceEnumerator(object enumerator) {
+            return ((System.Collections.IEnumerator)enumerator).MoveNext();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void DisposeEnumerator(object disposable) {
+            ((System.IDisposable)disposable).Dispose();
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object ToXName(object name) {
+            // Converts through the implicit string-to-XName operator, which throws for a null or
+            // empty string or one that is not a valid XML name.
+            return (XName)(string)name;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetNowPlanItemIndex(object menuPlan) {
+            return ((Quavitor.Safes.MenuPlan)menuPlan).NowPlanItemIndex;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetTitleName(object planItem) {
+            return ((Quavitor.Safes.PlanItem)planItem).TitleName;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void AddChild(object container, object content) {
+            ((System.Xml.Linq.XContainer)container).Add(content);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetQuavitorPathProject() {
+            return Quavitor.Safes.App.QuavitorPathProject;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetPlanBetListFilePath(object quavitorPath) {
+            return ((Quavitor.Safes.Quavitors.QuavitorPath)quavitorPath)._PlanBetListFilePath;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool SetXmlValue(object element, object filePath) {
+            return XmlFileHelper.oeCKnoGq43V8APZ4J4.st0b5r4dg(element, filePath);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetPlanBetItemFolderPath(object quavitorPath) {
+            return ((Quavitor.Safes.Quavitors.QuavitorPath)quavitorPath)._PlanBetItemFolderPath;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void EnsureFolderExists(object folderPath) {
+            XmlFileHelper.oeCKnoGq43V8APZ4J4.BSE63QPFT(folderPath);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Quavitor.Safes.EnumTypes.EChoiceItemList GetChoiceItemName(object planItem) {
+            return ((Quavitor.Safes.PlanItem)planItem).ChoiceItemName;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static Quavitor.Safes.EnumTypes.EChoiceItemList_Group GetChoiceItemGroupName(object planItem) {
+            return ((Quavitor.Safes.PlanItem)planItem).ChoiceItemGroupName;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsSureItem(object planItem) {
+            return ((Quavitor.Safes.PlanItem)planItem).IsSure;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static bool IsQqSend(object planItem) {
+            return ((Quavitor.Safes.PlanItem)planItem).IsQQSend;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetFormulaIndex(object planItem) {
+            return ((Quavitor.Safes.PlanItem)planItem).FormulaIndex;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetGuid(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).Guid;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetFormulaName(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).FormulaName;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetFormulaCode(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).FormulaCode;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object GetStartIssue(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).StartIssue;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetAnalyIssueCount(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).AnalyIssueCount;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetCodeCount(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).CodeCount;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static int GetPlanCycle(object formulaItem) {
+            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).PlanCycle;
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static object FormatString(object format, object arg0, object arg1) {
+            // Throws FormatException if the format names an argument index above 1; null arguments
+            // become empty text.
+            return string.Format((string)format, arg0, arg1);
+        }
+        
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        internal static void InitializeSettings() {
+            Bootstrapper.QLepBuuE4whgC2xwLQ.aR1Sbf5zaRFTr();
+        }
+    }
+}

@@ -1,0 +1,92 @@
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using Quavitor.Safes;
+using Quavitor.Safes.EnumTypes;
+
+namespace Quavitor.Main.ViewAllSee
+{
+    /// <summary>
+    /// ThreeSee.xaml 的交互逻辑
+    /// </summary>
+    public partial class ThreeSee : UserControl, System.Windows.Markup.IComponentConnector
+    {
+        internal System.Windows.Controls.DataGrid DG_DisChart;
+
+        private bool _contentLoaded;
+
+        public ThreeSee(EChoiceAnalyChart eChoiceAnalyChart)
+        {
+            InitializeInstance(this);
+             InitializeComponent();
+
+            this.DG_DisChart.Loaded += new RoutedEventHandler(UserControl_Loaded);
+
+            var a = (string)eChoiceAnalyChart.ToDescription();
+            if (!string.IsNullOrEmpty(a) && a.Length >= 2)
+            {
+              a = a.Replace("优化偏离", "");
+            }
+
+            //获取列的表头信息
+            using (var cols = DG_DisChart.Columns.GetEnumerator())
+            {
+                while (cols.MoveNext())
+                {
+                    var col = cols.Current;
+                    {
+                        if (!(col.Header is Label)) continue;
+                        var name = (col.Header as Label).Tag.ToString();
+                        if (string.IsNullOrEmpty(name)) continue;
+                        if (name.Contains("_PY")) continue;
+                        (col.Header as Label).Tag = a + name;
+                    }
+                }
+            }
+
+            DG_DisChart.ItemsSource = (App.AllSeeProject as MenuAllSee).AnalyDataDic[eChoiceAnalyChart];
+        }
+
+        private void UserControl_Loaded(object sender, RoutedEventArgs e)
+        {
+            var templates = this.DG_DisChart.Template;
+            object border0 = templates.FindName("DG_DisChart", this.DG_DisChart);
+            if (border0 is ScrollViewer)
+            {
+                (border0 as ScrollViewer).ScrollToEnd();
+            }
+            this.DG_DisChart.Loaded -= new RoutedEventHandler(UserControl_Loaded);
+        }
+
+        #region InitializeComponent
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent()
+        {
+            if (_contentLoaded)
+            {
+                return;
+            }
+            _contentLoaded = true;
+            System.Uri resourceLocater = new System.Uri("/主Main;component/viewallsee/threesee.xaml", System.UriKind.Relative);
+            #line 1 "..\..\ViewAllSee\ThreeSee.xaml"
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+            #line default
+        }
+        #endregion
+
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0"), System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
+        {
+            switch (connectionId)
+            {
+            case 1:
+            this.DG_DisChart = ((System.Windows.Controls.DataGrid)(target));
+            return;
+            }
+            this._contentLoaded = true;
+        }
+    }
+}

@@ -1,0 +1,401 @@
+namespace Quavitor.Main.ViewTools {
+    using Quavitor.Bases;
+    using Quavitor.Bases.EnumTypesSelection;
+    using Quavitor.Control.Controls;
+    using Quavitor.Core;
+    using Quavitor.CpApi;
+    using Quavitor.Format;
+    using Quavitor.Safes;
+    using Quavitor.Safes.ClassTypes;
+    using Quavitor.Safes.EnumTypes;
+    using System;
+    using System.Collections.Generic;
+    using System.Collections.ObjectModel;
+    using System.Diagnostics;
+    using System.Diagnostics.CodeAnalysis;
+    using System.Linq;
+    using System.Windows;
+    using System.Windows.Controls;
+    using System.Windows.Media;
+    using Visifire.Charts;
+
+    public partial class LotterySplitPanel : UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+        
+        private System.Collections.Generic.List<Quavitor.Safes.ClassTypes.CLotterySplitItem> _splitItems;
+        
+        private Visifire.Charts.Chart _chart;
+        
+        private System.Collections.ObjectModel.ObservableCollection<Quavitor.Safes.ClassTypes.SChartResultData> _chartData;
+
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Documents.Run TB_NumberCount;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.TextBox TB_ResourceData;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.DataGrid DG_SplitResult;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.Grid P_Split;
+        
+        private int _splitType;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.DockPanel P_InfoSum;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.DockPanel P_PositonRoot;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.ListBox LB_PositionList;
+        
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
+        internal System.Windows.Controls.Grid P_ChartRoot;
+        
+        private bool _contentLoaded;
+
+        public int SplitType {
+            get {
+                return this._splitType;
+            }
+            set {
+                this._splitType = value;
+            }
+        }
+        
+        public LotterySplitPanel() {
+            InitializeControlBase(this);
+            this.InitializeComponent();
+            this.Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);
+        }
+        
+        private void OnLoaded(object sender, System.Windows.RoutedEventArgs e) {
+            this.Loaded -= new System.Windows.RoutedEventHandler(this.OnLoaded);
+            if ((this._chartData != null)) {
+                return;
+            }
+            this._chartData = new System.Collections.ObjectModel.ObservableCollection<Quavitor.Safes.ClassTypes.SChartResultData>();
+            System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition> viewPositions;
+            System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition> selectedPositions;
+            viewPositions = new System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition>();
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.SecondTailNumber);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.TailNumber);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.LastNumber);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.PrefixNumber);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.ValueCount);
+            selectedPositions = viewPositions;
+            string eName;
+            eName = (new string[] {
+                        "",
+                        global::ResourceStrings.Strings.r9DSeGXAwG(7122),
+                        global::ResourceStrings.Strings.r9DSeGXAwG(9306),
+                        global::ResourceStrings.Strings.r9DSeGXAwG(9338),
+                        global::ResourceStrings.Strings.r9DSeGXAwG(9372),
+                        global::ResourceStrings.Strings.r9DSeGXAwG(9404)})[this.SplitType];
+            System.Collections.Generic.IEnumerable<System.String> enumNames;
+            enumNames = System.Enum.GetNames(typeof(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition)).Where<System.String>(delegate(string enumName) {
+                        return enumName.Contains(eName);
+                    });
+            System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition> positions;
+            positions = enumNames.Select<System.String, Quavitor.Safes.EnumTypes.ELotteryAnalyPosition>(delegate(string enumName) {
+                        return ((Quavitor.Safes.EnumTypes.ELotteryAnalyPosition)(System.Enum.Parse(typeof(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition), enumName)));
+                    }).ToList();
+            foreach (Quavitor.Safes.EnumTypes.ELotteryAnalyPosition position in positions) {
+                System.Windows.Controls.ListBoxItem lBoxItem;
+                lBoxItem = new System.Windows.Controls.ListBoxItem();
+                lBoxItem.Content = PublicExtendedFun.ToDescription(((System.Enum)(position)));
+                lBoxItem.Tag = position;
+                lBoxItem.IsSelected = selectedPositions.Contains(position);
+                this.LB_PositionList.Items.Add(lBoxItem);
+            }
+            this.LB_PositionList.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.OnPositionSelectionChanged);
+            this.DG_SplitResult.LoadingRow += delegate(object rowSender, System.Windows.Controls.DataGridRowEventArgs rowArgs) {
+                rowArgs.Row.Header = (rowArgs.Row.GetIndex() + 1);
+            };
+            this.TB_ResourceData.TextChanged += new System.Windows.Controls.TextChangedEventHandler(this.OnResourceTextChanged);
+        }
+        
+        private void OnResourceTextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e) {
+            Quavitor.CpApi.ICpApi api;
+            api = new Quavitor.CpApi.CpApi();
+            this.TB_NumberCount.Text = api.LotteryFormat(((string)(this.TB_ResourceData.Text)), this.SplitType).Count.ToString();
+        }
+        
+        private void OnSplitClick(object sender, System.Windows.RoutedEventArgs e) {
+            Quavitor.CpApi.ICpApi api;
+            System.Collections.Generic.List<System.String[]> resultList;
+            System.Windows.Controls.Primitives.ToggleButton selectedRadio;
+            bool lPosi;
+            int splitNums;
+            Quavitor.Core.ICore core;
+            api = new Quavitor.CpApi.CpApi();
+            resultList = api.LotteryFormat(((string)(this.TB_ResourceData.Text)), this.SplitType);
+            if (!(resultList.Count > 0)) {
+                resultList = api.GetAllLottery(this.SplitType);
+            }
+            selectedRadio = LotterySplitPanel.FindToggleButtons<System.Windows.Controls.RadioButton>(this.P_Split).FirstOrDefault<System.Windows.Controls.Primitives.ToggleButton>(delegate(System.Windows.Controls.Primitives.ToggleButton radio) {
+                        return (radio.IsChecked == true);
+                    });
+            if ((selectedRadio == null)) {
+                return;
+            }
+            lPosi = selectedRadio.Tag.ToString().Contains(global::ResourceStrings.Strings.r9DSeGXAwG(9436));
+            splitNums = int.Parse(System.Text.RegularExpressions.Regex.Replace(selectedRadio.Tag.ToString(), global::ResourceStrings.Strings.r9DSeGXAwG(9442), ""));
+            if (((splitNums < 2) 
+                        || (resultList.Count < splitNums))) {
+                global::Diagnostics.TipPopup.DisplayTip(global::ResourceStrings.Strings.r9DSeGXAwG(9450), this.TB_ResourceData);
+                return;
+            }
+            core = new Quavitor.Core.CoreMeth();
+            if (lPosi) {
+                this._splitItems = core.LotterySplit(resultList, splitNums);
+            }
+            else {
+                this._splitItems = core.LotteryAverage(resultList, splitNums);
+            }
+            this.DG_SplitResult.ItemsSource = null;
+            this.DG_SplitResult.ItemsSource = this._splitItems.OrderBy<Quavitor.Safes.ClassTypes.CLotterySplitItem, int>(delegate(Quavitor.Safes.ClassTypes.CLotterySplitItem splitItem) {
+                        return splitItem.NumberCount;
+                    });
+            if ((this.DG_SplitResult.Items.Count >= 1)) {
+                this.DG_SplitResult.SelectedIndex = 0;
+                this.DG_SplitResult.Focus();
+            }
+            System.GC.Collect();
+        }
+        
+        private static System.Collections.Generic.List<System.Windows.Controls.Primitives.ToggleButton> FindToggleButtons<T>(System.Windows.DependencyObject amount) {
+            System.Collections.Generic.List<System.Windows.Controls.Primitives.ToggleButton> result;
+            result = new System.Collections.Generic.List<System.Windows.Controls.Primitives.ToggleButton>();
+            int childCount;
+            childCount = System.Windows.Media.VisualTreeHelper.GetChildrenCount(amount);
+            for (int parameter = 0; (parameter < childCount); parameter = (parameter + 1)) {
+                System.Windows.Media.Visual child;
+                child = ((System.Windows.Media.Visual)(System.Windows.Media.VisualTreeHelper.GetChild(amount, parameter)));
+                if ((child == null)) {
+                    continue;
+                }
+                if ((child is T)) {
+                    result.Add((child as System.Windows.Controls.Primitives.ToggleButton));
+                }
+                else {
+                    result = result.Concat(LotterySplitPanel.FindToggleButtons<T>(child)).ToList();
+                }
+            }
+            return result;
+        }
+        
+        private void OnTextToolClick(object sender, System.Windows.RoutedEventArgs e) {
+            string tag;
+            tag = ((System.Windows.Controls.Button)(sender)).Tag.ToString();
+            if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(1298))) {
+                this.TB_ResourceData.Text = null;
+            }
+            else {
+                if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(350))) {
+                    this.TB_ResourceData.Text = System.Windows.Clipboard.GetText();
+                }
+                else {
+                    if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(1574))) {
+                        System.Windows.Clipboard.SetDataObject(this.TB_ResourceData.Text, true);
+                    }
+                }
+            }
+        }
+        
+        private void OnCopyItemClick(object sender, System.Windows.RoutedEventArgs e) {
+            Quavitor.Safes.ClassTypes.CLotterySplitItem splitItem;
+            splitItem = this._splitItems.FirstOrDefault<Quavitor.Safes.ClassTypes.CLotterySplitItem>(delegate(Quavitor.Safes.ClassTypes.CLotterySplitItem item) {
+                        return item.Id.Equals(((System.Windows.Controls.Button)(sender)).Tag.ToString());
+                    });
+            if ((splitItem == null)) {
+                return;
+            }
+            System.Collections.Generic.List<System.String> lines;
+            lines = splitItem.NumberList.Select<System.String[], System.String>(delegate(string[] numbers) {
+                        return string.Join(global::ResourceStrings.Strings.r9DSeGXAwG(3398), numbers);
+                    }).ToList();
+            string outData;
+            if ((Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource == true)) {
+                outData = global::ResourceStrings.Strings.r9DSeGXAwG(4896);
+            }
+            else {
+                outData = System.Environment.NewLine;
+            }
+            string copyString;
+            copyString = string.Join(outData, lines);
+            System.Windows.Clipboard.SetDataObject(copyString, true);
+            global::Diagnostics.TipPopup.DisplayTip(global::ResourceStrings.Strings.r9DSeGXAwG(3486), System.Windows.Application.Current.MainWindow);
+        }
+        
+        internal void RefreshChart() {
+            if ((this._chart != null)) {
+                this.UpdateChart();
+            }
+        }
+        
+        private void OnSplitResultSelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
+            this.UpdateChart();
+        }
+        
+        private void UpdateChart() {
+            Quavitor.Core.ICore core;
+            System.Collections.Generic.List<System.String[]> resultList;
+            System.Collections.Generic.List<System.Collections.Generic.List<int>> allPositions;
+            Quavitor.Safes.EnumTypes.ELotteryAnalyPosition lotteryPosition;
+            System.Collections.Generic.List<Quavitor.Safes.ClassTypes.SChartResultData> resultSet;
+            Visifire.Charts.Axis xAxis;
+            Visifire.Charts.DataSeries series;
+            if ((this.DG_SplitResult.SelectedItem != null)) {
+                resultList = ((Quavitor.Safes.ClassTypes.CLotterySplitItem)(this.DG_SplitResult.SelectedItem)).NumberList;
+            }
+            else {
+                resultList = null;
+            }
+            if ((resultList == null)) {
+                return;
+            }
+            allPositions = new System.Collections.Generic.List<System.Collections.Generic.List<int>>();
+            foreach (System.Windows.Controls.ListBoxItem loItem in this.LB_PositionList.SelectedItems) {
+                if (System.Enum.TryParse(loItem.Tag.ToString(), out lotteryPosition)) {
+                    allPositions.Add(PublicExtendedFun.ToAnalyPosition(((System.Enum)(lotteryPosition))));
+                }
+            }
+            core = new Quavitor.Core.CoreMeth();
+            resultSet = core.LotterySplitChart(resultList, allPositions, 50);
+            if ((this._chart == null)) {
+                this._chart = new Visifire.Charts.Chart();
+                this._chart.Focusable = false;
+                this._chart.AnimationEnabled = true;
+                this._chart.AnimatedUpdate = true;
+                this._chart.IndicatorEnabled = false;
+                this._chart.ToolBarEnabled = false;
+                this._chart.ZoomingEnabled = false;
+                this._chart.Padding = new System.Windows.Thickness(20);
+                this._chart.BorderThickness = new System.Windows.Thickness(0);
+                this._chart.ScrollingEnabled = false;
+                xAxis = new Visifire.Charts.Axis();
+                xAxis.ScrollBarOffset = 1;
+                xAxis.AxisLabels = new Visifire.Charts.AxisLabels();
+                xAxis.AxisLabels.Angle = -45;
+                this._chart.AxesX.Add(xAxis);
+                this._chart.Theme = global::ResourceStrings.Strings.r9DSeGXAwG(9464);
+                this._chart.View3D = false;
+                series = new Visifire.Charts.DataSeries();
+                series.MarkerSize = 12;
+                series.LineThickness = 2;
+                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.r9DSeGXAwG(2722), Path = global::ResourceStrings.Strings.r9DSeGXAwG(2722)});
+                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.r9DSeGXAwG(2738), Path = global::ResourceStrings.Strings.r9DSeGXAwG(2762)});
+                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.r9DSeGXAwG(2778), Path = global::ResourceStrings.Strings.r9DSeGXAwG(2800)});
+                series.DataSource = this._chartData;
+                series.LabelEnabled = true;
+                series.RenderAs = Visifire.Charts.RenderAs.Line;
+                this._chart.Series.Add(series);
+                this.P_ChartRoot.Children.Add(this._chart);
+            }
+            this._chartData.Clear();
+            for (int parameter = 0; (parameter < resultSet.Count); parameter = (parameter + 1)) {
+                this._chartData.Add(resultSet[parameter]);
+            }
+        }
+        
+        private void OnPositionToolClick(object sender, System.Windows.RoutedEventArgs e) {
+            string tag;
+            tag = ((System.Windows.Controls.Button)(sender)).Tag.ToString();
+            if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(1298))) {
+                this.LB_PositionList.SelectAll();
+            }
+            else {
+                if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(350))) {
+                    this.LB_PositionList.SelectedIndex = -1;
+                }
+            }
+        }
+        
+        private void OnPositionSelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
+            this.UpdateChart();
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        public void InitializeComponent() {
+            if (this._contentLoaded == true) {
+                return;
+            }
+            this._contentLoaded = true;
+            System.Uri resourceLocater;
+            resourceLocater = new System.Uri(global::ResourceStrings.Strings.r9DSeGXAwG(9480), System.UriKind.Relative);
+            System.Windows.Application.LoadComponent(this, resourceLocater);
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1062:Validate arguments of public methods")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
+        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
+            switch (connectionId) {
+                case 1:
+                    this.TB_NumberCount = ((System.Windows.Documents.Run)(target));
+                    return;
+                case 2:
+                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnTextToolClick);
+                    return;
+                case 3:
+                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnTextToolClick);
+                    return;
+                case 4:
+                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnTextToolClick);
+                    return;
+                case 5:
+                    this.TB_ResourceData = ((System.Windows.Controls.TextBox)(target));
+                    return;
+                case 6:
+                    this.DG_SplitResult = ((System.Windows.Controls.DataGrid)(target));
+                    this.DG_SplitResult.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.OnSplitResultSelectionChanged);
+                    return;
+                case 8:
+                    this.P_Split = ((System.Windows.Controls.Grid)(target));
+                    return;
+                case 9:
+                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnSplitClick);
+                    return;
+                case 10:
+                    this.P_InfoSum = ((System.Windows.Controls.DockPanel)(target));
+                    return;
+                case 11:
+                    this.P_PositonRoot = ((System.Windows.Controls.DockPanel)(target));
+                    return;
+                case 12:
+                    this.LB_PositionList = ((System.Windows.Controls.ListBox)(target));
+                    return;
+                case 13:
+                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnPositionToolClick);
+                    return;
+                case 14:
+                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnPositionToolClick);
+                    return;
+                case 15:
+                    this.P_ChartRoot = ((System.Windows.Controls.Grid)(target));
+                    return;
+            }
+            this._contentLoaded = true;
+        }
+        
+        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
+        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1062:Validate arguments of public methods")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
+        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
+        void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target) {
+            if ((connectionId == 7)) {
+                ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnCopyItemClick);
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace Quavitor.Safes.EnumTypes
+{
+    /// <summary>
+    /// Tool kinds; Null is the default.
+    /// </summary>
+    public enum EToolType
+    {
+        Null,
+        LotteryCalc,
+        LotteryPushCalc,
+        LotteryProbaCalc,
+        LotterySplit,
+    }
+}
