@@ -46,18 +46,6 @@ namespace Quavitor.Bases.AppUserService
         public FreeUserSerClient()
         {
         }
-        public FreeUserSerClient(string endpointConfigurationName) : 
-                base(endpointConfigurationName)
-        {
-        }
-        public FreeUserSerClient(string endpointConfigurationName, string remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress)
-        {
-        }
-        public FreeUserSerClient(string endpointConfigurationName, EndpointAddress remoteAddress) : 
-                base(endpointConfigurationName, remoteAddress)
-        {
-        }
         public FreeUserSerClient(System.ServiceModel.Channels.Binding binding, EndpointAddress remoteAddress) : 
                 base(binding, remoteAddress)
         {

@@ -5,6 +5,11 @@ namespace Quavitor.Bases.AppUserService {
         
         private object[] results;
         
+        public GetLotteryIndexsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
         public System.Collections.Generic.List<Quavitor.Bases.AppUserService.LotteryData> Result {
             get {
                 this.RaiseExceptionIfNecessary();

@@ -5,6 +5,11 @@ namespace Quavitor.Bases.AppUserService {
         
         private object[] results;
         
+        public GetLotteryNewestCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
         public LotteryDataCache Result {
             get {
                 this.RaiseExceptionIfNecessary();

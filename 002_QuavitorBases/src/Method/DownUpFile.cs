@@ -1,4 +1,3 @@
-using QuavitorAddress;
 using System.IO;
 using System.Collections;
 using System;
