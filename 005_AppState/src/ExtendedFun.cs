@@ -22,7 +22,7 @@ public static class ExtendedFun
             {
                 uri = "https://" + uri;
             }
-            Process.Start(uri);
+            Process.Start(new ProcessStartInfo(uri) { UseShellExecute = true });
         }
         catch (Exception)
         { }

@@ -22,7 +22,7 @@ namespace Quavitor.Control.NarrowControls
         public ConnectMatc()
         {
             InitializeComponent();
-            cpApi = new CpApi();
+            cpApi = new Quavitor.CpApi.CpApi();
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace Quavitor.Control.NarrowControls
         /// </summary>
         private void BT_ImportFile_Click(object sender, RoutedEventArgs e)
         {
-            ICpApi api = new CpApi();
+            ICpApi api = new Quavitor.CpApi.CpApi();
             string content = string.Empty;
             // The text box is changed only when ReadTextFile reports success.
             if (api.ReadTextFile(ref content))

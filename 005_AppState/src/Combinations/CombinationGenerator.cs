@@ -6,7 +6,7 @@ namespace Combinations
 {
     /// <summary>
     /// Builds every combination of up to five positions, either characters from per-position
-    /// strings or digits 0 to 9, and the digit forms keep only those with no repeated value.
+    /// strings or numbers 1 to 11, and the number forms keep only those with no repeated value.
     /// </summary>
     class CombinationGenerator
     {
@@ -66,9 +66,9 @@ namespace Combinations
             int count;
             var settings = new { LotteryCount = lotteryCount };
             combinations = new List<int[]>();
-            // Every row holds the ten digits 0 to 9, so the loops below build 10^lotteryCount
+            // Every row holds the eleven numbers 1 to 11, so the loops below build 11^lotteryCount
             // sequences before filtering.
-            digitRows = Enumerable.Range(0, settings.LotteryCount).Select(index => "0,1,2,3,4,5,6,7,8,9".Split(',').Select(digit => int.Parse(digit)).ToList()).ToList();
+            digitRows = Enumerable.Range(0, settings.LotteryCount).Select(index => "1,2,3,4,5,6,7,8,9,10,11".Split(',').Select(digit => int.Parse(digit)).ToList()).ToList();
             if (digitRows.Count <= 5)
             {
                 count = digitRows.Count;
@@ -112,16 +112,16 @@ namespace Combinations
                         }
                 }
             }
-            // Keeps only sequences whose digits are all different. For three digits, 1000
-            // sequences are built and 720 are kept.
+            // Keeps only sequences whose numbers are all different. For three numbers, 1331
+            // sequences are built and 990 are kept.
             return combinations.Where(combination => combination.Distinct().Count() == settings.LotteryCount).ToList();
         }
 
         internal static List<string[]> GenerateTextCombinations(int length)
         {
-            // Builds length rows of "0" to "9", giving 10^length combinations before CombineRows
+            // Builds length rows of "1" to "11", giving 11^length combinations before CombineRows
             // filters them.
-            var digits = Enumerable.Range(0, length).Select(index => "0,1,2,3,4,5,6,7,8,9".Split(','));
+            var digits = Enumerable.Range(0, length).Select(index => "1,2,3,4,5,6,7,8,9,10,11".Split(','));
             List<string[]> rows = digits.ToList();
             return CombineRows(rows);
         }

@@ -17,7 +17,8 @@ namespace DelimitedText
                 List<string> codeList;
                 
                 //格式化并提取校验位值
-                charList = Regex.Replace((string)a, @",|;|[^0-9]", "").Distinct().ToArray();
+                // Every non-digit character (comma, space, CR, ...) separates the numbers of a row.
+                charList = Regex.Replace((string)a, @"[0-9]", "").Distinct().ToArray();
                 lineSeparators = Environment.NewLine.ToArray().Concat(new char[] { ';' }).ToArray();
                 valueSpliteBuf = ((string)a).Split(lineSeparators);
                 // CR and LF split separately, so CRLF leaves empty pieces, dropped here.
@@ -27,7 +28,7 @@ namespace DelimitedText
                 i =  codeList.Select(e => {
                     return new { name = e, checkCodes = e.Split(charList).Where(j => { return string.IsNullOrEmpty(j) == false && j.Length == 2; }).Select(j => { return int.Parse(j); }).Distinct() };
                 })
-                .Where(e => { return e.checkCodes.Count() == b && e.checkCodes.Count(j=> { return j >= 1 && j <= 10; }) == b;
+                .Where(e => { return e.checkCodes.Count() == b && e.checkCodes.Count(j=> { return j >= 1 && j <= 11; }) == b;
                 }).Select(e=> { return e.checkCodes.Select(j => { return j.ToString().PadLeft(2, '0'); }).ToArray();
                 }).ToList();
 

@@ -31,8 +31,8 @@ namespace FileDialogs
             文件窗口.AddExtension = true;
             文件窗口.Multiselect = false;
             // Only the next assignment depends on this test; the dialog opens either way.
-            if (!string.IsNullOrEmpty(SharedState.LastDirectory))
-                文件窗口.InitialDirectory = SharedState.LastDirectory;
+            if (!string.IsNullOrEmpty((string)SharedState.LastDirectory))
+                文件窗口.InitialDirectory = (string)SharedState.LastDirectory;
                 // 文件窗口.ShowDialog方法是判断是否读取了文件
                 if (文件窗口.ShowDialog() == true && File.Exists(文件窗口.FileName))
                     //获取文件路径
@@ -45,12 +45,12 @@ namespace FileDialogs
                 using (var 文件内容 = File.OpenText(文件窗口.FileName))
                 {
                     string 每行读取内容;
-                    // Stops at the first blank line as well as at end of file; lines are joined
-                    // without separators, so "ab" and "cd" give "abcd".
+                    // Stops at the first blank line as well as at end of file; each line keeps its
+                    // line break, so "ab" and "cd" stay two lines.
                     while (!string.IsNullOrEmpty(每行读取内容 = 文件内容.ReadLine()))
                     {
                         //-------------------------------文本内容------------------------------
-                        获取文本内容.Append(每行读取内容);
+                        获取文本内容.AppendLine(每行读取内容);
                     }
                     文件内容.Close();
                 }

@@ -8,8 +8,7 @@ namespace VisualTreeTools
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T FindAncestor<T>(object a) where T : 
-            System.Windows.UIElement
+        public static T FindAncestor<T>(object a) where T : class
         {
             for (System.Windows.UIElement b = (System.Windows.UIElement)a;
                  b != null;
@@ -33,7 +32,7 @@ namespace VisualTreeTools
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(
             System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static T FindDescendant<T>(object a) where T : System.Windows.Media.Visual
+        public static T FindDescendant<T>(object a) where T : class
         {
             T child;
             child = default(T);

@@ -153,7 +153,7 @@ namespace Quavitor.Main.TitleControl
         {
             try
             {
-                ICpApi api = new CpApi();
+                ICpApi api = new Quavitor.CpApi.CpApi();
                 api.SaveFrameworkElementToImage(Application.Current.MainWindow);
             }
             catch (Exception)
