@@ -1,0 +1,135 @@
+extern alias LotteryService;
+using System;
+using System.Collections;
+using System.ComponentModel;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Runtime.Serialization.Formatters.Binary;
+using System.ServiceModel;
+using System.Text;
+using System.Threading.Tasks;
+using Quavitor.Bases;
+using Quavitor.Bases.AppUserService;
+using Xunit;
+using LotteryServer = LotteryService::LotteryService.LotteryServer;
+
+namespace Quavitor.Tests
+{
+    public class ServiceTests : IDisposable
+    {
+        static readonly string DrawsFile = Path.Combine(AppContext.BaseDirectory, "draws-11x5.txt");
+        readonly LotteryServer server = new LotteryServer(FreePort(), DrawsFile);
+        readonly FreeUserSerClient client;
+
+        public ServiceTests()
+        {
+            server.Start();
+            client = new Base().GetClientSer(server.Address);
+        }
+
+        public void Dispose()
+        {
+            server.Stop();
+        }
+
+        [Fact]
+        public void UserLoadingPackHandsBackTheDrawsAndTheUserStaysAllowedUntilOut()
+        {
+            var pack = Call<UserLoadingPackCompletedEventArgs>(h => client.UserLoadingPackCompleted += h,
+                () => client.UserLoadingPackAsync(new SLoadInfo { AppType = "gd11x5" })).Result;
+            Assert.Equal(File.ReadAllLines(DrawsFile),
+                pack.LotteryDatas.Select(d => d.Issue + ";" + string.Join(",", d.Numbers) + ";" + d.OpenTime.ToString("yyyy-MM-dd HH:mm")));
+            Assert.Equal("gd11x5", pack.UserInfo.AppType);
+
+            Assert.True(Report(pack.UserInfo).UserState);
+            Call<AsyncCompletedEventArgs>(h => client.FreeUserOutCompleted += h, () => client.FreeUserOutAsync(pack.UserInfo));
+            Assert.False(Report(pack.UserInfo).UserState);
+        }
+
+        [Fact]
+        public void GetLotteryIndexsGivesTheDrawsAfterTheIssue()
+        {
+            var e = Call<GetLotteryIndexsCompletedEventArgs>(h => client.GetLotteryIndexsCompleted += h,
+                () => client.GetLotteryIndexsAsync(new SUserInfo(), "2025030481"));
+            Assert.Equal(new[] { "2025030482", "2025030483", "2025030484" }, e.Result.Select(d => d.Issue));
+        }
+
+        [Fact]
+        public void AWrongAddressEndsInACommunicationError()
+        {
+            var wrong = new Base().GetClientSer("http://127.0.0.1:" + FreePort() + "/FreeUserSer.svc");
+            var e = Call<UserLoadingPackCompletedEventArgs>(h => wrong.UserLoadingPackCompleted += h,
+                () => wrong.UserLoadingPackAsync(new SLoadInfo()));
+            Assert.IsAssignableFrom<CommunicationException>(e.Error);
+        }
+
+        [Fact]
+        public void UpDateUpFileWritesThePackFiles()
+        {
+            string written = Path.Combine(AppContext.BaseDirectory, "pack-002.txt");
+            File.Delete(written);
+            string url;
+            using (ServePack(out url, "pack-002.txt"))
+            {
+                Assert.True(new Base().UpDateUpFile(url));
+            }
+            Assert.Equal("pack-002.txt", File.ReadAllText(written));
+        }
+
+        SUserState Report(SUserInfo user)
+        {
+            return Call<FreeUserReportCompletedEventArgs>(h => client.FreeUserReportCompleted += h, () => client.FreeUserReportAsync(user)).Result;
+        }
+
+        // As the program calls the service: the ...Async method, the answer in the Completed event.
+        static T Call<T>(Action<EventHandler<T>> subscribe, Action start) where T : AsyncCompletedEventArgs
+        {
+            var done = new TaskCompletionSource<T>();
+            subscribe((sender, e) => done.TrySetResult(e));
+            start();
+            Assert.True(done.Task.Wait(30000), "no answer");
+            return done.Task.Result;
+        }
+
+        internal static int FreePort()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            return port;
+        }
+
+        /// <summary>Serves an update pack (gzip + BinaryFormatter ArrayList of ZipFileInfo); each file holds its name.</summary>
+        internal static HttpListener ServePack(out string url, params string[] names)
+        {
+            var files = new ArrayList();
+            foreach (string name in names)
+                files.Add(new ZipFileInfo { FileName = name, FileBuffer = Encoding.UTF8.GetBytes(name) });
+            var pack = new MemoryStream();
+            using (var zip = new GZipStream(pack, CompressionMode.Compress, true))
+                new BinaryFormatter().Serialize(zip, files);
+            var listener = new HttpListener();
+            url = "http://127.0.0.1:" + FreePort() + "/";
+            listener.Prefixes.Add(url);
+            listener.Start();
+            Task.Run(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = listener.GetContext();
+                        context.Response.OutputStream.Write(pack.ToArray());
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { } // stopped
+            });
+            return listener;
+        }
+    }
+}
