@@ -128,6 +128,13 @@ namespace Quavitor.Safes
         #endregion
 
         /// <summary>
+        /// No part of the sources implements Inits and nothing constructs an App: everything above
+        /// is static and built on first read. Left as a partial method without a body, so the call
+        /// below compiles away.
+        /// </summary>
+        partial void Inits();
+
+        /// <summary>
         /// 类的构造
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,18 +1,13 @@
-using Quavitor.Bases.QuavitorServices;
-using Quavitor.Bases.JQueryJsonHelpers;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Net.Json;
 using System.Windows;
 
 namespace Quavitor.Safes
 {
     using Quavitor.Safes.EnumTypes;
     using Quavitor.Safes.Quavitors;
-    using Quavitor.Bases.AppLogServices;
     using Quavitor.Bases.AppUserService;
-    using jQuery;
 
     /// <summary>
     /// APP运行核心相关

@@ -211,14 +211,16 @@ namespace Quavitor.Safes
 
         #region ICloneable 成员
         /// <summary>
-        /// A shallow copy: the clone shares the same WinPositions list instance, so changing that
-        /// list through either object affects both. Value fields and strings copy independently.
-        /// The clone also keeps the original's PropertyChanged subscribers, because MemberwiseClone
-        /// copies the event's delegate field.
+        /// The clone gets its own WinPositions list, so betting records made from one template
+        /// no longer overwrite each other. Value fields and strings copy independently. The clone
+        /// also keeps the original's PropertyChanged subscribers, because MemberwiseClone copies
+        /// the event's delegate field.
         /// </summary>
         public object Clone()
         {
-            return base.MemberwiseClone();
+            CPlanTestItem clone = (CPlanTestItem)base.MemberwiseClone();
+            clone.winPositions = new List<EPlanTestPosition>(this.winPositions);
+            return clone;
         }
 
         #endregion

@@ -35,6 +35,11 @@ namespace Quavitor.Safes
 
         #region 变化事件 
 
+        /// <summary>
+        /// 数据变化委托：变化项与菜单本身，同 MenuMissing/MenuIndexSum 的委托
+        /// </summary>
+        public delegate void DataChangleHandler(EMenuColdHeatEvent changleItem, MenuColdHeat sender);
+
         private event DataChangleHandler _DataChangle;
         public event DataChangleHandler DataChangle
         {

@@ -46,9 +46,7 @@ namespace Quavitor.Safes
                 // The setters never compare with the old value, so assigning the same value still
                 // raises both events.
                 delayDataCount = value;
-                // The name passed is "Méation.DelayDataCount", not "DelayDataCount", so a listener
-                // matching on the bare property name will not see this change.
-                NotifyPropertyChanged("Méation.DelayDataCount");
+                NotifyPropertyChanged("DelayDataCount");
                 if (DataChangle != null)
                 {
                     DataChangle(EMenuColdHeatEvent.DelayDataCount, this);
@@ -67,9 +65,7 @@ namespace Quavitor.Safes
             set
             {
                 dataSort = value;
-                // The notified name is "Méation.DataSost", which differs from the property name
-                // DataSort in both prefix and spelling.
-                NotifyPropertyChanged("Méation.DataSost");
+                NotifyPropertyChanged("DataSort");
                 if (DataChangle != null)
                 {
                     DataChangle(EMenuColdHeatEvent.DataSort, this);
@@ -92,8 +88,7 @@ namespace Quavitor.Safes
             set
             {
                 _ChartShape = value;
-                // Listeners receive "Культ.ChartShape" here rather than the plain property name.
-                NotifyPropertyChanged("Культ.ChartShape");
+                NotifyPropertyChanged("ChartShape");
                 if (DataChangle != null)
                 {
                     DataChangle(EMenuColdHeatEvent.ChartShape, this);
@@ -115,8 +110,7 @@ namespace Quavitor.Safes
             set
             {
                 _ChartTheme = value;
-                // Listeners receive "Typhoon.ChartTheme" here rather than the plain property name.
-                NotifyPropertyChanged("Typhoon.ChartTheme");
+                NotifyPropertyChanged("ChartTheme");
                 if (DataChangle != null)
                 {
                     DataChangle(EMenuColdHeatEvent.ChartTheme, this);
@@ -139,7 +133,6 @@ namespace Quavitor.Safes
             set
             {
                 _3DVIEW = value;
-                // Unlike the settings above, this one reports the plain property name.
                 NotifyPropertyChanged("View3D");
                 if (DataChangle != null)
                 {

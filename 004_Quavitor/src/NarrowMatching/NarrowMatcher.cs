@@ -40,7 +40,7 @@ namespace NarrowMatching
 		#region  对连接数进行锁定 
 
 		//对连接数进行锁定 NarrowConnectNumItem
-		void YujuLianJie(NarrowConnectNumItem model)
+		void YujuLianJie(NarrowResourceNumItem model)
 		{
 			if (model.NarrowValue.Count < 1)
 				return;

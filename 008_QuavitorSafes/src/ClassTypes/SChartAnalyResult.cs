@@ -79,6 +79,13 @@ namespace Quavitor.Safes.ClassTypes
 
 
         /// <summary>
+        /// 横轴、纵轴标题
+        /// </summary>
+        public string AxisX { get; set; }
+        public string AxisY { get; set; }
+
+
+        /// <summary>
         /// Null in a default instance; the other fields are still set alongside it.
         /// </summary>
         private string _Error;

@@ -3,18 +3,6 @@ using System;
 namespace Quavitor.Safes.EnumTypes
 {
     /// <summary>
-    /// Attribute holding a comma-separated list of 1-based positions, with 1 as the first, highest
-    /// digit.
-    /// </summary>
-    public class AnalyPosition : Attribute
-    {
-        /// <summary>
-        /// The string is kept as given; nothing here checks that it parses.
-        /// </summary>
-        public AnalyPosition(string str) { this.Position = str; }
-        public string Position { get; set; }
-    }
-    /// <summary>
     /// Position groups; each member carries a display label and an AnalyPosition list.
     /// </summary>
     public enum EPlanTestPosition

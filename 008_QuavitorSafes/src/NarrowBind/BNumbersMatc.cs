@@ -3,14 +3,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Security;
 using System.Security.Permissions;
-using Quavitor.Bases.EnumTypes;
-using Quavitor.Bases.Collections;
-using Quavitor.Safes.Resources;
-using Quavitor.Bases.Struts;
 using System.Windows.Documents;
 using System.Windows.Controls;
-using Quavitor.Bases.Controls;
-using Quavitor.Safes.GetStruts;
 using Quavitor.Safes.EnumTypes;
 /// <summary>
 /// Quavitor.Safes.NarrowBind

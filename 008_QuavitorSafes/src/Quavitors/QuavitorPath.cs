@@ -128,6 +128,30 @@ namespace Quavitor.Safes.Quavitors
         /// </summary>
         public string _LottSplitCacheFolderPath { get { return this._MyDocuments + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(884); } }
         /// <summary>
+        /// 计划搜索设置文件的 XML 名称（根、元素、属性）
+        /// </summary>
+        public const string PlanSearchFileRootKey = "root";
+        public const string SearchFormulaCountKey = "SearchFormulaCount";
+        public const string AnalyIssueCountKey = "AnalyIssueCount";
+        public const string OptionValueKey = "optionValue";
+        public const string OptionNameKey = "optionName";
+        public const string OptionNumberKey = "optionNumber";
+
+        /// <summary>
+        /// 计划搜索各条件的元素名
+        /// </summary>
+        public static class OptionPlanSearchItem
+        {
+            public const string FullCycle = "FullCycle";
+            public const string MaxYesRate = "MaxYesRate";
+            public const string ExcessTitle = "ExcessTitle";
+            public const string MaxContinuousRightCount = "MaxContinuousRightCount";
+            public const string NowContinuousRightCount = "NowContinuousRightCount";
+            public const string MaxContinuousErrorCount = "MaxContinuousErrorCount";
+            public const string NowContinuousErrorCount = "NowContinuousErrorCount";
+        }
+
+        /// <summary>
         /// This is a public, writable field. Replacing the object while it is held as a lock would
         /// let two callers hold different locks.
         /// </summary>

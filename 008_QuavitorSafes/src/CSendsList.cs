@@ -1,0 +1,31 @@
+using System.ComponentModel;
+
+namespace Quavitor.Safes
+{
+    /// <summary>
+    /// 发送对象（聊天窗口）列表项
+    /// </summary>
+    public class CSendsList : INotifyPropertyChanged
+    {
+        public event PropertyChangedEventHandler PropertyChanged;
+        private void OnPropertyChanged(string name)
+        {
+            if (this.PropertyChanged != null)
+                this.PropertyChanged(this, new PropertyChangedEventArgs(name));
+        }
+
+        private bool isSend;
+        /// <summary>
+        /// 是否发送
+        /// </summary>
+        public bool IsSend
+        {
+            get { return this.isSend; }
+            set
+            {
+                this.isSend = value;
+                this.OnPropertyChanged("IsSend");
+            }
+        }
+    }
+}

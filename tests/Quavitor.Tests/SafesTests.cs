@@ -1,0 +1,40 @@
+using System.Collections.Generic;
+using Quavitor.Safes;
+using Quavitor.Safes.EnumTypes;
+using Xunit;
+
+namespace Quavitor.Tests
+{
+    public class SafesTests
+    {
+        [Fact]
+        public void EnumAttributesGiveZeroBasedPositionsAndDescription()
+        {
+            // "2,3,4" are 1-based positions; callers index LottNumb with the result directly.
+            Assert.Equal(new List<int> { 1, 2, 3 }, EChoiceItemList.BuDinWeiDan_234.ToAnalyPosition());
+            Assert.Equal("中三胆码", EChoiceItemList.BuDinWeiDan_234.ToDescription());
+        }
+
+        [Fact]
+        public void ClonedPlanTestItemHasItsOwnWinPositions()
+        {
+            var template = new CPlanTestItem();
+            var clone = (CPlanTestItem)template.Clone();
+            clone.WinPositions.Add(EPlanTestPosition.ZhiXian_ErMin_12);
+            Assert.Empty(template.WinPositions);
+        }
+
+        [Fact]
+        public void MenuMissingNotifiesThePropertyNames()
+        {
+            var menu = new MenuMissing();
+            var names = new List<string>();
+            menu.PropertyChanged += (s, e) => names.Add(e.PropertyName);
+            menu.DelayDataCount = 5;
+            menu.DataSort = menu.DataSort;
+            menu.ChartShape = 1;
+            menu.ChartTheme = "Dark1";
+            Assert.Equal(new[] { "DelayDataCount", "DataSort", "ChartShape", "ChartTheme" }, names);
+        }
+    }
+}
