@@ -99,7 +99,7 @@ internal class ChartAnalyzer
 			// other value leaves the data in order 1 to 11.
 			switch (GetDataSort(GetColdHeatMenu()))
 			{
-			case global::Quavitor.Safes.EnumTypes.EDataSost.Ascending:
+			case global::Quavitor.Safes.EnumTypes.EDataSost.ColdHeat:
 				ResultDatas = ResultDatas.OrderBy(b => b.YValue).ToList();
 				break;
 			default:

@@ -27,5 +27,33 @@ namespace Quavitor.Safes
                 this.OnPropertyChanged("IsSend");
             }
         }
+
+        private string qqWindowName;
+        /// <summary>
+        /// 聊天窗口的标题
+        /// </summary>
+        public string QQWindowName
+        {
+            get { return this.qqWindowName; }
+            set
+            {
+                this.qqWindowName = value;
+                this.OnPropertyChanged("QQWindowName");
+            }
+        }
+
+        private bool? qqWindowState;
+        /// <summary>
+        /// 聊天窗口是否打开（未检测时为 null）
+        /// </summary>
+        public bool? QQWindowState
+        {
+            get { return this.qqWindowState; }
+            set
+            {
+                this.qqWindowState = value;
+                this.OnPropertyChanged("QQWindowState");
+            }
+        }
     }
 }

@@ -114,12 +114,12 @@ namespace Analysis
             // Each indicator row runs one per-column aggregate over the same six grids. The row
             // order maximum, minimum, average matters, because the saved-row copy above counts
             // back from the end.
-            cAllSee.LottNumbHash = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.CountZerosPerColumn(numArrayList1));
-            cAllSee.Spacing = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.CountZerosPerColumn(numArrayList2));
-            cAllSee.SumTial = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.CountZerosPerColumn(numArrayList3));
-            cAllSee.SizeThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.CountZerosPerColumn(numArrayList4));
-            cAllSee.SingleDoubleThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.CountZerosPerColumn(numArrayList5));
-            cAllSee.PrimeNumberThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.CountZerosPerColumn(numArrayList6));
+            cAllSee.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numArrayList1));
+            cAllSee.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numArrayList2));
+            cAllSee.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numArrayList3));
+            cAllSee.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numArrayList4));
+            cAllSee.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numArrayList5));
+            cAllSee.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numArrayList6));
             list4.Add(cAllSee);
             cAllSee = new CAllSee();
             cAllSee.LottNumb = new CLottNumber()
@@ -127,12 +127,12 @@ namespace Analysis
                 Nmuber = "最小指标",
                 IsMerge = true
             };
-            cAllSee.LottNumbHash = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList1));
-            cAllSee.Spacing = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList2));
-            cAllSee.SumTial = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList3));
-            cAllSee.SizeThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList4));
-            cAllSee.SingleDoubleThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList5));
-            cAllSee.PrimeNumberThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList6));
+            cAllSee.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList1));
+            cAllSee.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList2));
+            cAllSee.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList3));
+            cAllSee.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList4));
+            cAllSee.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList5));
+            cAllSee.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numArrayList6));
             list4.Add(cAllSee);
             cAllSee = new CAllSee();
             cAllSee.LottNumb = new CLottNumber()
@@ -140,12 +140,12 @@ namespace Analysis
                 Nmuber = "平均指标",
                 IsMerge = true
             };
-            cAllSee.LottNumbHash = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList1));
-            cAllSee.Spacing = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList2));
-            cAllSee.SumTial = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList3));
-            cAllSee.SizeThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList4));
-            cAllSee.SingleDoubleThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList5));
-            cAllSee.PrimeNumberThan = NumberChartBuilder.CreateIndicatorItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList6));
+            cAllSee.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList1));
+            cAllSee.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList2));
+            cAllSee.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList3));
+            cAllSee.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList4));
+            cAllSee.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList5));
+            cAllSee.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numArrayList6));
             list4.Add(cAllSee);
             // The stored data is replaced only after the whole new list is built. Until then,
             // readers of this entry still see the previous rows.

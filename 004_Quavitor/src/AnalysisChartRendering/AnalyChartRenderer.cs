@@ -34,7 +34,7 @@ namespace AnalysisChartRendering
         {
             switch (chart.GroupItem.GroupName)
             {
-                case EChoiceAnalyChart_Group.Win:
+                case EChoiceAnalyChart_Group.一术盘路:
                     // Fewer than eight records would make the start index negative, so the method
                     // returns without resetting anything.
                     if (App.AllSeeProject.AnalyDataDic[chart.Name].Count < 8) { return; }
@@ -47,30 +47,30 @@ namespace AnalysisChartRendering
                         CSelRe_Rander((CPositionAnaly)App.AllSeeProject.AnalyDataDic[chart.Name][i]);
                     }
                     break;
-                case EChoiceAnalyChart_Group.Nine:
+                case EChoiceAnalyChart_Group.二术盘路:
                     if (App.AllSeeProject.AnalyDataDic[chart.Name].Count < 8) { return; }
                     for (int i = App.AllSeeProject.AnalyDataDic[chart.Name].Count - 8; i < App.AllSeeProject.AnalyDataDic[chart.Name].Count - 3; i++)
                     {
-                        // The Nine, Wintail and Small groups all hold CAllSee records and reset
+                        // The 二术, 三术 and 四术 groups all hold CAllSee records and reset
                         // the same six fields.
                         CSelRe_Rander((CAllSee)App.AllSeeProject.AnalyDataDic[chart.Name][i]);
                     }
                     break;
-                case EChoiceAnalyChart_Group.Wintail:
+                case EChoiceAnalyChart_Group.三术盘路:
                     if (App.AllSeeProject.AnalyDataDic[chart.Name].Count < 8) { return; }
                     for (int i = App.AllSeeProject.AnalyDataDic[chart.Name].Count - 8; i < App.AllSeeProject.AnalyDataDic[chart.Name].Count - 3; i++)
                     {
                         CSelRe_Rander((CAllSee)App.AllSeeProject.AnalyDataDic[chart.Name][i]);
                     }
                     break;
-                case EChoiceAnalyChart_Group.Small:
+                case EChoiceAnalyChart_Group.四术盘路:
                     if (App.AllSeeProject.AnalyDataDic[chart.Name].Count < 8) { return; }
                     for (int i = App.AllSeeProject.AnalyDataDic[chart.Name].Count - 8; i < App.AllSeeProject.AnalyDataDic[chart.Name].Count - 3; i++)
                     {
                         CSelRe_Rander((CAllSee)App.AllSeeProject.AnalyDataDic[chart.Name][i]);
                     }
                     break;
-                case EChoiceAnalyChart_Group.Five:
+                case EChoiceAnalyChart_Group.五术盘路:
                     if (App.AllSeeProject.AnalyDataDic[chart.Name].Count < 8) { return; }
                     for (int i = App.AllSeeProject.AnalyDataDic[chart.Name].Count - 8; i < App.AllSeeProject.AnalyDataDic[chart.Name].Count - 3; i++)
                     {

@@ -52,34 +52,34 @@ namespace AnalysisCharts
             //生成数据
             switch (@group)
             {
-                case EChoiceItemList_Group.指定位置:
+                case EChoiceItemList_Group.DinWeiDan:
                     resultData = ZhiDingWeiZhi(lotteryData);
                     break;
-                case EChoiceItemList_Group.指定范围:
+                case EChoiceItemList_Group.DaXiao:
                     resultData = ZhiDingFanwei(lotteryData);
                     break;
-                case EChoiceItemList_Group.奇偶:
+                case EChoiceItemList_Group.DanShuang:
                     resultData = ToJiOu(lotteryData);
                     break;
-                case EChoiceItemList_Group.质合:
+                case EChoiceItemList_Group.ZhiHe:
                     resultData = ZhiHe(lotteryData);
                     break;
-                case EChoiceItemList_Group.大小:
+                case EChoiceItemList_Group.LouSou:
                     resultData = DaXiao(lotteryData);
                     break;
-                case EChoiceItemList_Group.质数:
+                case EChoiceItemList_Group.RuShou:
                     resultData = getZhi(lotteryData);
                     break;
-                case EChoiceItemList_Group.和值:
+                case EChoiceItemList_Group.HeZhi:
                     resultData = HeZhi(lotteryData);
                     break;
-                case EChoiceItemList_Group.余数:
+                case EChoiceItemList_Group.HeWei:
                     resultData = YuShu(lotteryData);
                     break;
-                case EChoiceItemList_Group.双面长龙:
+                case EChoiceItemList_Group.LongHu:
                     resultData = ShuangMian(lotteryData);
                     break;
-                case EChoiceItemList_Group.号码分布:
+                case EChoiceItemList_Group.ZongHe:
                     resultData = HaoMaFenBu(lotteryData);
                     break;
             }
@@ -89,10 +89,10 @@ namespace AnalysisCharts
             var dataSost = App.IndexSumProject.DataSort;
             switch (dataSost)
             {
-                case EDataSost.正序:
+                case EDataSost.ColdHeat:
                     resultData = resultData.OrderBy(e => e.YValue).ToList();
                     break;
-                case EDataSost.倒序:
+                case EDataSost.Number:
                     break;
             }
 
@@ -115,7 +115,7 @@ namespace AnalysisCharts
 
             switch (names)
             {
-                case EChoiceItemList.和值前段:
+                case EChoiceItemList.ZongHe_HeDaXiao:
                     {
                         var arr = Enumerable.Range(0, 2).Select(e => 0).ToList();
                         foreach (var item in list)
@@ -138,7 +138,7 @@ namespace AnalysisCharts
                         }
                     }
                     break;
-                case EChoiceItemList.和值尾大小:
+                case EChoiceItemList.ZongHe_HeDanShuang:
                     {
                         var arr = Enumerable.Range(0, 2).Select(e => 0).ToList();
                         foreach (var item in list)
@@ -160,7 +160,7 @@ namespace AnalysisCharts
                         }
                     }
                     break;
-                case EChoiceItemList.和值尾质合:
+                case EChoiceItemList.ZongHe_WeiDaXiao:
                     {
                         var arr = Enumerable.Range(0, 2).Select(e => 0).ToList();
                         foreach (var item in list)

@@ -46,40 +46,40 @@ namespace AutoGroups {
 		private void ApplyGroupFilter() {
 			EChoiceItemList_Group group = planItem.ChoiceItemGroupName;
 			switch (group) {
-			case EChoiceItemList_Group.ForecastNumbers:
+			case EChoiceItemList_Group.DinWeiDan:
 				AddForecastValues();
 				break;
-			case EChoiceItemList_Group.AnyNumber:
+			case EChoiceItemList_Group.BuDinWeiDan:
 				AddAnyMatches();
 				break;
-			case EChoiceItemList_Group.ChoiceCount:
+			case EChoiceItemList_Group.RenXian:
 				AddChoiceCountMatches();
 				break;
-			case EChoiceItemList_Group.PositionCount:
+			case EChoiceItemList_Group.DinZouZhiXian:
 				AddPositionCountMatches();
 				break;
-			case EChoiceItemList_Group.BigSmall:
+			case EChoiceItemList_Group.DaXiao:
 				AddBigSmallMatches();
 				break;
-			case EChoiceItemList_Group.OddEven:
+			case EChoiceItemList_Group.DanShuang:
 				AddOddEvenMatches();
 				break;
-			case EChoiceItemList_Group.PrimeComposite:
+			case EChoiceItemList_Group.ZhiHe:
 				AddPrimeCompositeMatches();
 				break;
-			case EChoiceItemList_Group.RemainderThree:
+			case EChoiceItemList_Group.LouSou:
 				AddRemainderThreeMatches();
 				break;
-			case EChoiceItemList_Group.RemainderFourFive:
+			case EChoiceItemList_Group.RuShou:
 				AddRemainderMatches();
 				break;
-			case EChoiceItemList_Group.SumValue:
+			case EChoiceItemList_Group.HeZhi:
 				AddSumValueMatches();
 				break;
-			case EChoiceItemList_Group.SumTail:
+			case EChoiceItemList_Group.HeWei:
 				AddSumTailMatches();
 				break;
-			case EChoiceItemList_Group.Shape:
+			case EChoiceItemList_Group.LongHu:
 				AddShapeMatches();
 				break;
 			}
@@ -118,19 +118,19 @@ namespace AutoGroups {
 			// kept.
 			int minCount = -1;
 			switch (planItem.ChoiceItemName) {
-			case EChoiceItemList.CP3_SJMH_YMJ:
+			case EChoiceItemList.RenXian_1:
 				minCount = 1;
 				break;
-			case EChoiceItemList.CP3_SCMH_YMJ:
+			case EChoiceItemList.RenXian_2:
 				minCount = 2;
 				break;
-			case EChoiceItemList.CP3_WMH_YMJ:
+			case EChoiceItemList.RenXian_3:
 				minCount = 3;
 				break;
-			case EChoiceItemList.CP3_FSCMH_YMJ:
+			case EChoiceItemList.RenXian_4:
 				minCount = 4;
 				break;
-			case EChoiceItemList.CP3_SWMH_YMJ:
+			case EChoiceItemList.RenXian_5:
 				minCount = 5;
 				break;
 			}
@@ -296,7 +296,7 @@ namespace AutoGroups {
 			// If neither name test matches, the divisor stays int.MaxValue and the remainder of a
 			// non-negative number is the number itself.
 			int divisor = int.MaxValue;
-			if (planItem.ChoiceItemName.ToString().Contains(EChoiceItemList.CP3_ZHDZ_YMJ.ToString())) {
+			if (planItem.ChoiceItemName.ToString().Contains(StringResources.ResourceStrings.OL2jqdhgQ6(74))) {
 				divisor = 4;
 			} else if (planItem.ChoiceItemName.ToString().Contains(StringResources.ResourceStrings.OL2jqdhgQ6(86))) {
 				divisor = 5;

@@ -18,7 +18,6 @@ namespace ChartAnalysis
         public ChartAnalyzer()
         {
             InitializeComponents();
-            v6tkQAWfQCKaZXPYGhr(this);
         }
 
         internal static SChartAnalyResult BuildAnalyResult()
@@ -63,7 +62,7 @@ namespace ChartAnalysis
                     chartResult.Add(new SChartResultData { XLabel = (ind + 1).ToString(), YValue = Pintegers[ind], YLabel = Pintegers[ind].ToString() });
                 }
                 var sort = App.MissingProject.DataSort;
-                if (sort == EDataSost.Sort)
+                if (sort == EDataSost.ColdHeat)
                 {
                     // OrderBy is a stable ascending sort, so numbers with equal counts keep their
                     // order from 1 to 11.

@@ -117,31 +117,31 @@ namespace ChartBuilding
                 new CLottNumber { Nmuber = StringResources.ResourceStrings.OL2jqdhgQ6(164), IsMerge = true };
             // The summary rows are built from the marks lists with the seed row already removed,
             // so the seed's zeros never add to the counts.
-            fiveChart.NumbersA = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.CountZerosPerColumn(marksA));
-            fiveChart.NumbersB = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.CountZerosPerColumn(marksB));
-            fiveChart.NumbersC = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.CountZerosPerColumn(marksC));
-            fiveChart.NumbersD = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.CountZerosPerColumn(marksD));
-            fiveChart.NumbersE = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.CountZerosPerColumn(marksE));
+            fiveChart.NumbersA = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.CountZerosPerColumn(marksA));
+            fiveChart.NumbersB = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.CountZerosPerColumn(marksB));
+            fiveChart.NumbersC = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.CountZerosPerColumn(marksC));
+            fiveChart.NumbersD = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.CountZerosPerColumn(marksD));
+            fiveChart.NumbersE = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.CountZerosPerColumn(marksE));
             charts.Add(fiveChart);
             //统计行：各列最长连续 0
             fiveChart = new CFiveChart();
             fiveChart.LottNumb =
                 new CLottNumber { Nmuber = StringResources.ResourceStrings.OL2jqdhgQ6(180), IsMerge = true };
-            fiveChart.NumbersA = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksA));
-            fiveChart.NumbersB = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksB));
-            fiveChart.NumbersC = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksC));
-            fiveChart.NumbersD = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksD));
-            fiveChart.NumbersE = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksE));
+            fiveChart.NumbersA = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksA));
+            fiveChart.NumbersB = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksB));
+            fiveChart.NumbersC = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksC));
+            fiveChart.NumbersD = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksD));
+            fiveChart.NumbersE = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksE));
             charts.Add(fiveChart);
             //统计行：各列最大正值
             fiveChart = new CFiveChart();
             fiveChart.LottNumb =
                 new CLottNumber { Nmuber = StringResources.ResourceStrings.OL2jqdhgQ6(196), IsMerge = true };
-            fiveChart.NumbersA = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksA));
-            fiveChart.NumbersB = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksB));
-            fiveChart.NumbersC = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksC));
-            fiveChart.NumbersD = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksD));
-            fiveChart.NumbersE = Calculations.NumberChartBuilder.FCF3r9Ttne(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksE));
+            fiveChart.NumbersA = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksA));
+            fiveChart.NumbersB = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksB));
+            fiveChart.NumbersC = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksC));
+            fiveChart.NumbersD = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksD));
+            fiveChart.NumbersE = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksE));
             charts.Add(fiveChart);
             #region 清空历史数据&&-添加一次性数据
             // The stored list is replaced whole, leaving the order draws, five headers, three

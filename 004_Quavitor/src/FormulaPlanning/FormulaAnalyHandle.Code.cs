@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using App.Lottery;
+using AppLottery;
 using AutoGroups;
 using CVeTvEJasb2rKHuQbAu;
 using Quavitor.Safes;

@@ -69,11 +69,11 @@ namespace Lottery2
         {
             switch (lotteryType)
             {
-                case ELotteryType.ThreeStar:
+                case ELotteryType.gd11x5:
                     return 84;
-                case ELotteryType.Dlt:
+                case ELotteryType.jx11x5:
                     return 84;
-                case ELotteryType.DoubleBall:
+                case ELotteryType.sd11x5:
                     return 78;
                 default:
                     return 0;

@@ -125,34 +125,34 @@ namespace LotteryAnalysis2
             // 出现次数
             allSee = new CAllSee();
             allSee.LottNumb = new CLottNumber() { Nmuber = ResourceStrings.GetString(164), IsMerge = true };
-            allSee.LottNumbHash = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.CountZerosPerColumn(hashOmits));
-            allSee.Spacing = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.CountZerosPerColumn(spacingOmits));
-            allSee.SumTial = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.CountZerosPerColumn(sumTailOmits));
-            allSee.SizeThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.CountZerosPerColumn(sizeOmits));
-            allSee.SingleDoubleThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.CountZerosPerColumn(singleDoubleOmits));
-            allSee.PrimeNumberThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.CountZerosPerColumn(primeOmits));
+            allSee.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(hashOmits));
+            allSee.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(spacingOmits));
+            allSee.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(sumTailOmits));
+            allSee.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(sizeOmits));
+            allSee.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(singleDoubleOmits));
+            allSee.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(primeOmits));
             allSeeList.Add(allSee);
 
             // 最大连出
             allSee = new CAllSee();
             allSee.LottNumb = new CLottNumber() { Nmuber = ResourceStrings.GetString(180), IsMerge = true };
-            allSee.LottNumbHash = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.LongestZeroRunPerColumn(hashOmits));
-            allSee.Spacing = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.LongestZeroRunPerColumn(spacingOmits));
-            allSee.SumTial = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.LongestZeroRunPerColumn(sumTailOmits));
-            allSee.SizeThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.LongestZeroRunPerColumn(sizeOmits));
-            allSee.SingleDoubleThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.LongestZeroRunPerColumn(singleDoubleOmits));
-            allSee.PrimeNumberThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.LongestZeroRunPerColumn(primeOmits));
+            allSee.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(hashOmits));
+            allSee.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(spacingOmits));
+            allSee.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(sumTailOmits));
+            allSee.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(sizeOmits));
+            allSee.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(singleDoubleOmits));
+            allSee.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(primeOmits));
             allSeeList.Add(allSee);
 
             // 最大遗漏
             allSee = new CAllSee();
             allSee.LottNumb = new CLottNumber() { Nmuber = ResourceStrings.GetString(196), IsMerge = true };
-            allSee.LottNumbHash = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.MaxPositiveByColumn(hashOmits));
-            allSee.Spacing = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.MaxPositiveByColumn(spacingOmits));
-            allSee.SumTial = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.MaxPositiveByColumn(sumTailOmits));
-            allSee.SizeThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.MaxPositiveByColumn(sizeOmits));
-            allSee.SingleDoubleThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.MaxPositiveByColumn(singleDoubleOmits));
-            allSee.PrimeNumberThan = NumberChartBuilder.ToNumbersItem(NumberChartBuilder.MaxPositiveByColumn(primeOmits));
+            allSee.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(hashOmits));
+            allSee.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(spacingOmits));
+            allSee.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(sumTailOmits));
+            allSee.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(sizeOmits));
+            allSee.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(singleDoubleOmits));
+            allSee.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(primeOmits));
             allSeeList.Add(allSee);
 
             // Refill the collection instance held in AnalyDataDic instead of replacing it, so

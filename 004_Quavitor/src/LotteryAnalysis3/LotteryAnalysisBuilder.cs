@@ -131,30 +131,30 @@ namespace LotteryAnalysis3
             }
             analyData = new CAllSee();
             analyData.LottNumb = new CLottNumber { Nmuber = Strings.S0032, IsMerge = true };
-            analyData.LottNumbHash = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.CountZerosPerColumn(numbers));
-            analyData.Spacing = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.CountZerosPerColumn(numbersSpacing));
-            analyData.SumTial = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.CountZerosPerColumn(numbersSumValue));
-            analyData.SizeThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.CountZerosPerColumn(numbersSizeThan));
-            analyData.SingleDoubleThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.CountZerosPerColumn(numbersSingleDoubleThan));
-            analyData.PrimeNumberThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.CountZerosPerColumn(numbersPrimeNumberThan));
+            analyData.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numbers));
+            analyData.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numbersSpacing));
+            analyData.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numbersSumValue));
+            analyData.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numbersSizeThan));
+            analyData.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numbersSingleDoubleThan));
+            analyData.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(numbersPrimeNumberThan));
             analyDatas.Add(analyData);
             analyData = new CAllSee();
             analyData.LottNumb = new CLottNumber { Nmuber = Strings.S0033, IsMerge = true };
-            analyData.LottNumbHash = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.LongestZeroRunPerColumn(numbers));
-            analyData.Spacing = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.LongestZeroRunPerColumn(numbersSpacing));
-            analyData.SumTial = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.LongestZeroRunPerColumn(numbersSumValue));
-            analyData.SizeThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.LongestZeroRunPerColumn(numbersSizeThan));
-            analyData.SingleDoubleThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.LongestZeroRunPerColumn(numbersSingleDoubleThan));
-            analyData.PrimeNumberThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.LongestZeroRunPerColumn(numbersPrimeNumberThan));
+            analyData.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numbers));
+            analyData.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numbersSpacing));
+            analyData.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numbersSumValue));
+            analyData.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numbersSizeThan));
+            analyData.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numbersSingleDoubleThan));
+            analyData.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(numbersPrimeNumberThan));
             analyDatas.Add(analyData);
             analyData = new CAllSee();
             analyData.LottNumb = new CLottNumber { Nmuber = Strings.S0034, IsMerge = true };
-            analyData.LottNumbHash = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.MaxPositiveByColumn(numbers));
-            analyData.Spacing = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.MaxPositiveByColumn(numbersSpacing));
-            analyData.SumTial = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.MaxPositiveByColumn(numbersSumValue));
-            analyData.SizeThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.MaxPositiveByColumn(numbersSizeThan));
-            analyData.SingleDoubleThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.MaxPositiveByColumn(numbersSingleDoubleThan));
-            analyData.PrimeNumberThan = NumberChartBuilder.FCF3r9Ttne(NumberChartBuilder.MaxPositiveByColumn(numbersPrimeNumberThan));
+            analyData.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numbers));
+            analyData.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numbersSpacing));
+            analyData.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numbersSumValue));
+            analyData.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numbersSizeThan));
+            analyData.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numbersSingleDoubleThan));
+            analyData.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(numbersPrimeNumberThan));
             analyDatas.Add(analyData);
             // The list is cleared and refilled in place rather than replaced. The last three rows
             // must stay the summary rows, because the next build reads the five rows just before

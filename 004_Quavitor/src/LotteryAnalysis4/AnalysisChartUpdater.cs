@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Quavitor.Safes;
 using Quavitor.Safes.ClassTypes;
 using Quavitor.Safes.EnumTypes;
-using Quavitor.Utility;
 
 namespace LotteryAnalysis4
 {
@@ -43,47 +42,47 @@ namespace LotteryAnalysis4
             switch (groupName)
             {
                 #region 大类刷新
-                case EChoiceAnalyChart_Group.MainClassChart:
+                case EChoiceAnalyChart_Group.一术盘路:
                     {
                         LotteryAnalysis.PositionAnalyzer.UpdateAnalyData(chart.Name, positionData);
                         return;
                     }
                 #endregion
                 #region 三星
-                case EChoiceAnalyChart_Group.ThreeStarChart:
+                case EChoiceAnalyChart_Group.二术盘路:
                     {
                         LotteryAnalysis2.ChartDataBuilder.BuildAnalysisData(chart.Name, positionData);
                         return;
                     }
                 #endregion
                 #region 四星
-                case EChoiceAnalyChart_Group.FourStarChart:
+                case EChoiceAnalyChart_Group.三术盘路:
                     {
                         LotteryAnalysis3.LotteryAnalysisBuilder.BuildAnalysisData(chart.Name, positionData);
                         return;
                     }
                 #endregion
                 #region 号码相关
-                case EChoiceAnalyChart_Group.NumberRelateChart:
+                case EChoiceAnalyChart_Group.四术盘路:
                     {
                         Analysis.AnalysisDataBuilder.RefreshAnalyData(chart.Name, positionData);
                         return;
                     }
                 #endregion
                 #region 五星
-                case EChoiceAnalyChart_Group.FiveStarChart:
+                case EChoiceAnalyChart_Group.五术盘路:
                     {
                         chartName = chart.Name;
                         // Only these two five-star charts are refreshed; any other five-star chart
                         // falls through and returns unchanged.
                         switch (chartName)
                         {
-                            case EChoiceAnalyChart.FiveStarTrend:
+                            case EChoiceAnalyChart.五术盘路_图表:
                                 {
                                     ChartBuilding.FiveChartBuilder.BuildFiveCharts(chart.Name, positionData);
                                     return;
                                 }
-                            case EChoiceAnalyChart.FiveStarMinPlace:
+                            case EChoiceAnalyChart.五术盘路_飘红助记:
                                 {
                                     LottoAnalysis.ChartDataBuilder.BuildAnalysis(chart.Name, positionData);
                                     return;

@@ -104,10 +104,10 @@ namespace LotteryMatching
                     {
                         switch (name)
                         {
-                            case ENarrow2D.无连号:
+                            case ENarrow2D.LianHao_L0:
                                 matched = GetConsecutiveType(rows[row]) == 0;
                                 break;
-                            case ENarrow2D.有连号:
+                            case ENarrow2D.LianHao_L2:
                                 matched = GetConsecutiveType(rows[row]) == 2;
                                 break;
                         }
@@ -131,10 +131,10 @@ namespace LotteryMatching
                     {
                         switch (name)
                         {
-                            case ENarrow2D.升序:
+                            case ENarrow2D.XinTai_123:
                                 matched = IsTrend(rows[row], 123);
                                 break;
-                            case ENarrow2D.降序:
+                            case ENarrow2D.XinTai_321:
                                 matched = IsTrend(rows[row], 321);
                                 break;
                         }

@@ -352,13 +352,13 @@ namespace LotteryMatching2
                         bool matched = false;
                         switch (option)
                         {
-                            case ENarrow3D.WuLianHao:
+                            case ENarrow3D.LianHao_L0:
                                 matched = GetConsecutiveCount(n) == 0;
                                 break;
-                            case ENarrow3D.ErLianHao:
+                            case ENarrow3D.LianHao_L2:
                                 matched = GetConsecutiveCount(n) == 2;
                                 break;
-                            case ENarrow3D.SanLianHao:
+                            case ENarrow3D.LianHao_L3:
                                 matched = GetConsecutiveCount(n) == 3;
                                 break;
                         }
@@ -380,20 +380,20 @@ namespace LotteryMatching2
                         bool matched = false;
                         switch (option)
                         {
-                            case ENarrow3D.TuXing:
+                            case ENarrow3D.XinTai_TuXin:
                                 int max = n.Max();
                                 // The peak must be strictly above both ends, so 151 matches and
                                 // 155 does not.
                                 matched = max > n.First() && max > n.Last();
                                 break;
-                            case ENarrow3D.AoXing:
+                            case ENarrow3D.XinTai_OuXin:
                                 int min = n.Min();
                                 matched = min < n.First() && min < n.Last();
                                 break;
-                            case ENarrow3D.ShangSheng:
+                            case ENarrow3D.XinTai_123:
                                 matched = IsOrdered(n, 123);
                                 break;
-                            case ENarrow3D.XiaJiang:
+                            case ENarrow3D.XinTai_321:
                                 matched = IsOrdered(n, 321);
                                 break;
                         }
@@ -406,21 +406,21 @@ namespace LotteryMatching2
 
             // 大小比
             List<int> daXiaoBi = GetRatioCounts(narrowThree1.DaXiaoBi,
-                ENarrow3D.Da0Xiao3, ENarrow3D.Da1Xiao2, ENarrow3D.Da2Xiao1, ENarrow3D.Da3Xiao0);
+                ENarrow3D.DaXiaoBi_03, ENarrow3D.DaXiaoBi_12, ENarrow3D.DaXiaoBi_21, ENarrow3D.DaXiaoBi_30);
             if (daXiaoBi.Count >= 1)
                 CountRule(n => daXiaoBi.Contains(n.Count(d => d >= 6)), narrowThree1.DaXiaoBi.IsSure);
 
             // 奇偶比
             List<int> jiOuBi = GetRatioCounts(narrowThree1.JiOuBi,
-                ENarrow3D.Ji0Ou3, ENarrow3D.Ji1Ou2, ENarrow3D.Ji2Ou1, ENarrow3D.Ji3Ou0);
+                ENarrow3D.JiOuBi_03, ENarrow3D.JiOuBi_12, ENarrow3D.JiOuBi_21, ENarrow3D.JiOuBi_30);
             if (jiOuBi.Count >= 1)
                 CountRule(n => jiOuBi.Contains(n.Count(d => d % 2 == 1)), narrowThree1.JiOuBi.IsSure);
 
             // 质合比
             List<int> zhiHeBi = GetRatioCounts(narrowThree1.ZhiHeBi,
-                ENarrow3D.Zhi0He3, ENarrow3D.Zhi1He2, ENarrow3D.Zhi2He1, ENarrow3D.Zhi3He0);
+                ENarrow3D.ZhiHeBi_03, ENarrow3D.ZhiHeBi_12, ENarrow3D.ZhiHeBi_21, ENarrow3D.ZhiHeBi_30);
             if (zhiHeBi.Count >= 1)
-                CountRule(n => zhiHeBi.Contains(n.Count(d => BitMaskUtil.PrimeChecker.IsPrime(d))), narrowThree1.ZhiHeBi.IsSure);
+                CountRule(n => zhiHeBi.Contains(n.Count(d => PrimeChecker.IsPrime(d))), narrowThree1.ZhiHeBi.IsSure);
 
             // 大小
             List<string> daXiao = GetSelectedTexts(narrowThree1.DaXiao);
@@ -435,7 +435,7 @@ namespace LotteryMatching2
             // 质合
             List<string> zhiHe = GetSelectedTexts(narrowThree1.ZhiHe);
             if (zhiHe.Count >= 1)
-                CountRule(n => zhiHe.Contains(string.Concat(n.Select(d => BitMaskUtil.PrimeChecker.IsPrime(d) ? '1' : '0'))), narrowThree1.ZhiHe.IsSure);
+                CountRule(n => zhiHe.Contains(string.Concat(n.Select(d => PrimeChecker.IsPrime(d) ? '1' : '0'))), narrowThree1.ZhiHe.IsSure);
 
             // 012路
             List<string> louSou = GetSelectedTexts(narrowThree1.LouSou);

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using Quavitor.Safes.Data.Tables;
 using Quavitor.Safes;
 using Quavitor.Safes.ClassTypes;
-using Quavitor.Safes.App;
-using Quavitor.Core.Interface;
-using Quavitor.Safes.Data;
 
 namespace LotteryNumbers {
     class LotteryNumberTools {

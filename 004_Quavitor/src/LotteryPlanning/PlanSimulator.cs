@@ -91,7 +91,7 @@ namespace LotteryPlanning
                 if (n < draw.pjdVefr8gH().Count)
                 {
                     var o_IsWin = false;
-                    if (draw.aptVkCLCwU() == EChoiceItemList_Group.C02GroupTransAnaly)
+                    if (draw.aptVkCLCwU() == EChoiceItemList_Group.RenXian)
                     {
                         var t_sumGroup = 0;
                         foreach (var item in o_PlanData.ForecastValue)
@@ -112,7 +112,7 @@ namespace LotteryPlanning
                         // false.
                         o_IsWin = (t_sumGroup >= q_grade) == draw.RL7V5JXhVU();
                     }
-                    else if (draw.aptVkCLCwU() == EChoiceItemList_Group.C03GroupTransSource)
+                    else if (draw.aptVkCLCwU() == EChoiceItemList_Group.DinZouZhiXian)
                     {
                         // The threshold is the draw's entry count, so every entry must be matched,
                         // counting repeats.

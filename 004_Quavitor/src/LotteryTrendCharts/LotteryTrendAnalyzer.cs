@@ -36,34 +36,34 @@ namespace LotteryTrendCharts
 			// Any group not listed here leaves resultData as an empty list, not null.
 			switch (spPlanListItemGroup.GroupName)
 			{
-			case EChoiceItemList_Group.Forecast:
+			case EChoiceItemList_Group.ZongHe:
 				resultData = LotteryTrendAnalyzer.BuildSumPatternData(analysisData);
 				break;
-			case EChoiceItemList_Group.BetBase:
+			case EChoiceItemList_Group.DinWeiDan:
 				resultData = LotteryTrendAnalyzer.BuildFirstNumberData(analysisData);
 				break;
-			case EChoiceItemList_Group.Size:
+			case EChoiceItemList_Group.DaXiao:
 				resultData = LotteryTrendAnalyzer.BuildBigSmallData(analysisData);
 				break;
-			case EChoiceItemList_Group.Parity:
+			case EChoiceItemList_Group.DanShuang:
 				resultData = LotteryTrendAnalyzer.BuildOddEvenData(analysisData);
 				break;
-			case EChoiceItemList_Group.Odd:
+			case EChoiceItemList_Group.RuShou:
 				resultData = LotteryTrendAnalyzer.BuildRemainderData(analysisData);
 				break;
-			case EChoiceItemList_Group.Additional:
+			case EChoiceItemList_Group.HeZhi:
 				resultData = LotteryTrendAnalyzer.BuildSumValueData(analysisData);
 				break;
-			case EChoiceItemList_Group.FirstPosition:
+			case EChoiceItemList_Group.HeWei:
 				resultData = LotteryTrendAnalyzer.BuildSumTailData(analysisData);
 				break;
-			case EChoiceItemList_Group.SecondPosition:
+			case EChoiceItemList_Group.LongHu:
 				resultData = LotteryTrendAnalyzer.BuildDragonTigerData(analysisData);
 				break;
-			case EChoiceItemList_Group.ThirdPosition:
+			case EChoiceItemList_Group.ZhiHe:
 				resultData = LotteryTrendAnalyzer.BuildPrimeCompositeData(analysisData);
 				break;
-			case EChoiceItemList_Group.FourthPosition:
+			case EChoiceItemList_Group.LouSou:
 				resultData = LotteryTrendAnalyzer.BuildRemainderThreeData(analysisData);
 				break;
 			}
@@ -87,7 +87,7 @@ namespace LotteryTrendCharts
 			EChoiceItemList name = App.IndexTrendProject.AnalyPositionItem.Name;
 			List<SChartResultData> list = new List<SChartResultData>();
 			int value;
-			if (name == EChoiceItemList.SumBigSmall)
+			if (name == EChoiceItemList.ZongHe_HeDaXiao)
 			{
 				foreach (CLottDataItem item in lotteryData)
 				{
@@ -102,7 +102,7 @@ namespace LotteryTrendCharts
 					});
 				}
 			}
-			else if (name == EChoiceItemList.SumOddEven)
+			else if (name == EChoiceItemList.ZongHe_HeDanShuang)
 			{
 				foreach (CLottDataItem item2 in lotteryData)
 				{
@@ -115,7 +115,7 @@ namespace LotteryTrendCharts
 					});
 				}
 			}
-			else if (name == EChoiceItemList.SumTailBigSmall)
+			else if (name == EChoiceItemList.ZongHe_WeiDaXiao)
 			{
 				foreach (CLottDataItem item3 in lotteryData)
 				{

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Quavitor.Safes;
 using Quavitor.Safes.EnumTypes;
-using Quavitor.Safes.View;
 using Quavitor.Safes;
-using Quavitor.Safes.View;
 using Calculations;
 namespace LottoAnalysis
 {
@@ -123,38 +121,38 @@ namespace LottoAnalysis
            // column from the seedless grids.
            c = new CAllSee();
            c.LottNumb = new CLottNumber { Nmuber = Global.Count, IsMerge = true};
-           c.LottNumbHash = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.CountZerosPerColumn(lstOmission));
+           c.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(lstOmission));
 
-           c.Spacing = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.CountZerosPerColumn(lstSpacing));
-           c.SumTial = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.CountZerosPerColumn(lstSumTial));
+           c.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(lstSpacing));
+           c.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(lstSumTial));
 
-           c.SizeThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.CountZerosPerColumn(lstSizeThan1));
-           c.SingleDoubleThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.CountZerosPerColumn(lstSingleDoubleThan1));
-           c.PrimeNumberThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.CountZerosPerColumn(lstPrimeNumberThan1));
+           c.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(lstSizeThan1));
+           c.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(lstSingleDoubleThan1));
+           c.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.CountZerosPerColumn(lstPrimeNumberThan1));
            l.Add(c);
 
 
            c = new CAllSee();
            c.LottNumb = new CLottNumber { Nmuber = Global.MinCount, IsMerge = true };
-           c.LottNumbHash = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.LongestZeroRunPerColumn(lstOmission));
-           c.Spacing = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSpacing));
-           c.SumTial = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSumTial));
+           c.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(lstOmission));
+           c.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSpacing));
+           c.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSumTial));
 
-           c.SizeThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSizeThan1));
-           c.SingleDoubleThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSingleDoubleThan1));
-           c.PrimeNumberThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.LongestZeroRunPerColumn(lstPrimeNumberThan1));
+           c.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSizeThan1));
+           c.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(lstSingleDoubleThan1));
+           c.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.LongestZeroRunPerColumn(lstPrimeNumberThan1));
            l.Add(c);
 
 
            c = new CAllSee();
            c.LottNumb = new CLottNumber { Nmuber = Global.AllSee_325Days, IsMerge = true };
-           c.LottNumbHash = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.MaxPositiveByColumn(lstOmission));
-           c.Spacing = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.MaxPositiveByColumn(lstSpacing));
-           c.SumTial = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.MaxPositiveByColumn(lstSumTial));
+           c.LottNumbHash = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(lstOmission));
+           c.Spacing = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(lstSpacing));
+           c.SumTial = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(lstSumTial));
 
-           c.SizeThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.MaxPositiveByColumn(lstSizeThan1));
-           c.SingleDoubleThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.MaxPositiveByColumn(lstSingleDoubleThan1));
-           c.PrimeNumberThan = NumberChartBuilder.BuildSummaryItem(NumberChartBuilder.MaxPositiveByColumn(lstPrimeNumberThan1));
+           c.SizeThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(lstSizeThan1));
+           c.SingleDoubleThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(lstSingleDoubleThan1));
+           c.PrimeNumberThan = NumberChartBuilder.CreateValueItem(NumberChartBuilder.MaxPositiveByColumn(lstPrimeNumberThan1));
            l.Add(c);
 
            // The stored data is replaced only after every row is built, because the copy branch

@@ -139,6 +139,53 @@ namespace LottoAnalysis2 {
         }
 
         /// <summary>
+        /// 选号类别的默认设置: AnalyDefaultSetUp 特性 "MaxCount_CodeCount_PlanCycle"
+        /// </summary>
+        [MethodImpl ( MethodImplOptions.NoInlining )]
+        internal static SAnalyTypeDefaultSetUp GetDefaultSetUp ( EChoiceItemList type ) {
+
+            Object attributes = GetCustomAttributesOf ( typeof ( EChoiceItemList ).GetField ( type.ToString () ), typeof ( AnalyDefaultSetUpAttribute ), false );
+            String [] values = (String []) SplitString ( GetDefaultSetUp ( ( (Object []) attributes ) [ 0 ] ), new Char [] { '_' } );
+            return new SAnalyTypeDefaultSetUp { MaxCount = ParseInteger ( values [ 0 ] ), CodeCount = ParseInteger ( values [ 1 ] ), PlanCycle = ParseInteger ( values [ 2 ] ) };
+        }
+
+        /// <summary>
+        /// 彩种的版本号 (Version 特性)
+        /// </summary>
+        [MethodImpl ( MethodImplOptions.NoInlining )]
+        internal static Object GetLotteryVersion ( ELotteryType type ) {
+
+            Object attributes = GetCustomAttributesOf ( typeof ( ELotteryType ).GetField ( type.ToString () ), typeof ( VersionAttribute ), false );
+            return GetVersionValue ( ( (Object []) attributes ) [ 0 ] );
+        }
+
+        /// <summary>
+        /// 由 Guid 特性找彩种; 没有相同 Guid 的彩种时为 Null
+        /// </summary>
+        [MethodImpl ( MethodImplOptions.NoInlining )]
+        internal static ELotteryType GuidToLotteryType ( String guid ) {
+
+            foreach ( String name in (String []) GetEnumNames ( typeof ( ELotteryType ) ) ) {
+
+                Object attributes = GetCustomAttributesOf ( typeof ( ELotteryType ).GetField ( name ), typeof ( GuidAttribute ), false );
+                if ( StringEquals ( GetGuidValue ( ( (Object []) attributes ) [ 0 ] ), guid ) )
+                    return (ELotteryType) ParseEnum ( typeof ( ELotteryType ), name );
+            }
+
+            return ELotteryType.Null;
+        }
+
+        /// <summary>
+        /// 枚举成员的提示文字 (TipMessage 特性); 没有该特性时为成员名
+        /// </summary>
+        [MethodImpl ( MethodImplOptions.NoInlining )]
+        internal static Object GetValue ( Enum value ) {
+
+            Object [] attributes = (Object []) GetCustomAttributesOf ( value.GetType ().GetField ( value.ToString () ), typeof ( TipMessageAttribute ), false );
+            return attributes.Length > 0 ? GetTipMessage ( attributes [ 0 ] ) : value.ToString ();
+        }
+
+        /// <summary>
         /// These wrappers cast their arguments directly, so a wrong type throws
         /// InvalidCastException to the caller.
         /// </summary>

@@ -7,7 +7,6 @@ using Quavitor.CpApi;
 using Quavitor.Safes;
 using Quavitor.Safes.NarrowBind;
 using Quavitor.Safes.EnumTypes;
-using Quavitor.Safes.MyExtension;
 using System.Text.RegularExpressions;
 
 namespace NarrowMatching
@@ -26,7 +25,7 @@ namespace NarrowMatching
 		List<string[]> shengchengList = new List<string[]>();
 
 		//记录的号码集合
-        object nums = App.NarrowThreeProject;
+        object nums = App.NarrowFiveProject;
 
 		//组合的个数
 		int zuHeGeShu=0;
@@ -134,8 +133,8 @@ namespace NarrowMatching
 
 		#region 对axb进行锁定
 
-		//对axb进行锁定 -NarrowItem3D
-		void YujuAXB(NarrowItem3D model,int _i)
+		//对axb进行锁定 -NarrowItem5D
+		void YujuAXB(NarrowItem5D model,int _i)
 		{
 			//()选定的结果
 			List<int> xuan = model.ValueList.Where(u => u.IsSelect).Select(u => int.Parse(u.EName.ToDescription())).ToList();
@@ -156,10 +155,10 @@ namespace NarrowMatching
 
 		#endregion
 
-		#region 对大小单双进行锁定   - NarrowItem3D
+		#region 对大小单双进行锁定   - NarrowItem5D
 
 		//对大小单双进行锁定   
-		void YujuDaXiao(NarrowItem3D model)
+		void YujuDaXiao(NarrowItem5D model)
 		{
 			List<int> xuan = model.ValueList.Where(u => u.IsSelect).Select(u => int.Parse(u.EName.ToDescription())).ToList();
 
@@ -215,6 +214,52 @@ namespace NarrowMatching
 				}
 			}
             zuHeGeShu++;
+		}
+
+		#endregion
+
+		#region 五码缩水
+
+		/// <summary>
+		/// 五码缩水: 每个有选择的条件计一次 (zuHeGeShu), 满足条件的号码计数加一; 满足的条件数在
+		/// 总条件数减两个容错值之间的号码写入结果
+		/// </summary>
+		internal void RunMatching()
+		{
+			NarrowFive narrowFive = (NarrowFive)nums;
+			ICpApi cpApi = new CpApi();
+			ziduanList = cpApi.GetAllIntLottery(5);
+			shengchengList = cpApi.GetAllLottery(5);
+			zuHeGeShu = 0;
+			nums_Lenght = new int[ziduanList.Count];
+
+			YujuAXB(narrowFive.DinWei1, 0);
+			YujuAXB(narrowFive.DinWei2, 1);
+			YujuAXB(narrowFive.DinWei3, 2);
+			YujuAXB(narrowFive.DinWei4, 3);
+			YujuAXB(narrowFive.DinWei5, 4);
+			YujuDaXiao(narrowFive.DanMa1);
+			YujuDaXiao(narrowFive.DanMa2);
+			YujuDaXiao(narrowFive.DanMa3);
+			YujuDaXiao(narrowFive.DanMa4);
+			YujuDaXiao(narrowFive.DanMa5);
+			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa1);
+			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa2);
+			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa3);
+			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa4);
+			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa5);
+			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa6);
+
+			NarrowResults narrowResult = narrowFive.NarrowResult;
+			List<int> required = new List<int> { zuHeGeShu - narrowResult.ErrorIndexA, zuHeGeShu - narrowResult.ErrorIndexB };
+			int[] counts = (int[])nums_Lenght;
+			narrowResult.NarrowResultList.Clear();
+			for (int i = 0; i < counts.Length; i++)
+			{
+				if (counts[i] >= required.Min() && counts[i] <= required.Max())
+					narrowResult.NarrowResultList.Add(shengchengList[i]);
+			}
+			narrowResult.NarrowResultListLength = narrowResult.NarrowResultList.Count;
 		}
 
 		#endregion

@@ -361,9 +361,9 @@ namespace PlanMessageRendering
             // Three groups map to a single space and every other group to an empty string.
             switch (item)
             {
-                case EChoiceItemList_Group.特殊代码彩组: simpleItemName = " "; break;
-                case EChoiceItemList_Group.联码代码彩: simpleItemName = " "; break;
-                case EChoiceItemList_Group.和值代码彩: simpleItemName = " "; break;
+                case EChoiceItemList_Group.RenXian: simpleItemName = " "; break;
+                case EChoiceItemList_Group.DinZouZhiXian: simpleItemName = " "; break;
+                case EChoiceItemList_Group.HeZhi: simpleItemName = " "; break;
                 default: break;
             }
             return simpleItemName;

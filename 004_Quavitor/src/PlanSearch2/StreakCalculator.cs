@@ -8,16 +8,16 @@ namespace PlanSearch2
     class StreakCalculator
     {
         /// <summary>
-        /// MoreThanEqual holds when value is at most target, and LessThanEqual when it is at least
+        /// SmallAndEqual holds when value is at most target, and BigAndEqual when it is at least
         /// target. Equal compares exactly, and any other option gives false.
         /// </summary>
         internal static bool MatchesSearchOption(EPlanSearchOption option, int target, double value)
         {
             switch (option)
             {
-                case EPlanSearchOption.MoreThanEqual: return value <= target;
+                case EPlanSearchOption.SmallAndEqual: return value <= target;
                 case EPlanSearchOption.Equal: return value == target;
-                case EPlanSearchOption.LessThanEqual: return value >= target;
+                case EPlanSearchOption.BigAndEqual: return value >= target;
             }
 
             return false;
@@ -71,7 +71,7 @@ namespace PlanSearch2
         {
             switch (option)
             {
-                case EPlanSearchOption.MoreThanEqual:
+                case EPlanSearchOption.SmallAndEqual:
                     if (value <= target)
                     {
                         return true;
@@ -87,7 +87,7 @@ namespace PlanSearch2
 
                     break;
 
-                case EPlanSearchOption.LessThanEqual:
+                case EPlanSearchOption.BigAndEqual:
                     if (value >= target)
                     {
                         return true;

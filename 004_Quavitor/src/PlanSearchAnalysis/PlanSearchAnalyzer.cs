@@ -6,11 +6,11 @@ using System.Threading;
 using System.Runtime.CompilerServices;
 using Quavitor.Safes;
 using Quavitor.Safes.ClassTypes;
-using GYgOGTddn2uvwhtkDqr;
+using LotteryPlanning;
 using LottoAnalysis2;
 using CVeTvEJasb2rKHuQbAu;
-using App.Lottery;
-using FAZ5OAdYhUbn1AKKMZQ;
+using AppLottery;
+using PlanSearch2;
 
 namespace PlanSearchAnalysis
 {
@@ -80,16 +80,16 @@ namespace PlanSearchAnalysis
 
             //获得周期
             LotteryDraw newDraw = new LotteryDraw();
-            newDraw.dgtVddyASw(((AppCore)Quavitor.Safes.App.AppCoreProject).LotteryType);
-            newDraw.RB6VRrYmhS(a.ChoiceItemGroupName);
-            newDraw.nT4VFf4s76(a.ChoiceItemName);
-            newDraw.S0gVtoYD4Y(records);
+            newDraw.SetLotteryType(((AppCore)Quavitor.Safes.App.AppCoreProject).LotteryType);
+            newDraw.SetChoiceItemGroup(a.ChoiceItemGroupName);
+            newDraw.AddChoiceItem(a.ChoiceItemName);
+            newDraw.SetAnalysisRecords(records);
             // Ticks is truncated to int before seeding, so the starting value changes from run to
             // run.
-            newDraw.TBcVixGsjc(new Random((int)DateTime.Now.Ticks).Next(52092, 2095431595));
-            newDraw.ssMV8jvxhW(a.CodeCount);
-            newDraw.KrWV0KCTVA(a.PlanCycle);
-            newDraw.NJeVALUCuS(a.IsSure);
+            newDraw.AddFormulaCode(new Random((int)DateTime.Now.Ticks).Next(52092, 2095431595));
+            newDraw.AddCodeCount(a.CodeCount);
+            newDraw.AddPlanCycle(a.PlanCycle);
+            newDraw.SetAnalysisEnabled(a.IsSure);
             this.draw = newDraw;
 
             //生成方案
@@ -130,7 +130,7 @@ namespace PlanSearchAnalysis
                 LotteryDraw current = (LotteryDraw)this.draw;
                 // The value read back as FormulaCode goes up by one per attempt, so each pass
                 // simulates the next code.
-                current.TBcVixGsjc(current.MIIVVArwjT() + 1);
+                current.AddFormulaCode(current.MIIVVArwjT() + 1);
 
                 // Both stop checks run after an attempt, so at least one attempt is always made,
                 // even when SearchFormulaCount is 0.

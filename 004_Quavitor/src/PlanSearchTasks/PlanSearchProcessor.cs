@@ -12,7 +12,6 @@ namespace PlanSearchTasks {
     internal partial class PlanSearchProcessor {
 		public PlanSearchProcessor()
 		{
-			HV1EBVqp5s4bDnxEl8Q(this);
 		}
 
 		internal void ProcessPlanItem(PlanItem Item)
@@ -30,7 +29,7 @@ namespace PlanSearchTasks {
 			planSearch.PlanCycle = Item.PlanCycle;
 			PlanSearchItem planSearchItem = new PlanSearchItem();
 			planSearchItem.IsUse = true;
-			planSearchItem.Option = EPlanSearchOption.GreaterThanOrEqual;
+			planSearchItem.Option = EPlanSearchOption.BigAndEqual;
 			planSearchItem.Values = 100;
 			planSearch.YesRate = planSearchItem;
 			PlanSearchAnalyzer analyzer = new PlanSearchAnalyzer();

@@ -2,7 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Quavitor.Format;
-using Quavitor.CpApi.ApiEnterprise;
+using Quavitor.CpApi;
+using Quavitor.Safes;
 using Quavitor.Safes.EnumTypes;
 using Quavitor.Safes.NarrowBind;
 
@@ -24,6 +25,67 @@ namespace ResourceMatching {
         /// matrixList or PortionList, because rows are indexed by position.
         /// </summary>
         object errorindexarr = null;
+
+        /// <summary>
+        /// 四码缩水: 每个有选择的条件计一次 (tongj), 满足条件的号码计数加一; 满足的条件数在
+        /// 总条件数减两个容错值之间的号码写入结果
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        internal void RunMatching() {
+            NarrowFour narrowFour = App.NarrowFourProject;
+            ICpApi cpApi = new CpApi();
+            PortionList = cpApi.GetAllIntLottery(4);
+            matrixList = cpApi.GetAllLottery(4);
+            tongj = 0;
+            errorindexarr = new int[PortionList.Count];
+
+            CheckAlign(narrowFour.DinWei1, 0);
+            CheckAlign(narrowFour.DinWei2, 1);
+            CheckAlign(narrowFour.DinWei3, 2);
+            CheckAlign(narrowFour.DinWei4, 3);
+            CheckStablePosition(narrowFour.DanMa1);
+            CheckStablePosition(narrowFour.DanMa2);
+            CheckStablePosition(narrowFour.DanMa3);
+            CheckStablePosition(narrowFour.DanMa4);
+            PostCheckNumber(narrowFour.DanZou1);
+            PostCheckNumber(narrowFour.DanZou2);
+            PostCheckNumber(narrowFour.DanZou3);
+            PostCheckNumber(narrowFour.DanZou4);
+            MixtureOfNumbers(narrowFour.FuShiPiPen1);
+            MixtureOfNumbers(narrowFour.FuShiPiPen2);
+            MixtureOfNumbers(narrowFour.FuShiPiPen3);
+            MixtureOfNumbers(narrowFour.FuShiPiPen4);
+            MixtureOfNumbers(narrowFour.FuShiPiPen5);
+            MixtureOfNumbers(narrowFour.FuShiPiPen6);
+            CheckReplaceType(narrowFour.ConnectNum2D_All);
+            CheckReplaceType(narrowFour.ConnectNum2D_12);
+            CheckReplaceType(narrowFour.ConnectNum2D_13);
+            CheckReplaceType(narrowFour.ConnectNum2D_14);
+            CheckReplaceType(narrowFour.ConnectNum2D_23);
+            CheckReplaceType(narrowFour.ConnectNum2D_24);
+            CheckReplaceType(narrowFour.ConnectNum2D_34);
+            CheckReplaceType(narrowFour.ConnectNum3D_All);
+            CheckReplaceType(narrowFour.ConnectNum3D_123);
+            CheckReplaceType(narrowFour.ConnectNum3D_124);
+            CheckReplaceType(narrowFour.ConnectNum3D_134);
+            CheckReplaceType(narrowFour.ConnectNum3D_234);
+            UseMixedChecking(narrowFour.ResourceBindBinds.DaDiHaoMa1);
+            UseMixedChecking(narrowFour.ResourceBindBinds.DaDiHaoMa2);
+            UseMixedChecking(narrowFour.ResourceBindBinds.DaDiHaoMa3);
+            UseMixedChecking(narrowFour.ResourceBindBinds.DaDiHaoMa4);
+            UseMixedChecking(narrowFour.ResourceBindBinds.DaDiHaoMa5);
+            UseMixedChecking(narrowFour.ResourceBindBinds.DaDiHaoMa6);
+
+            NarrowResults narrowResult = narrowFour.NarrowResult;
+            List<int> required = new List<int> { tongj - narrowResult.ErrorIndexA, tongj - narrowResult.ErrorIndexB };
+            int[] counts = (int[])errorindexarr;
+            narrowResult.NarrowResultList.Clear();
+            for (int i = 0; i < counts.Length; i++) {
+                if (counts[i] >= required.Min() && counts[i] <= required.Max())
+                    narrowResult.NarrowResultList.Add(matrixList[i]);
+            }
+            narrowResult.NarrowResultListLength = narrowResult.NarrowResultList.Count;
+        }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private void CheckReplaceType(NarrowResourceNumItem s) {

@@ -14,7 +14,7 @@ namespace ResourceSync
 		{
 			switch (toolType)
 			{
-			case Quavitor.Safes.EnumTypes.ENarrowToolType.新增工具:
+			case Quavitor.Safes.EnumTypes.ENarrowToolType.Narrow3D:
 				var threeRows = MergeResourceBinds(Quavitor.Safes.App.NarrowThreeProject.ResourceBindBinds, handleType);
 				// Cleared first so the list holds only this merge, and the length is then set to
 				// match its count.
@@ -25,7 +25,7 @@ namespace ResourceSync
 				}
 				Quavitor.Safes.App.NarrowThreeProject.NarrowResult.NarrowResultListLength = Quavitor.Safes.App.NarrowThreeProject.NarrowResult.NarrowResultList.Count;
 				break;
-			case Quavitor.Safes.EnumTypes.ENarrowToolType.修改工具:
+			case Quavitor.Safes.EnumTypes.ENarrowToolType.Narrow4D:
 				var fourRows = MergeResourceBinds(Quavitor.Safes.App.NarrowFourProject.ResourceBindBinds, handleType);
 				Quavitor.Safes.App.NarrowFourProject.NarrowResult.NarrowResultList.Clear();
 				for (var index = 0; index < fourRows.Count; index++)
@@ -34,7 +34,7 @@ namespace ResourceSync
 				}
 				Quavitor.Safes.App.NarrowFourProject.NarrowResult.NarrowResultListLength = Quavitor.Safes.App.NarrowFourProject.NarrowResult.NarrowResultList.Count;
 				break;
-			case Quavitor.Safes.EnumTypes.ENarrowToolType.启停控制:
+			case Quavitor.Safes.EnumTypes.ENarrowToolType.Narrow5D:
 				var fiveRows = MergeResourceBinds(Quavitor.Safes.App.NarrowFiveProject.ResourceBindBinds, handleType);
 				Quavitor.Safes.App.NarrowFiveProject.NarrowResult.NarrowResultList.Clear();
 				for (var index = 0; index < fiveRows.Count; index++)
@@ -44,7 +44,7 @@ namespace ResourceSync
 				Quavitor.Safes.App.NarrowFiveProject.NarrowResult.NarrowResultListLength = Quavitor.Safes.App.NarrowFiveProject.NarrowResult.NarrowResultList.Count;
 				break;
 
-			case Quavitor.Safes.EnumTypes.ENarrowToolType.全选:
+			case Quavitor.Safes.EnumTypes.ENarrowToolType.Narrow2D:
 				var twoRows = MergeResourceBinds(Quavitor.Safes.App.NarrowTwoProject.ResourceBindBinds, handleType);
 				Quavitor.Safes.App.NarrowTwoProject.NarrowResult.NarrowResultList.Clear();
 				for (var index = 0; index < twoRows.Count; index++)
@@ -68,22 +68,22 @@ namespace ResourceSync
 			// empty.
 			switch (handleType)
 			{
-			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.交集:
+			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.Intersect:
 				result = mine.Intersect(theirs).ToList();
 				break;
-			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.并集:
+			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.Union:
 				result = mine.Union(theirs).ToList();
 				break;
-			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.交叉集:
+			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.Mutex:
 				// With {a,b} and {b,c}, union {a,b,c} minus intersection {b} gives {a,c}.
 				var union = mine.Union(theirs).ToList();
 				var intersection = mine.Intersect(theirs).ToList();
 				result = union.Except(intersection).ToList();
 				break;
-			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.我有对方没有:
+			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.ExceptB:
 				result = mine.Except(theirs).ToList();
 				break;
-			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.对方有我没有:
+			case Quavitor.Safes.EnumTypes.ENarrowResourceHandleType.ExceptA:
 				result = theirs.Except(mine).ToList();
 				break;
 			}

@@ -6,7 +6,7 @@ using System.Windows.Markup;
 using Quavitor.Safes.NarrowBind;
 
 
-namespace App.Filtering
+namespace AppFiltering
 {
     internal partial class NarrowAccessors
     {

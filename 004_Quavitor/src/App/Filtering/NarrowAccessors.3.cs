@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 
-namespace App.Filtering
+namespace AppFiltering
 {
     partial class NarrowAccessors
     {
@@ -53,7 +53,7 @@ namespace App.Filtering
             IEnumerable<Quavitor.Safes.EnumTypes.ENarrowNumMatc> matches = Enum.GetNames(typeof(Quavitor.Safes.EnumTypes.ENarrowNumMatc))
                 .Select(x => ToCleanedPairFourth(x))
                 .Where(filter.WithinMaxItems)
-                .Select(x => ParseNumMatcModeAlt(x));
+                .Select(x => ParseNumMatcModeFourth(x));
 
             ///构建平面匹配器
             Quavitor.Safes.NarrowBind.NumbersMatcItem item = new Quavitor.Safes.NarrowBind.NumbersMatcItem();
@@ -93,7 +93,7 @@ namespace App.Filtering
             item.NumberList3 = this.BuildEnumMatchItems();
             item.NumberList4 = this.BuildEnumMatchItems();
             item.NumberList5 = this.BuildEnumMatchItems();
-            item.ValueList = matches.Select(x => BuildNumMatcItemSecond(x)).ToList();
+            item.ValueList = matches.Select(x => BuildNumMatcItemFourth(x)).ToList();
             return item;
         }
         #endregion
@@ -235,9 +235,9 @@ namespace App.Filtering
         /// </summary>
         private static Quavitor.Safes.EnumTypes.ENarrow2D ParseNarrow2D(StringPair<string, string> pair)
         {
-            // Parses pair.a, the unstripped text, so that text must be an exact ENarrow2D name or
+            // Parses pair.Key, the unstripped text, so that text must be an exact ENarrow2D name or
             // Enum.Parse throws ArgumentException.
-            return (Quavitor.Safes.EnumTypes.ENarrow2D)Enum.Parse(typeof(Quavitor.Safes.EnumTypes.ENarrow2D), pair.a);
+            return (Quavitor.Safes.EnumTypes.ENarrow2D)Enum.Parse(typeof(Quavitor.Safes.EnumTypes.ENarrow2D), pair.Key);
         }
         #endregion
 
@@ -321,7 +321,7 @@ namespace App.Filtering
         /// </summary>
         private static Quavitor.Safes.EnumTypes.ENarrow3D ParseNarrow3D(StringPair<string, string> pair)
         {
-            return (Quavitor.Safes.EnumTypes.ENarrow3D)Enum.Parse(typeof(Quavitor.Safes.EnumTypes.ENarrow3D), pair.a);
+            return (Quavitor.Safes.EnumTypes.ENarrow3D)Enum.Parse(typeof(Quavitor.Safes.EnumTypes.ENarrow3D), pair.Key);
         }
         #endregion
 

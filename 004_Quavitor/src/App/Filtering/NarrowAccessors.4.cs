@@ -4,7 +4,7 @@ using Quavitor.Safes.NarrowBind;
 using Quavitor.Safes.EnumTypes;
 using System.Windows;
 
-namespace App.Filtering
+namespace AppFiltering
 {
     internal partial class NarrowAccessors
     {
@@ -53,10 +53,10 @@ namespace App.Filtering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ENarrow4D ParseNarrow4D(StringPair<string, string> pair)
         {
-            // Enum.Parse matches names case-sensitively and throws ArgumentException when pair.Ek
+            // Enum.Parse matches names case-sensitively and throws ArgumentException when pair.Key
             // names no member. A numeric string such as "7" also parses, even when no member has
             // that value, so the result need not be a defined member.
-            return (ENarrow4D)Enum.Parse(typeof(ENarrow4D), pair.Ek);
+            return (ENarrow4D)Enum.Parse(typeof(ENarrow4D), pair.Key);
         }
         //通过枚举值创建NarrowValue4D的方法
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace App.Filtering
         {
             // Same parsing rules as ParseNarrow4D: case-sensitive names, numeric strings accepted,
             // and ArgumentException when nothing matches.
-            return (ENarrow5D)Enum.Parse(typeof(ENarrow5D), pair.Ek);
+            return (ENarrow5D)Enum.Parse(typeof(ENarrow5D), pair.Key);
         }
         //通过枚举值创建NarrowValue5D的方法
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -111,7 +111,7 @@ namespace App.Filtering
         private static ENarrowNumMatc ParseNumMatcMode(StringPair<string, string> pair)
         {
             // Same Enum.Parse rules as ParseNarrow4D, applied to ENarrowNumMatc.
-            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Ek);
+            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Key);
         }
         //通过枚举值创建NarrowNumMatcItem的方法
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -138,7 +138,7 @@ namespace App.Filtering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ENarrowNumMatc ParseNumMatcModeFourth(StringPair<string, string> pair)
         {
-            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Ek);
+            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Key);
         }
 
 
@@ -164,7 +164,7 @@ namespace App.Filtering
         {
             // The flag is always false here, whatever member is parsed. If Enum.Parse throws, no
             // item is returned.
-            return new NarrowNumMatcItem() { IsSelect = false, EName = (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Ek) };
+            return new NarrowNumMatcItem() { IsSelect = false, EName = (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Key) };
         }
 
 
@@ -192,7 +192,7 @@ namespace App.Filtering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ENarrowNumMatc ParseNumMatcModeSecond(StringPair<string, string> pair)
         {
-            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Ek);
+            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Key);
         }
         //通过枚举值创建NarrowNumMatcItem的方法
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -227,7 +227,7 @@ namespace App.Filtering
         private static NarrowNumMatcItem ParseNumMatcItemAlt(StringPair<string, string> pair)
         {
             // Same as ParseNumMatcItem, so the item is always unselected.
-            return new NarrowNumMatcItem() { IsSelect = false, EName = (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Ek) };
+            return new NarrowNumMatcItem() { IsSelect = false, EName = (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Key) };
         }
 
 
@@ -255,7 +255,7 @@ namespace App.Filtering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static ENarrowNumMatc ParseNumMatcModeThird(StringPair<string, string> pair)
         {
-            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Ek);
+            return (ENarrowNumMatc)Enum.Parse(typeof(ENarrowNumMatc), pair.Key);
         }
 
 

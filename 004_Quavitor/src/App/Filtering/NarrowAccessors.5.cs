@@ -1,4 +1,4 @@
-namespace App.Filtering
+namespace AppFiltering
 {
     partial class NarrowAccessors
     {

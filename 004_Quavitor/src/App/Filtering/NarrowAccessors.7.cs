@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-namespace App.Filtering {
+namespace AppFiltering {
     partial class NarrowAccessors {
         /// <summary>
         /// Every setter in this file takes an untyped target and value and casts both. A target of
@@ -446,8 +446,6 @@ namespace App.Filtering {
             public int maxValue;
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             public BootstrapGuard() {
-                RunStartup();
-                Attach(this);
             }
 
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

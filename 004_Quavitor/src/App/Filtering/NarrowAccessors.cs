@@ -3,7 +3,7 @@ using Quavitor.Safes.NarrowBind;
 using System.Runtime.CompilerServices;
 
 
-namespace App.Filtering
+namespace AppFiltering
 {
 	internal partial class NarrowAccessors
 	{

@@ -3,7 +3,7 @@ using System.Linq;
 using Quavitor.Safes.EnumTypes;
 using Quavitor.Safes.NarrowBind;
 
-namespace App.Filtering
+namespace AppFiltering
 {
     partial class NarrowAccessors
     {
@@ -84,7 +84,7 @@ namespace App.Filtering
             range.maxValue = maxValue;
 
             var arr = Enum.GetNames(typeof(ENarrow3D));
-            var result = arr.Select(s => ToStrippedPair(s))
+            var result = arr.Select(s => CreateStrippedPairAlt(s))
                             .Where(p => range.IsInRange(p))
                             .Select(p => ParseNarrow3D(p));
 

@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 
-namespace App.Lottery
+namespace AppLottery
 {
 
     internal class LotteryAnalyzer
@@ -28,72 +28,72 @@ namespace App.Lottery
         internal CVeTvEJasb2rKHuQbAu.LotteryDraw AnalyzeDraw(CVeTvEJasb2rKHuQbAu.LotteryDraw draw)
         {
             currentDraw = draw;
-            SAnalyTypeDefaultSetUp setUp = LottoAnalysis2.LottoAnalysisExtensions.OtgJ1wBEIW(((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9());
+            SAnalyTypeDefaultSetUp setUp = LottoAnalysis2.LottoAnalysisExtensions.GetDefaultSetUp(((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9());
             maxCount = setUp.MaxCount;
 
             switch (draw.aptVkCLCwU())
             {
-                case EChoiceItemList_Group.數字 /*0*/:
+                case EChoiceItemList_Group.DinWeiDan /*0*/:
                     {
                         AnalyzeFirstNumber();
                         break;
                     }
-                case EChoiceItemList_Group.第 /*1*/:
+                case EChoiceItemList_Group.BuDinWeiDan /*1*/:
                     {
                         AnalyzeNumbers();
                         break;
                     }
-                case EChoiceItemList_Group.期數 /*2*/:
+                case EChoiceItemList_Group.RenXian /*2*/:
                     {
                         AnalyzePeriodNumbers();
                         break;
                     }
-                case EChoiceItemList_Group.星 /*3*/:
+                case EChoiceItemList_Group.DinZouZhiXian /*3*/:
                     {
                         AnalyzeStarNumbers();
                         break;
                     }
-                case EChoiceItemList_Group.操作 /*4*/:
+                case EChoiceItemList_Group.DaXiao /*4*/:
                     {
                         AnalyzeFirstNumberSize();
                         break;
                     }
-                case EChoiceItemList_Group.期開 /*5*/:
+                case EChoiceItemList_Group.DanShuang /*5*/:
                     {
                         AnalyzeFirstNumberParity();
                         break;
                     }
-                case EChoiceItemList_Group.倍數 /*6*/:
+                case EChoiceItemList_Group.ZhiHe /*6*/:
                     {
                         AnalyzeFirstNumberPrime();
                         break;
                     }
-                case EChoiceItemList_Group.特別號 /*7*/:
+                case EChoiceItemList_Group.LouSou /*7*/:
                     {
                         AnalyzeFirstNumberModThree();
                         break;
                     }
-                case EChoiceItemList_Group.第開 /*8*/:
+                case EChoiceItemList_Group.RuShou /*8*/:
                     {
                         AnalyzeFirstNumberRemainder();
                         break;
                     }
-                case EChoiceItemList_Group.尾數 /*9*/:
+                case EChoiceItemList_Group.HeZhi /*9*/:
                     {
                         AnalyzeSum();
                         break;
                     }
-                case EChoiceItemList_Group.特色碼 /*10*/:
+                case EChoiceItemList_Group.HeWei /*10*/:
                     {
                         AnalyzeSumTail();
                         break;
                     }
-                case EChoiceItemList_Group.相關 /*11*/:
+                case EChoiceItemList_Group.LongHu /*11*/:
                     {
                         AnalyzeFirstLastOrder();
                         break;
                     }
-                case EChoiceItemList_Group.組合 /*12*/:
+                case EChoiceItemList_Group.ZongHe /*12*/:
                     {
                         AnalyzeCombination();
                         break;
@@ -132,7 +132,7 @@ namespace App.Lottery
             // Each branch first sets 100 headers that alternate two labels by index parity, then
             // gives every draw one label from the sum of its numbers. An empty number list sums to
             // 0. A choice other than these three leaves headers and labels untouched.
-            if (choice == EChoiceItemList.組合和值大小)
+            if (choice == EChoiceItemList.ZongHe_HeDaXiao)
             {
                 ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
 
@@ -146,7 +146,7 @@ namespace App.Lottery
                     item.AnalyLottNumbTrans = new List<string>() { text };
                 }
             }
-            else if (choice == EChoiceItemList.組合和值單雙)
+            else if (choice == EChoiceItemList.ZongHe_HeDanShuang)
             {
                 ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56)).ToList();
 
@@ -161,7 +161,7 @@ namespace App.Lottery
                     item.AnalyLottNumbTrans = new List<string>() { text };
                 }
             }
-            else if (choice == EChoiceItemList.組合和尾大小)
+            else if (choice == EChoiceItemList.ZongHe_WeiDaXiao)
             {
                 ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
 
@@ -337,26 +337,26 @@ namespace App.Lottery
 
             switch (((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9())
             {
-                case EChoiceItemList.數字31組:
-                case EChoiceItemList.數字32組:
+                case EChoiceItemList.HeZhi_12:
+                case EChoiceItemList.HeZhi_45:
                     {
                         start = 3;
                         break;
                     }
-                case EChoiceItemList.數字30組:
-                case EChoiceItemList.數字26組:
-                case EChoiceItemList.數字27組:
+                case EChoiceItemList.HeZhi_123:
+                case EChoiceItemList.HeZhi_234:
+                case EChoiceItemList.HeZhi_345:
                     {
                         start = 6;
                         break;
                     }
-                case EChoiceItemList.數字36組:
-                case EChoiceItemList.數字37組:
+                case EChoiceItemList.HeZhi_1234:
+                case EChoiceItemList.HeZhi_2345:
                     {
                         start = 10;
                         break;
                     }
-                case EChoiceItemList.數字35組:
+                case EChoiceItemList.HeZhi_12345:
                     {
                         start = 15;
                         break;

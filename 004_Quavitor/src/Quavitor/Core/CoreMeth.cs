@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
-using App.Filtering;
+using AppFiltering;
 using AnalysisChartRendering;
 using AnalysisCharts;
 using ChoiceCatalog;
@@ -25,7 +25,7 @@ using PlanTestBetting;
 using PlanTestRendering;
 using ResourceMatching;
 using ResourceSync;
-using Window.Automation;
+using WindowAutomation;
 
 namespace Quavitor.Core
 {
@@ -92,7 +92,7 @@ namespace Quavitor.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public SChartAnalyResult AnalyColdHeat()
         {
-            return ColdHeatAnalysis.ChartAnalyzer.BuildAnalysis();
+            return global::ChartAnalyzer.BuildAnalysis();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -312,19 +312,19 @@ namespace Quavitor.Core
             // below falls through the switch and does nothing, with no error.
             switch (toolType)
             {
-                case ENarrowToolType.Fragment:
+                case ENarrowToolType.Narrow2D:
                     var lotteryMatcher = new LotteryMatcher();
                     lotteryMatcher.CalculateMatches();
                     break;
-                case ENarrowToolType.Match:
+                case ENarrowToolType.Narrow3D:
                     var narrowMatcher = new LotteryNarrowMatcher();
                     narrowMatcher.RunMatching();
                     break;
-                case ENarrowToolType.FormulaMatch:
+                case ENarrowToolType.Narrow4D:
                     var resourceMatcher = new ResourceMatcher();
                     resourceMatcher.RunMatching();
                     break;
-                case ENarrowToolType.Dissolve:
+                case ENarrowToolType.Narrow5D:
                     var matcher = new NarrowMatcher();
                     matcher.RunMatching();
                     break;
@@ -337,7 +337,7 @@ namespace Quavitor.Core
             // Both enums are handed to the merger as given, so which combinations are valid is
             // decided there.
             var merger = new NarrowResultMerger();
-            merger.HandleResource(toolType, handleType);
+            merger.MergeNarrowResults(toolType, handleType);
         }
     }
 }

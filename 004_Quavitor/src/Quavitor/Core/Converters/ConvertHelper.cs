@@ -5,7 +5,6 @@ using System.Windows.Data;
 using System.Globalization;
 using Quavitor.Safes;
 using Quavitor.Safes.EnumTypes;
-using Quavitor.Format.Charts;
 using System.Windows;
 
 namespace Quavitor.Core.Converters
@@ -98,11 +97,11 @@ namespace Quavitor.Core.Converters
                     break;
                 case "IndexAndState":
                     // Finished when every item is opened, so an empty list also shows "已完成".
-                    if (tests.Count(a => a.PlanState == ELotteryPlanState.opened) >= tests.Count)
+                    if (tests.Count(a => a.PlanState == ELotteryPlanState.Win) >= tests.Count)
                     {
                         val = "已完成";
                     }
-                    else if ((lastIndex = tests.FindIndex(a => a.PlanState == ELotteryPlanState.opening)) >= 0)
+                    else if ((lastIndex = tests.FindIndex(a => a.PlanState == ELotteryPlanState.Wait)) >= 0)
                     {
                         // FindIndex is zero-based, so an opening item at index 0 shows "第1期".
                         val = string.Format("第{0}期", lastIndex + 1);
@@ -111,14 +110,14 @@ namespace Quavitor.Core.Converters
                     {
                         // If no item is planed either, FindIndex gives -1 and the text reads
                         // "待第0期".
-                        lastIndex = tests.FindIndex(a => a.PlanState == ELotteryPlanState.planed);
+                        lastIndex = tests.FindIndex(a => a.PlanState == ELotteryPlanState.Wait);
                         val = string.Format("待第{0}期", lastIndex + 1);
                     }
                     break;
                 case "BetState":
                     // Only the first opening item's positions are shown; with none, the text stays
                     // empty.
-                    CPlanTestItem item = tests.FirstOrDefault(a => a.PlanState == ELotteryPlanState.opening);
+                    CPlanTestItem item = tests.FirstOrDefault(a => a.PlanState == ELotteryPlanState.Wait);
                     if (item != null)
                     {
                         List<string> poss = item.WinPositions.Select(a => PublicExtendedFun.ToDescription(a)).ToList();
