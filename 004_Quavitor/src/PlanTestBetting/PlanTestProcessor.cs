@@ -66,9 +66,9 @@ namespace PlanTestBetting
 
                 for (var i = 0; i < betItem.BettingTestInfo.Count; i++)
                 {
-                    // Only periods still in None are evaluated; settled and stopped periods keep
+                    // Only periods still in Wait are evaluated; settled and stopped periods keep
                     // their recorded results.
-                    if (betItem.BettingTestInfo[i].PlanState != ELotteryPlanState.None)
+                    if (betItem.BettingTestInfo[i].PlanState != ELotteryPlanState.Wait)
                     {
                         continue;
                     }
@@ -79,7 +79,7 @@ namespace PlanTestBetting
                     if (dataItem == null)
                     {
                         // Stop at the first period whose issue has no draw yet; it and later
-                        // periods stay in None and are retried on a later run.
+                        // periods stay in Wait and are retried on a later run.
                         break;
                     }
 
@@ -98,11 +98,11 @@ namespace PlanTestBetting
 
                         foreach (var p in betItem.BettingPositions)
                         {
-                            if (betItem.PlanTestType == EChoicePlanTestItem.FiveOut)
+                            if (betItem.PlanTestType == EChoicePlanTestItem.DinMa_BuDinWei)
                             {
                                 var numbers = PublicExtendedFun.ToAnalyPosition(p).Select(x => dataItem.LottNumb[x].ToString().PadLeft(2, '0')).ToArray();
 
-                                // FiveOut counts how many drawn numbers at the position appear in
+                                // DinMa_BuDinWei counts how many drawn numbers at the position appear in
                                 // the first cache line, and pays that count times multiple times
                                 // bonus. For example, 2 hits at multiple 3 and bonus 4.5 give 27.
                                 // Only the first betting position is checked.
@@ -118,9 +118,9 @@ namespace PlanTestBetting
                                 break;
                             }
 
-                            if (betItem.PlanTestType == EChoicePlanTestItem.FiveLong)
+                            if (betItem.PlanTestType == EChoicePlanTestItem.DinMa_DinWei)
                             {
-                                // FiveLong reads the first cache line as number lists split by ';'
+                                // DinMa_DinWei reads the first cache line as number lists split by ';'
                                 // and needs at least five. Index c pairs each list with the c-th
                                 // position the name filter returns.
                                 var dataSplit = betData[0].Split(';');
@@ -143,7 +143,7 @@ namespace PlanTestBetting
                                     }
 
                                     betItem.BettingTestInfo[i].WinPositions.Add(numAr[c]);
-                                    // Each FiveLong position whose drawn number is in its list
+                                    // Each DinMa_DinWei position whose drawn number is in its list
                                     // pays once and adds one hit.
                                     betItem.BettingTestInfo[i].WinMoney += betItem.BettingTestInfo[i].PlanMultiple * GetBetBonus(betItem.PlanTestType, numAr[c], betItem.BonusType);
                                     it += 1;
@@ -186,11 +186,11 @@ namespace PlanTestBetting
 
                     if (betItem.BettingTestInfo[i].WinLength >= 1)
                     {
-                        // After a win, every later period is set to Stop, so the None check above
+                        // After a win, every later period is set to Cancel, so the Wait check above
                         // skips them on later runs.
                         for (var j = i + 1; j < betItem.BettingTestInfo.Count; j++)
                         {
-                            betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Stop;
+                            betItem.BettingTestInfo[j].PlanState = ELotteryPlanState.Cancel;
                         }
                     }
 
@@ -233,54 +233,54 @@ namespace PlanTestBetting
         private double GetBetBonus(EChoicePlanTestItem playType, EPlanTestPosition position, EBonusType bonusType)
         {
             // Play types not listed below keep this default bonus type.
-            var testBonusType = EPlanTestBonus.WSongBonus;
+            var testBonusType = EPlanTestBonus.DinWeiDan;
 
             switch (playType)
             {
-                case EChoicePlanTestItem.First:
+                case EChoicePlanTestItem.ZhiXian_WuMin:
                     {
-                        testBonusType = EPlanTestBonus.LetoryKeys;
+                        testBonusType = EPlanTestBonus.ZhiXian5;
                         break;
                     }
-                case EChoicePlanTestItem.Two:
+                case EChoicePlanTestItem.ZhiXian_ErMin:
                     {
-                        testBonusType = EPlanTestBonus.LziMiddle;
+                        testBonusType = EPlanTestBonus.ZhiXian2;
                         break;
                     }
-                case EChoicePlanTestItem.ThreeLong:
+                case EChoicePlanTestItem.ZhiXian_SanMin:
                     {
-                        testBonusType = EPlanTestBonus.LSanMiddle;
+                        testBonusType = EPlanTestBonus.ZhiXian3;
                         break;
                     }
-                case EChoicePlanTestItem.FourLong:
+                case EChoicePlanTestItem.ZhiXian_SiMin:
                     {
-                        testBonusType = EPlanTestBonus.LSiMiddle;
+                        testBonusType = EPlanTestBonus.ZhiXian4;
                         break;
                     }
-                case EChoicePlanTestItem.FiveLong:
+                case EChoicePlanTestItem.DinMa_DinWei:
                     {
-                        testBonusType = EPlanTestBonus.WSongBonus;
+                        testBonusType = EPlanTestBonus.DinWeiDan;
                         break;
                     }
-                case EChoicePlanTestItem.FiveOut:
+                case EChoicePlanTestItem.DinMa_BuDinWei:
                     {
                         switch (position)
                         {
-                            case EPlanTestPosition.First:
-                            case EPlanTestPosition.Thousand:
-                                testBonusType = EPlanTestBonus.LWuMiddle;
+                            case EPlanTestPosition.DinMa_BuDinWei_QianEr:
+                            case EPlanTestPosition.DinMa_BuDinWei_HouEr:
+                                testBonusType = EPlanTestBonus.BuDinWei2;
                                 break;
-                            case EPlanTestPosition.Hundred:
-                            case EPlanTestPosition.Ten:
-                            case EPlanTestPosition.Unit:
-                                testBonusType = EPlanTestBonus.WeiBonus;
+                            case EPlanTestPosition.DinMa_BuDinWei_QianSan:
+                            case EPlanTestPosition.DinMa_BuDinWei_ZhongSan:
+                            case EPlanTestPosition.DinMa_BuDinWei_HouSan:
+                                testBonusType = EPlanTestBonus.BuDinWei3;
                                 break;
-                            case EPlanTestPosition.Wei:
-                            case EPlanTestPosition.WeiFront:
-                                testBonusType = EPlanTestBonus.Quinto;
+                            case EPlanTestPosition.DinMa_BuDinWei_QianSi:
+                            case EPlanTestPosition.DinMa_BuDinWei_HouSi:
+                                testBonusType = EPlanTestBonus.BuDinWei4;
                                 break;
-                            case EPlanTestPosition.WeiEnd:
-                                testBonusType = EPlanTestBonus.LBaMiddle;
+                            case EPlanTestPosition.DinMa_BuDinWei_WuWei:
+                                testBonusType = EPlanTestBonus.BuDinWei5;
                                 break;
                         }
 
@@ -296,15 +296,15 @@ namespace PlanTestBetting
             {
                 switch (bonusType)
                 {
-                    case EBonusType.Metaprose:
+                    case EBonusType.元模式:
                         {
                             return tempBonusClass.BonusDollar;
                         }
-                    case EBonusType.Ol:
+                    case EBonusType.角模式:
                         {
                             return tempBonusClass.BonusTenCents;
                         }
-                    case EBonusType.Rort:
+                    case EBonusType.分模式:
                         {
                             return tempBonusClass.BonusCents;
                         }

@@ -121,7 +121,7 @@ namespace PlanTestRendering
                         }
                         datalist = cache.ReadCacheFile(itbTest.BettingTestList[i].BettingDataFilePath);
                         // 杀码
-                        if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.CodeKilling)
+                        if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.DinMa_DinWei)
                         {
                             // Fields are ';'-separated, and field k pairs with the k-th enum value
                             // whose name contains "位", in the enum's value order. The data needs a
@@ -154,7 +154,7 @@ namespace PlanTestRendering
                             }
                         }
                         // 二元组合包号
-                        else if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.TwoYuanBaoHao)
+                        else if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.DinMa_BuDinWei)
                         {
                             bet.Append(itbTest.BettingTestList[i].BettingPositions.First().ToDescription());
                             bet.Append(string.Format("：{0}", String.Concat(datalist)));
@@ -174,14 +174,14 @@ namespace PlanTestRendering
                         }
                         if (itbTest.BettingTestList[i].IsTestComplete)
                         {
-                            // A cycle whose state is 测试中 counts as a hit: use the issue still
-                            // marked 测试中. Any other state is a miss, shown against the cycle's
+                            // A cycle whose state is Win counts as a hit: use the issue still
+                            // marked Win. Any other state is a miss, shown against the cycle's
                             // last issue.
                             var bttinfo = (
                                                        (itbTest.BettingTestList[i].PlanCycleState !=
-                                                        ELotteryPlanState.测试中)
+                                                        ELotteryPlanState.Win)
                                                            ? itbTest.BettingTestList[i].BettingTestInfo.Last()
-                                                           : itbTest.BettingTestList[i].BettingTestInfo.FirstOrDefault(x => x.PlanState == ELotteryPlanState.测试中));
+                                                           : itbTest.BettingTestList[i].BettingTestInfo.FirstOrDefault(x => x.PlanState == ELotteryPlanState.Win));
                             // 是否显示中的开奖号码
                             if (App.PlanTestProject.QQSendPlanTestSetUp.IsWinLottery)
                             {
@@ -192,7 +192,7 @@ namespace PlanTestRendering
                                             : bttinfo.PlanSendDisLottery);
                                 bet.Append(string.Format("，{0}", bet2));
                             }
-                            bet2 = (itbTest.BettingTestList[i].PlanCycleState == ELotteryPlanState.测试中
+                            bet2 = (itbTest.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win
                                     ? App.PlanTestProject.QQSendPlanTestSetUp.PlanRight
                                     : App.PlanTestProject.QQSendPlanTestSetUp.PlanError);
 
@@ -207,7 +207,7 @@ namespace PlanTestRendering
                             }
                             // This list is only for hits on plans with two or more positions,
                             // naming the positions that won.
-                            if ((itbTest.BettingTestList[i].PlanCycleState == ELotteryPlanState.测试中) && (itbTest.BettingTestList[i].PlanCycleState == ELotteryPlanState.测试中) && (itbTest.BettingTestList[i].BettingPositions.Count >= 2))
+                            if ((itbTest.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win) && (itbTest.BettingTestList[i].PlanCycleState == ELotteryPlanState.Win) && (itbTest.BettingTestList[i].BettingPositions.Count >= 2))
                             {
                                 bet.Append(string.Format("：{0}", string.Join(App.PlanTestProject.QQSendPlanTestSetUp.PlanSepar, bttinfo.WinPositions.Select(dt => dt.ToDescription()))));
                             }
@@ -227,7 +227,7 @@ namespace PlanTestRendering
                             {
                                 // FindIndex gives -1 when no issue is waiting, so the shown index
                                 // is then 0. The first waiting issue at index 2 shows "/3".
-                                var winindex = itbTest.BettingTestList[i].BettingTestInfo.FindIndex(x => x.PlanState == ELotteryPlanState.等待);
+                                var winindex = itbTest.BettingTestList[i].BettingTestInfo.FindIndex(x => x.PlanState == ELotteryPlanState.Wait);
                                 bet.Append(string.Format("/{0}", (++winindex)));
                             }
                         }
@@ -242,7 +242,7 @@ namespace PlanTestRendering
                     {
                         // This branch uses the plan's ChoiceTestItem, not the type of the
                         // individual cycle.
-                        if (itbTest.ChoiceTestItem == EChoicePlanTestItem.CodeKilling)
+                        if (itbTest.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei)
                         {
                             var array = datalist[0].Split(new[] { ';' });
                             if (array.Length >= 5)
@@ -275,7 +275,7 @@ namespace PlanTestRendering
                                 }
                             }
                         }
-                        else if (itbTest.ChoiceTestItem == EChoicePlanTestItem.TwoYuanBaoHao)
+                        else if (itbTest.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei)
                         { }
                         else
                         {
