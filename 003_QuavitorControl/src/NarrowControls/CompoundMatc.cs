@@ -81,7 +81,6 @@ namespace Quavitor.Control.NarrowControls
         public CompoundMatc() {
             this.title = string.Empty;
             this.compoundMatcType = 3;
-            VJt8vANfUqDNgCO3hC(this);
             this.InitializeComponent();
         }
         

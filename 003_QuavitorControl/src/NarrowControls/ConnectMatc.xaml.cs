@@ -43,6 +43,35 @@ namespace Quavitor.Control.NarrowControls
         }
 
         /// <summary>
+        /// Kind of save button the host asks for (ResourceHandle sets "GuidOption").
+        /// </summary>
+        public string SaveSetsButtonType { get; set; }
+
+        public static readonly DependencyProperty IsListSelectedProperty =
+            DependencyProperty.Register("IsListSelected", typeof(bool), typeof(ConnectMatc));
+
+        /// <summary>
+        /// Bound by the host: whether a list source is chosen.
+        /// </summary>
+        public bool IsListSelected
+        {
+            get { return (bool)GetValue(IsListSelectedProperty); }
+            set { SetValue(IsListSelectedProperty, value); }
+        }
+
+        public static readonly DependencyProperty IsTreeSelectedProperty =
+            DependencyProperty.Register("IsTreeSelected", typeof(bool), typeof(ConnectMatc));
+
+        /// <summary>
+        /// Bound by the host: whether a tree source is chosen.
+        /// </summary>
+        public bool IsTreeSelected
+        {
+            get { return (bool)GetValue(IsTreeSelectedProperty); }
+            set { SetValue(IsTreeSelectedProperty, value); }
+        }
+
+        /// <summary>
         /// 使用方式
         /// </summary>
         private int m_useType;

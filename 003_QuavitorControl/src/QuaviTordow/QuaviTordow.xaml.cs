@@ -37,7 +37,7 @@ namespace Quavitor.Control.QuaviTordow
         /// </summary>
         public QuaviTordow()
         {
-            (Application.Current.Resources as ResourceDictionary).MergedDictionaries.Add(Application.LoadComponent(new Uri("/resource/style/help.xaml", UriKind.Relative)) as ResourceDictionary);
+            (Application.Current.Resources as ResourceDictionary).MergedDictionaries.Add(Application.LoadComponent(new Uri("/Quavitor.Control;component/resource/style/help.xaml", UriKind.Relative)) as ResourceDictionary);
             Style = (Style)Application.Current.Resources["QuaviTordowStyle"];
             Loaded += new RoutedEventHandler(MainWindow_Loaded);
             // The minimum size keeps the title bar and its buttons usable.
@@ -441,7 +441,7 @@ namespace Quavitor.Control.QuaviTordow
             Storyboard borderStoryboard = new Storyboard();
             borderStoryboard.FillBehavior = FillBehavior.Stop;
             borderStoryboard.Children.Add(borderAnimation);
-            Storyboard.SetTargetProperty(borderAnimation, new PropertyPath("FlashColorProperty"));
+            Storyboard.SetTargetProperty(borderAnimation, new PropertyPath("(0).(1)", Border.BorderBrushProperty, SolidColorBrush.ColorProperty));
             borderStoryboard.Begin(borderWindow);
 
             // This assumes the close button's Background is a SolidColorBrush. Any other brush
@@ -458,7 +458,7 @@ namespace Quavitor.Control.QuaviTordow
             Storyboard closeStoryboard = new Storyboard();
             closeStoryboard.FillBehavior = FillBehavior.Stop;
             closeStoryboard.Children.Add(closeAnimation);
-            Storyboard.SetTargetProperty(closeAnimation, new PropertyPath("FlashColorProperty"));
+            Storyboard.SetTargetProperty(closeAnimation, new PropertyPath("(0).(1)", Button.BackgroundProperty, SolidColorBrush.ColorProperty));
             closeStoryboard.Begin(btnClose);
         }
 
