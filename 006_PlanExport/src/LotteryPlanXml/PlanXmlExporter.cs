@@ -147,8 +147,8 @@ namespace LotteryPlanXml
                 Quavitor.Safes.App.LotteryCalcProject.PushConstProfit = x13.Value;
             }
 
-            int? x14 = null;
-            x14 = ValueParser.ToNullableInt(xe.Element("PushCycle"));
+            double? x14 = null;
+            x14 = ValueParser.ToNullableDouble(xe.Element("PushCycle"));
             if (x14 != null)
             {
                 Quavitor.Safes.App.LotteryCalcProject.PushCycle = x14.Value;

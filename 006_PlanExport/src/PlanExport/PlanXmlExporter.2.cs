@@ -37,7 +37,7 @@ namespace PlanExport {
             // The root carries the selected plan's index as an attribute, and one child per plan
             // follows in tab order. With no tabs, only the attribute is written and the loop over
             // plans writes no per-plan files.
-            XElement listElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3230)), new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2634)), 
+            XElement listElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3230)), new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2620)), 
             GetNowPlanItemIndex(GetPlanProject())));
             System.Collections.Generic.List<Quavitor.Safes.PlanItem>.Enumerator listEnumerator = planItems.GetEnumerator();
             try 
@@ -56,8 +56,8 @@ namespace PlanExport {
             }
             SetXmlValue(listElement, 
             GetPlanBetListFilePath(GetQuavitorPathProject()));
-            // The folder is ensured before the loop because every per-plan path below is built
-            // inside it.
+            // The plan folder is emptied before the loop, so files of plans no longer listed are
+            // gone before each plan is rewritten.
             EnsureFolderExists(GetPlanBetItemFolderPath(GetQuavitorPathProject()));
             System.Collections.Generic.List<Quavitor.Safes.PlanItem>.Enumerator itemEnumerator = planItems.GetEnumerator();
             try 
@@ -68,14 +68,14 @@ namespace PlanExport {
                     // XAttribute turns the two enum values into their member names via ToString,
                     // and turns the two bools into lowercase "true"/"false".
                     XElement planElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3258)), new object[] {
-                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2662)), GetTitleName(planItem)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2648)), GetTitleName(planItem)), 
                                 new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(508)), GetChoiceItemName(planItem)), 
                                 new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(528)), GetChoiceItemGroupName(planItem)), 
-                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2684)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2670)), 
                             IsSureItem(planItem)), 
-                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2700)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2686)), 
                             IsQqSend(planItem)), 
-                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2720)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2706)), 
                             GetFormulaIndex(planItem))});
                     System.Collections.Generic.IEnumerator<Quavitor.Safes.ClassTypes.CFormulaItem> formulaEnumerator = planItem.FormulaItems.GetEnumerator();
                     try 
@@ -85,17 +85,17 @@ namespace PlanExport {
                             Quavitor.Safes.ClassTypes.CFormulaItem formulaItem = formulaEnumerator.Current;
                             XElement formulaElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(1300)), 
                                 new object[] {
-                            new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2748)), GetGuid(formulaItem)), 
-                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2760)), GetFormulaName(formulaItem)), 
-                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2786)), 
+                            new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2734)), GetGuid(formulaItem)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2746)), GetFormulaName(formulaItem)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2772)), 
                                 GetFormulaCode(formulaItem)), 
-                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2812)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2798)), 
                                 GetStartIssue(formulaItem)), 
-                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2836)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2822)), 
                                 GetAnalyIssueCount(formulaItem)), 
-                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2870)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2856)), 
                                 GetCodeCount(formulaItem)), 
-                                    new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(2892)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2878)), 
                                 GetPlanCycle(formulaItem))});
                             AddChild(planElement, formulaElement);
                         }
@@ -131,10 +131,7 @@ namespace PlanExport {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public PlanXmlExporter() : 
                 base() {
-            // Settings are initialized before the instance is registered, so the instance is
-            // registered only after that setup has run.
             InitializeSettings();
-            RegisterInstance(this);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -200,7 +197,7 @@ namespace PlanExport {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SetXmlValue(object element, object filePath) {
-            return XmlFileHelper.oeCKnoGq43V8APZ4J4.st0b5r4dg(element, filePath);
+            return AttributeWriter.ElementAppender.EtI8YXAo7(element, filePath);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -210,7 +207,7 @@ namespace PlanExport {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void EnsureFolderExists(object folderPath) {
-            XmlFileHelper.oeCKnoGq43V8APZ4J4.BSE63QPFT(folderPath);
+            AttributeWriter.ElementAppender.HoKIOxkKZ(folderPath);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -255,7 +252,15 @@ namespace PlanExport {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static object GetStartIssue(object formulaItem) {
-            return ((Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem).StartIssue;
+            // A start issue more than 1000 draws before the newest is written as the cached one;
+            // one not found gives -1, which passes once there are at least 1000 draws.
+            Quavitor.Safes.ClassTypes.CFormulaItem item = (Quavitor.Safes.ClassTypes.CFormulaItem)formulaItem;
+            if (!string.IsNullOrEmpty(item.StartIssueCache)
+                && Quavitor.Safes.App.AppCoreProject.LotteryData.FindIndex(a => a.LottIssue.Equals(item.StartIssue)) < Quavitor.Safes.App.AppCoreProject.LotteryData.Count - 1000)
+            {
+                return item.StartIssueCache;
+            }
+            return item.StartIssue;
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

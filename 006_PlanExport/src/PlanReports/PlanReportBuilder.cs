@@ -61,7 +61,6 @@ namespace PlanReports
         public PlanReportBuilder()
         {
             InitializeRuntime();
-            X8mI9WSzql5es1eNtGX(this);
         }
         /// <summary>
         /// The static constructor runs before any static member is first used, so InitializeStatics

@@ -93,13 +93,13 @@ namespace PlanTestCache
         {
             switch (testType)
             {
-                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.DLT:
+                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_ErMin:
                     return StringTable.StringTable.fGBgUym88(238);
-                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.PL3:
+                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_SanMin:
                     return StringTable.StringTable.fGBgUym88(190);
-                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.PL5:
+                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_WuMin:
                     return StringTable.StringTable.fGBgUym88(170);
-                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.QXC:
+                case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_SiMin:
                     return StringTable.StringTable.fGBgUym88(212);
                 // Unknown game types get an empty folder name, so their path is built without a
                 // game subfolder.

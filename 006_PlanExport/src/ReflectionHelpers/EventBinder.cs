@@ -35,7 +35,6 @@ namespace ReflectionHelpers
         public EventBinder()
         {
             InitializeRuntime();
-            Bk1SCYEQpwjxUi9xy3G(this);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         static EventBinder()

@@ -1,0 +1,31 @@
+using System.Globalization;
+using System.Xml.Linq;
+using AttributeWriter;
+using CacheNamespace;
+
+/// <summary>
+/// 设置文件的扩展方法 (plan search and bonus set-up files): text to nullable values, and a path
+/// string saved to or read back through ElementAppender.
+/// </summary>
+internal static class XmlExtendedFun
+{
+    internal static int? SafeInt32(this string text)
+    {
+        int value;
+        return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : (int?)null;
+    }
+
+    internal static bool? SafeBool(this string text)
+    {
+        bool value;
+        return bool.TryParse(text, out value) ? value : (bool?)null;
+    }
+
+    internal static bool Save(this string path, XElement root) { return ElementAppender.EtI8YXAo7(root, path); }
+
+    internal static XElement ReadToXElement(this string path) { return ElementAppender.yIfMRXY5U(path); }
+
+    internal static string SValue(this XAttribute attribute) { return ValueParser.ToText(attribute); }
+
+    internal static double? DValue(this XAttribute attribute) { return ValueParser.ToNullableDouble(attribute); }
+}

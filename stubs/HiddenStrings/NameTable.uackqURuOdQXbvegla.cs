@@ -1,0 +1,9 @@
+// Stand-in for the program's hidden-string lookup (the table is not in the sources).
+// It holds no table and no text: it returns a token made from the key alone.
+namespace NameTable
+{
+    internal static class uackqURuOdQXbvegla
+    {
+        internal static string rSOueCKno(int key) { return "s" + key; }
+    }
+}

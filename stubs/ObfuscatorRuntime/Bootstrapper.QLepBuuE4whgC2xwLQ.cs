@@ -1,0 +1,9 @@
+// No-op stand-in for a call into the obfuscator's own runtime (start-up hook): it does nothing
+// for the program.
+namespace Bootstrapper
+{
+    internal static class QLepBuuE4whgC2xwLQ
+    {
+        internal static void aR1Sbf5zaRFTr() { }
+    }
+}

@@ -1,0 +1,9 @@
+// No-op stand-in for a call into the obfuscator's own runtime (start-up hook): it does nothing
+// for the program.
+namespace Diagnostics
+{
+    internal static class AppBootstrapper
+    {
+        internal static void kLjw4iIsCLsZtxc4lksN0j() { }
+    }
+}
