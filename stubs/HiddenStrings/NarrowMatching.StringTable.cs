@@ -1,0 +1,9 @@
+// Stand-in for the program's hidden-string lookup (the table is not in the sources).
+// It holds no table and no text: it returns a token made from the key alone.
+namespace NarrowMatching
+{
+    internal static class StringTable
+    {
+        internal static string CJyNCKS7Zn(int key) { return "s" + key; }
+    }
+}

@@ -1,7 +1,0 @@
-// Stand-in for the program's hidden-string lookup (the table is not in the sources); the class
-// stands in the global namespace, where its callers find it.
-// It holds no table and no text: it returns a token made from the key alone.
-internal static class StringTable
-{
-    internal static string CJyNCKS7Zn(int key) { return "s" + key; }
-}
