@@ -1,6 +1,7 @@
 extern alias LotteryService;
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
@@ -10,9 +11,13 @@ using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.ServiceModel;
 using System.Text;
+using System.Threading;
 using System.Threading.Tasks;
 using Quavitor.Bases;
 using Quavitor.Bases.AppUserService;
+using Quavitor.Safes;
+using Quavitor.Safes.Quavitors;
+using LotteryLoading;
 using Xunit;
 using LotteryServer = LotteryService::LotteryService.LotteryServer;
 
@@ -77,6 +82,37 @@ namespace Quavitor.Tests
                 Assert.True(new Base().UpDateUpFile(url));
             }
             Assert.Equal("pack-002.txt", File.ReadAllText(written));
+        }
+
+        [Fact]
+        public void LoaderPutsTheDrawsInIssueOrderAndRaisesCompletion()
+        {
+            App.QuavitorPathProject.SerAddress = server.Address;
+            App.AppCoreProject.LotteryType = ELotteryType.gd11x5;
+            var done = new TaskCompletionSource<bool>();
+            var loader = new LotteryLoader(false, "");
+            loader.ujhnrgYub((tip, serError) => { if (serError) done.TrySetResult(false); });
+            loader.wPfyWgwHg((sender, e) => done.TrySetResult(true));
+            new Thread(loader.Start) { IsBackground = true }.Start();
+
+            Assert.True(done.Task.Wait(30000) && done.Task.Result);
+            Assert.Equal(File.ReadAllLines(DrawsFile).Select(l => l.Split(';')[0]).OrderBy(i => i),
+                App.AppCoreProject.LotteryData.Select(d => d.LottIssue));
+        }
+
+        [Fact]
+        public void LoaderGivesUpWithTheErrorAfterThreeTries()
+        {
+            App.QuavitorPathProject.SerAddress = "http://127.0.0.1:" + FreePort() + "/FreeUserSer.svc";
+            var tips = new List<KeyValuePair<string, bool>>();
+            var done = new TaskCompletionSource<bool>();
+            var loader = new LotteryLoader(false, "");
+            loader.ujhnrgYub((tip, serError) => { tips.Add(new KeyValuePair<string, bool>(tip, serError)); if (serError) done.TrySetResult(true); });
+            loader.wPfyWgwHg((sender, e) => done.TrySetResult(false));
+            new Thread(loader.Start) { IsBackground = true }.Start();
+
+            Assert.True(done.Task.Wait(60000) && done.Task.Result);
+            Assert.Single(tips, t => t.Value);
         }
 
         SUserState Report(SUserInfo user)

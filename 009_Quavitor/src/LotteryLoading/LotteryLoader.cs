@@ -25,6 +25,16 @@ namespace LotteryLoading
             launchArgument = argument;
         }
 
+        internal void ujhnrgYub(MessageHandler handler)
+        {
+            messageHandler = handler;
+        }
+
+        internal void wPfyWgwHg(EventHandler handler)
+        {
+            loadCompleted = handler;
+        }
+
         internal void Start(object state)
         {
             if (checkUpdate)

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows;
 using System.Windows.Media;
 using System.Runtime.InteropServices;
+using GuidAttribute = System.Runtime.InteropServices.GuidAttribute;
 using System.Threading;
 using Quavitor.Safes.Quavitors;
 using LotteryLoading;
@@ -64,7 +65,7 @@ namespace Quavitor.Secu
             }
             setingInfo = new SetingInfo();
             setingInfo.GetApp();
-            core.PlaySound(EPlaySound.习惯响铃);
+            core.PlaySound(EPlaySound.Load);
         }
 
         private void OnLoadImageMouseDown(object o, System.Windows.Input.MouseButtonEventArgs v)
