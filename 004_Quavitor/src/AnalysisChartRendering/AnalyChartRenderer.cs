@@ -74,7 +74,9 @@ namespace AnalysisChartRendering
                     if (App.AllSeeProject.AnalyDataDic[chart.Name].Count < 8) { return; }
                     for (int i = App.AllSeeProject.AnalyDataDic[chart.Name].Count - 8; i < App.AllSeeProject.AnalyDataDic[chart.Name].Count - 3; i++)
                     {
-                        // Each five-number record resets all five of its number sets.
+                        // The 飘红助记 chart of this group holds CAllSee records; the 图表 chart's
+                        // five-number records reset all five of their number sets.
+                        if (App.AllSeeProject.AnalyDataDic[chart.Name][i] is CAllSee see) { CSelRe_Rander(see); continue; }
                         CFiveChart five = (CFiveChart)App.AllSeeProject.AnalyDataDic[chart.Name][i];
                         ChartAnalyChart(five.NumbersA);
                         ChartAnalyChart(five.NumbersB);

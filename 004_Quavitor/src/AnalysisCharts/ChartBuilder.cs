@@ -153,7 +153,7 @@ namespace AnalysisCharts
                         {
                             result.Add(new SChartResultData()
                             {
-                                XLabel = i > 0 ? "偶数" : "奇数",
+                                XLabel = i > 0 ? "奇数" : "偶数",
                                 YValue = arr[i],
                                 YLabel = arr[i].ToString()
                             });
@@ -224,10 +224,11 @@ namespace AnalysisCharts
         /// <returns></returns>
         private static List<SChartResultData> HeZhi(List<CLottDataItem> lotteryData)
         {
-            // Each sum is used directly as the array index: 22 slots (sums 0 to 21) when the first
-            // draw has two numbers, otherwise 31 slots (sums 0 to 30). Only the first draw's
-            // number count is checked, and a larger sum throws IndexOutOfRangeException.
-            var arr = new int[lotteryData.First().LottNumb.Count == 2 ? 22 : 31];
+            // Each sum is used directly as the array index, with one slot per sum up to the largest
+            // that n different numbers of 1 to 11 can give (21, 30, 38, 45 for 2 to 5 numbers).
+            // Only the first draw's number count is checked.
+            var n = lotteryData.First().LottNumb.Count;
+            var arr = new int[n * 11 - n * (n - 1) / 2 + 1];
             foreach (var item in lotteryData)
             {
                 var first = item.LottNumb.Sum();        // 和值
@@ -362,14 +363,14 @@ namespace AnalysisCharts
 
             data.Add(new SChartResultData()
             {
-                XLabel = "奇数",
+                XLabel = "偶数",
                 YValue = curTime[0],
                 YLabel = curTime[0].ToString()
             });
 
             data.Add(new SChartResultData()
             {
-                XLabel = "偶数",
+                XLabel = "奇数",
                 YValue = curTime[1],
                 YLabel = curTime[1].ToString()
             });

@@ -664,6 +664,7 @@ namespace Calculations
             int max = 0;
             for (int column = 0; column < rows[0].Length; column++)
             {
+                max = 0;
                 positives = rows.Where(row => row[column] >= 1).Select(row => row[column]).ToList();
                 if (positives.Count >= 1)
                 {
