@@ -29,8 +29,6 @@ namespace Quavitor.Main.MenuWin
 
         public SendPlanSetUp()
         {
-            PrepareWindow(this);
-
             InitializeComponent();
 
             DataContext = App.PlanProject.QQSendPlanBetSetUp;

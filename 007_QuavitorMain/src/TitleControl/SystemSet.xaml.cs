@@ -1,10 +1,8 @@
 using Quavitor.Control.QuaviTordow;
-using Quavitor.Bases.Base;
 using Quavitor.Safes;
 using System.Windows;
 using System.Windows.Controls;
 using Quavitor.CpApi;
-using Quavitor.CpApi.Models;
 
 namespace Quavitor.Main.TitleControl
 {

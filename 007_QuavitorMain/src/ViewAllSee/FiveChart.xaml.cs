@@ -43,19 +43,19 @@ namespace Quavitor.Main.ViewAllSee
                 switch (label.Tag.ToString())
                 {
                     case "HideStat":
-                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.LeftEnd);
+                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Position_1);
                         break;
                     case "Name":
-                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Left);
+                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Position_2);
                         break;
                     case "ReStat":
-                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Center);
+                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Position_3);
                         break;
                     case "Num":
-                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Right);
+                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Position_4);
                         break;
                     case "Percent":
-                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.RightEnd);
+                        text = PublicExtendedFun.ToDescription(Safes.EnumTypes.EChoiceItemPositionAnaly.Position_5);
                         break;
                 }
 

@@ -11,7 +11,7 @@ namespace Quavitor.Main.ViewAllSee
     /// </summary>
     public partial class FiveSee : UserControl
     {
-        public FiveSee(EnumTypes.EChoiceAnalyChart eChoiceAnalyChart)
+        public FiveSee(Safes.EnumTypes.EChoiceAnalyChart eChoiceAnalyChart)
         {
             InitializeComponent();
             string colHeader = "";

@@ -11,7 +11,7 @@ namespace Quavitor.Main.ViewAllSee
     /// </summary>
     public partial class FourSee : UserControl
     {
-        public FourSee(EnumTypes.EChoiceAnalyChart eChoiceAnalyChart)
+        public FourSee(Safes.EnumTypes.EChoiceAnalyChart eChoiceAnalyChart)
         {
             InitializeComponent();
             // The category's description becomes the tag prefix, with every "分析" removed.

@@ -10,15 +10,10 @@ namespace Quavitor.Main.ViewAllSee
     /// <summary>
     /// ThreeSee.xaml 的交互逻辑
     /// </summary>
-    public partial class ThreeSee : UserControl, System.Windows.Markup.IComponentConnector
+    public partial class ThreeSee : UserControl
     {
-        internal System.Windows.Controls.DataGrid DG_DisChart;
-
-        private bool _contentLoaded;
-
         public ThreeSee(EChoiceAnalyChart eChoiceAnalyChart)
         {
-            InitializeInstance(this);
              InitializeComponent();
 
             this.DG_DisChart.Loaded += new RoutedEventHandler(UserControl_Loaded);
@@ -57,36 +52,6 @@ namespace Quavitor.Main.ViewAllSee
                 (border0 as ScrollViewer).ScrollToEnd();
             }
             this.DG_DisChart.Loaded -= new RoutedEventHandler(UserControl_Loaded);
-        }
-
-        #region InitializeComponent
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent()
-        {
-            if (_contentLoaded)
-            {
-                return;
-            }
-            _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/主Main;component/viewallsee/threesee.xaml", System.UriKind.Relative);
-            #line 1 "..\..\ViewAllSee\ThreeSee.xaml"
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-            #line default
-        }
-        #endregion
-
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0"), System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target)
-        {
-            switch (connectionId)
-            {
-            case 1:
-            this.DG_DisChart = ((System.Windows.Controls.DataGrid)(target));
-            return;
-            }
-            this._contentLoaded = true;
         }
     }
 }

@@ -37,8 +37,6 @@ namespace Quavitor.Main.ViewCharts
 
         public IndexTrend()
         {
-            InitializeControl(this);
-
             InitializeComponent();
         }
 

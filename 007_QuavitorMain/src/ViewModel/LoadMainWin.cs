@@ -10,8 +10,8 @@ using Quavitor.Control.WebPanel;
 using Quavitor.Main.ViewPlanTest;
 using Quavitor.Bases.AppUserService;
 using Quavitor.Main.EjectWin;
-using App.QuaviTordowLauncher;
-using App.FreeUserReporting;
+using QuaviTordowLauncher;
+using FreeUserReporting;
 using AutoUpdateTimers;
 
 namespace Quavitor.Main.ViewModel

@@ -107,7 +107,7 @@ namespace Quavitor.Main.ViewNarrow
 
         internal void ClearCustomControls()
         { 
-            VisualTreeAccessor.E887gtLVEC(P_CustomCotrols);
+            VisualTreeAccessor.ResetControls(P_CustomCotrols);
         }
 
     }

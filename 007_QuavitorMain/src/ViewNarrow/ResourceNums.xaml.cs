@@ -44,7 +44,7 @@ namespace Quavitor.Main.ViewNarrow
         internal void 刷新图表()
         {
             // The refresh works only on the P_CustomCotrols grid, not the bound source.
-            GridHelper.VisualTreeAccessor.KillPictureRandom(P_CustomCotrols);
+            VisualTreeAccessor.ResetControls(P_CustomCotrols);
         }
     }
 }

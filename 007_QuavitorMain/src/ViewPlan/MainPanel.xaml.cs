@@ -19,9 +19,6 @@ namespace Quavitor.Main.ViewPlan
     {
         public MainPanel()
         {
-            // This runs before InitializeComponent, so the named elements from the XAML do not
-            // exist yet when it is called.
-            Mainpaneal_GridInit(this);
             InitializeComponent();
         }
 

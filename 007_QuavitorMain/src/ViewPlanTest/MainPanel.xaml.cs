@@ -14,7 +14,6 @@ namespace Quavitor.Main.ViewPlanTest {
     /// </summary>
     public partial class MainPanel : UserControl {
         public MainPanel() {
-            PreparationUI();
             InitializeComponent();
         }
 

@@ -27,8 +27,6 @@ namespace Quavitor.Main.ViewPlanTest
 
         public PlanCycleOk(PlanTestItem planTestItem)
         {
-            InitMe();
-
             InitializeComponent();
 
             _CurPlanTestItem = planTestItem;

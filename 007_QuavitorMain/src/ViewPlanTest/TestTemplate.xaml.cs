@@ -40,7 +40,6 @@ namespace Quavitor.Main.ViewPlanTest {
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         public TestTemplate() {
-            PrepareInstance(this);
             this.InitializeComponent();
         }
 

@@ -7,7 +7,6 @@ namespace Quavitor.Main.ViewTools
     {
         public LotterySplit()
         {
-            PrepareComponent(this);
             InitializeComponent();
         }
 

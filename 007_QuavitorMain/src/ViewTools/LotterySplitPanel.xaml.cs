@@ -19,7 +19,7 @@ namespace Quavitor.Main.ViewTools {
     using System.Windows.Media;
     using Visifire.Charts;
 
-    public partial class LotterySplitPanel : UserControl, System.Windows.Markup.IComponentConnector, System.Windows.Markup.IStyleConnector {
+    public partial class LotterySplitPanel : UserControl {
         
         private System.Collections.Generic.List<Quavitor.Safes.ClassTypes.CLotterySplitItem> _splitItems;
         
@@ -27,34 +27,8 @@ namespace Quavitor.Main.ViewTools {
         
         private System.Collections.ObjectModel.ObservableCollection<Quavitor.Safes.ClassTypes.SChartResultData> _chartData;
 
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Documents.Run TB_NumberCount;
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.TextBox TB_ResourceData;
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.DataGrid DG_SplitResult;
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.Grid P_Split;
-        
         private int _splitType;
         
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.DockPanel P_InfoSum;
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.DockPanel P_PositonRoot;
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.ListBox LB_PositionList;
-        
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1051:DoNotDeclareVisibleInstanceFields")]
-        internal System.Windows.Controls.Grid P_ChartRoot;
-        
-        private bool _contentLoaded;
-
         public int SplitType {
             get {
                 return this._splitType;
@@ -65,7 +39,6 @@ namespace Quavitor.Main.ViewTools {
         }
         
         public LotterySplitPanel() {
-            InitializeControlBase(this);
             this.InitializeComponent();
             this.Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);
         }
@@ -79,11 +52,11 @@ namespace Quavitor.Main.ViewTools {
             System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition> viewPositions;
             System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition> selectedPositions;
             viewPositions = new System.Collections.Generic.List<Quavitor.Safes.EnumTypes.ELotteryAnalyPosition>();
-            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.SecondTailNumber);
-            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.TailNumber);
-            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.LastNumber);
-            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.PrefixNumber);
-            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.ValueCount);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.DinMa_DinWei_4);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.DinMa_DinWei_5);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.ZhiXian_ErXin_45);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.DinMa_DinWei_1);
+            viewPositions.Add(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition.ZhiXian_WuXin_12345);
             selectedPositions = viewPositions;
             string eName;
             eName = (new string[] {
@@ -315,87 +288,6 @@ namespace Quavitor.Main.ViewTools {
         
         private void OnPositionSelectionChanged(object sender, System.Windows.Controls.SelectionChangedEventArgs e) {
             this.UpdateChart();
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        public void InitializeComponent() {
-            if (this._contentLoaded == true) {
-                return;
-            }
-            this._contentLoaded = true;
-            System.Uri resourceLocater;
-            resourceLocater = new System.Uri(global::ResourceStrings.Strings.r9DSeGXAwG(9480), System.UriKind.Relative);
-            System.Windows.Application.LoadComponent(this, resourceLocater);
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1062:Validate arguments of public methods")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-        void System.Windows.Markup.IComponentConnector.Connect(int connectionId, object target) {
-            switch (connectionId) {
-                case 1:
-                    this.TB_NumberCount = ((System.Windows.Documents.Run)(target));
-                    return;
-                case 2:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnTextToolClick);
-                    return;
-                case 3:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnTextToolClick);
-                    return;
-                case 4:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnTextToolClick);
-                    return;
-                case 5:
-                    this.TB_ResourceData = ((System.Windows.Controls.TextBox)(target));
-                    return;
-                case 6:
-                    this.DG_SplitResult = ((System.Windows.Controls.DataGrid)(target));
-                    this.DG_SplitResult.SelectionChanged += new System.Windows.Controls.SelectionChangedEventHandler(this.OnSplitResultSelectionChanged);
-                    return;
-                case 8:
-                    this.P_Split = ((System.Windows.Controls.Grid)(target));
-                    return;
-                case 9:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnSplitClick);
-                    return;
-                case 10:
-                    this.P_InfoSum = ((System.Windows.Controls.DockPanel)(target));
-                    return;
-                case 11:
-                    this.P_PositonRoot = ((System.Windows.Controls.DockPanel)(target));
-                    return;
-                case 12:
-                    this.LB_PositionList = ((System.Windows.Controls.ListBox)(target));
-                    return;
-                case 13:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnPositionToolClick);
-                    return;
-                case 14:
-                    ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnPositionToolClick);
-                    return;
-                case 15:
-                    this.P_ChartRoot = ((System.Windows.Controls.Grid)(target));
-                    return;
-            }
-            this._contentLoaded = true;
-        }
-        
-        [System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
-        [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never)]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Design", "CA1062:Validate arguments of public methods")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-        [System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1800:DoNotCastUnnecessarily")]
-        void System.Windows.Markup.IStyleConnector.Connect(int connectionId, object target) {
-            if ((connectionId == 7)) {
-                ((System.Windows.Controls.Button)(target)).Click += new System.Windows.RoutedEventHandler(this.OnCopyItemClick);
-            }
         }
     }
 }

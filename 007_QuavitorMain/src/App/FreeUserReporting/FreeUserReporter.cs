@@ -4,7 +4,7 @@ using Quavitor.Bases;
 using Quavitor.Bases.AppUserService;
 using Quavitor.Safes;
 
-namespace App.FreeUserReporting
+namespace FreeUserReporting
 {
     class FreeUserReporter
     {

@@ -8,7 +8,7 @@ using Quavitor.Control.WebPanel;
 using Quavitor.Bases.AppUserService;
 
 
-namespace App.QuaviTordowLauncher
+namespace QuaviTordowLauncher
 {
     class QuaviTordowHost
     {

@@ -24,7 +24,7 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
 
         internal void GC_Loaded()
         {
-            VisualTreeSupport.VisualTreeAccessor.GC_Loaded(P_CustomCotrols);
+            VisualTreeSupport.VisualTreeAccessor.ResetControls(P_CustomCotrols);
         }
     }
 }

@@ -26,9 +26,6 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
         private Thread narrowResultThread;
         public FiveMain()
         {
-            // This is called before InitializeComponent, so the named child controls do not exist
-            // yet at this point.
-            PrepareView(this);
             InitializeComponent();
             #region 核心
             Quavitor.Core.ICore core = new Quavitor.Core.CoreMeth();

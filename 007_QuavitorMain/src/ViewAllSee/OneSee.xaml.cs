@@ -1,0 +1,26 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace Quavitor.Main.ViewAllSee
+{
+    /// <summary>
+    /// OneSee.xaml 的交互逻辑
+    /// </summary>
+    public partial class OneSee : UserControl
+    {
+        public OneSee(Safes.EnumTypes.EChoiceAnalyChart eChoiceAnalyChart)
+        {
+            InitializeComponent();
+            DG_DisChart.ItemsSource = Quavitor.Safes.App.AllSeeProject.AnalyDataDic[eChoiceAnalyChart];
+            DG_DisChart.Loaded += DG_DisChart_Loaded;
+        }
+
+        void DG_DisChart_Loaded(object sender, RoutedEventArgs e)
+        {
+            object templatenull = DG_DisChart.Template.FindName("headend", DG_DisChart);
+            if (templatenull is ScrollViewer)
+                (templatenull as ScrollViewer).ScrollToEnd();
+            DG_DisChart.Loaded -= DG_DisChart_Loaded;
+        }
+    }
+}
