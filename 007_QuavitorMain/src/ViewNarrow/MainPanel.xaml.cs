@@ -19,7 +19,7 @@ namespace Quavitor.Main.ViewNarrow
 		void MainPanel_Loaded(object sender, RoutedEventArgs e)
 		{
 			this.Loaded -= new RoutedEventHandler(MainPanel_Loaded);
-			AppServices.ImageLinkHandler.AttachImage(BT_AdvImg, App.SiteRoot.AdvImages());
+			AppServices.ImageLinkHandler.AttachImage(BT_AdvImg, ResourceDictionaryUris.Big_AdvImg);
 		}
 
         private void App_NarrowToolProject_NarrowToolChoiceItemChanged(object sender, EventArgs e)
@@ -50,16 +50,16 @@ namespace Quavitor.Main.ViewNarrow
 
             switch (ntc)
             {
-                case ENarrowToolType.NarrowTwo:
+                case ENarrowToolType.Narrow2D:
                     AddToolTab(ntc, new NarrowTwo.TwoMain());
                     break;
-                case ENarrowToolType.NarrowThree:
+                case ENarrowToolType.Narrow3D:
                     AddToolTab(ntc, new NarrowThree.ThreeMain());
                     break;
-                case ENarrowToolType.NarrowFour:
+                case ENarrowToolType.Narrow4D:
                     AddToolTab(ntc, new NarrowFour.FourMain());
                     break;
-                case ENarrowToolType.NarrowFive:
+                case ENarrowToolType.Narrow5D:
                     AddToolTab(ntc, new NarrowFive.FiveMain());
                     break;
             }

@@ -4,11 +4,7 @@ using System.Windows.Controls;
 using Quavitor.Bases;
 using Quavitor.Control;
 using Quavitor.Safes;
-using Quavitor.Daos;
 using Quavitor.Format;
-using Quavitor.Formulas;
-using Quavitor.Entities;
-using Quavitor.Form.Reports;
 using Quavitor.Safes.NarrowBind;
 using VisualTreeSupport;
 

@@ -4,13 +4,9 @@ using System.Linq;
 using Quavitor.Control.QuaviTordow;
 using System.Windows;
 using System.Windows.Controls;
-using Quavitor.Num;
 using Quavitor.Safes;
 using Quavitor.Safes.EnumTypes;
 using Quavitor.Format;
-using Quavitor.DataOperation;
-using Quavitor.Extension;
-using Quavitor.Control.ComboBoxCheckListHelp;
 
 namespace Quavitor.Main.ViewPlanTest
 {
@@ -49,7 +45,7 @@ namespace Quavitor.Main.ViewPlanTest
 
                     // Other plan types, and an empty cache file, show the raw lines joined by
                     // newlines.
-                    if (_pCBettingItem.PlanTestType != EChoicePlanTestItem.机选所有2位数 || lstStr.Count < 1)
+                    if (_pCBettingItem.PlanTestType != EChoicePlanTestItem.DinMa_DinWei || lstStr.Count < 1)
                     {
                         TB_ResourceData.Text = string.Join(Environment.NewLine, lstStr);
                         return;
@@ -61,7 +57,7 @@ namespace Quavitor.Main.ViewPlanTest
 
                     // Positions are taken in enum declaration order, and the i-th one labels the
                     // i-th semicolon field of the first line only.
-                    List<EPlanTestPosition> lstPositon = Enum.GetNames(typeof(EPlanTestPosition)).Where(t => t.Contains("_所算排列_")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
+                    List<EPlanTestPosition> lstPositon = Enum.GetNames(typeof(EPlanTestPosition)).Where(t => t.Contains("DinMa_DinWei_")).Select(a => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), a)).ToList();
                     for (int i = 0; i < lstPositon.Count; i++)
                     {
                         // Indexing arr assumes it has at least as many fields as matched

@@ -13,14 +13,14 @@ namespace Quavitor.Main.ViewPlanTest {
 		public LocationTemplate(Quavitor.Safes.EnumTypes.EChoicePlanTestItem eChoicePlanTestItem) {
 			this.InitializeComponent();
 			this.choicePlanTestItem = eChoicePlanTestItem;
-			if ((this.choicePlanTestItem == EChoicePlanTestItem.Top1)) {
+			if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_BuDinWei)) {
 				P_NoLocation.Visibility = System.Windows.Visibility.Visible;
 				P_Location.Visibility = System.Windows.Visibility.Collapsed;
 			}
 			else {
 				// Any mode other than Top1 or Top1andTop2 changes no visibility, so both panels
 				// keep the XAML default and stay visible.
-				if ((this.choicePlanTestItem == EChoicePlanTestItem.Top1andTop2)) {
+				if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_DinWei)) {
 					P_NoLocation.Visibility = System.Windows.Visibility.Collapsed;
 					P_Location.Visibility = System.Windows.Visibility.Visible;
 				}
@@ -30,7 +30,7 @@ namespace Quavitor.Main.ViewPlanTest {
 		#region 数字选项改变事件
 		private void NoLocationSelectionChanged(object sender, RoutedEventArgs e) {
 			List<string[]> items = null;
-			if ((this.choicePlanTestItem == EChoicePlanTestItem.Top1)) {
+			if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_BuDinWei)) {
 				if ((this.SelectionItemChanged != null)) {
 					items = new System.Collections.Generic.List<string[]>();
 					items.Add((string[])CT_NoLocation.GetSelectedItems());
@@ -45,7 +45,7 @@ namespace Quavitor.Main.ViewPlanTest {
 		#region 数字选项改变事件
 		private void LocationSelectionChanged(object sender, RoutedEventArgs e) {
 			List<string[]> items = null;
-			if ((this.choicePlanTestItem == EChoicePlanTestItem.Top1andTop2)) {
+			if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_DinWei)) {
 				if ((this.SelectionItemChanged != null)) {
 					items = new List<string[]>();
 					items.Add((string[])CT_Location1.GetSelectedItems());
@@ -63,12 +63,12 @@ namespace Quavitor.Main.ViewPlanTest {
 		
 		#region 清除选择
 		internal void ClearSelections() {
-			if ((this.choicePlanTestItem == EChoicePlanTestItem.Top1)) {
+			if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_BuDinWei)) {
 				// An index of -1 clears the picker's selection.
 				this.CT_NoLocation.SetSelectedIndex(-1);
 			}
 			else {
-				if ((this.choicePlanTestItem == EChoicePlanTestItem.Top1andTop2)) {
+				if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_DinWei)) {
 					this.CT_Location1.SetSelectedIndex(-1);
 					this.CT_Location2.SetSelectedIndex(-1);
 					this.CT_Location3.SetSelectedIndex(-1);

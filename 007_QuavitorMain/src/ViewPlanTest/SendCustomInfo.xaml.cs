@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Quavitor.CpApi;
-using Quavitor.Control.ToolTipBoxs;
 using Quavitor.Safes;
 using Quavitor.Core;
 using Quavitor.Control.Controls;

@@ -1,11 +1,7 @@
 using Quavitor.Bases;
 using Quavitor.Core;
 using Quavitor.CpApi;
-using Quavitor.Files;
-using Quavitor.Files.Windowss;
 using Quavitor.Format;
-using Quavitor.Main.ComClass;
-using Quavitor.Main.Windowss;
 using Quavitor.Safes;
 using Quavitor.Safes.EnumTypes;
 using Diagnostics;

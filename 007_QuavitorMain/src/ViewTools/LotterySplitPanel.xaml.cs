@@ -1,6 +1,5 @@
 namespace Quavitor.Main.ViewTools {
     using Quavitor.Bases;
-    using Quavitor.Bases.EnumTypesSelection;
     using Quavitor.Control.Controls;
     using Quavitor.Core;
     using Quavitor.CpApi;

@@ -106,7 +106,7 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
         {
             #region 确保NarrowResult正常工作
             Quavitor.Core.ICore core = new Quavitor.Core.CoreMeth();
-            core.StartNarrow(ENarrowToolType.FIVE);///通知窄化策略工作
+            core.StartNarrow(ENarrowToolType.Narrow5D);///通知窄化策略工作
             // The pager and TextBox can only be touched on the UI thread, so the display runs
             // through the Dispatcher.
             Application.Current.Dispatcher.Invoke(new Action(ShowNarrowResult), new object[0]);
@@ -119,7 +119,7 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
         {
             #region 
             Quavitor.Core.ICore core = new Quavitor.Core.CoreMeth();
-            core.NarrowResourceHandle(ENarrowToolType.FIVE, App.NarrowFiveProject.ResourceBindBinds.ResourceHandle);
+            core.NarrowResourceHandle(ENarrowToolType.Narrow5D, App.NarrowFiveProject.ResourceBindBinds.ResourceHandle);
             Application.Current.Dispatcher.Invoke(new Action(ShowNarrowResult), new object[0]);
             #endregion
         }
@@ -249,12 +249,12 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
             App.NarrowFiveProject.NarrowResult.ErrorIndexA = 0;
             App.NarrowFiveProject.NarrowResult.ErrorIndexB = 0;
 
-            CT_FiveBasics.Reset();
+            CT_FiveBasics.GC_Loaded();
             CT_FiveMatc.Reset();
             CT_FiveConnectTwo.Reset();
             CT_FiveConnectThree.Reset();
             CT_FiveConnectFour.Reset();
-            CT_ResourceNums.Reset();
+            CT_ResourceNums.刷新图表();
             GC.Collect();
         }
         #endregion

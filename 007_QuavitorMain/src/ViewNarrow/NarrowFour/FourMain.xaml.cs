@@ -129,7 +129,7 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
         private void Thread_UNGetResource(object state)
         {
             ICore Tool = new CoreMeth();
-            Tool.StartNarrow(ENarrowToolType.FourConnect);
+            Tool.StartNarrow(ENarrowToolType.Narrow4D);
             // The worker runs off the UI thread, so updating the pager and the text box has to be
             // marshalled back through the dispatcher.
             Application.Current.Dispatcher.Invoke(new Action(this.JumpPage), new object[0]);
@@ -137,7 +137,7 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
         private void Thread_GetResource(object state)
         {
             ICore Tool = new CoreMeth();
-            Tool.NarrowResourceHandle(ENarrowToolType.FourConnect, App.NarrowFourProject.ResourceBindBinds.ResourceHandle);
+            Tool.NarrowResourceHandle(ENarrowToolType.Narrow4D, App.NarrowFourProject.ResourceBindBinds.ResourceHandle);
             Application.Current.Dispatcher.Invoke(new Action(this.JumpPage), new object[0]);
         }
 
@@ -254,7 +254,7 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
             this.CT_FourMatc.ResetCustomControls();
             this.CT_FourConnectTwo.ResetCustomControls();
             this.CT_FourConnectThree.ResetCustomControls();
-            this.CT_ResourceNums.ResetCustomControls();
+            this.CT_ResourceNums.刷新图表();
             GC.Collect();
         }
         #endregion
