@@ -21,7 +21,7 @@ namespace AutoUpdateTimers
 
         internal void Start2()
         {
-            AddLoadCompletedHandler(new EventHandler(OnLoadCompleted));
+            Refreshed += new EventHandler(OnLoadCompleted);
             timer.Elapsed += new ElapsedEventHandler(T11Event);
             timer.Start();
         }
@@ -81,10 +81,10 @@ namespace AutoUpdateTimers
         {
             timer.Stop();
 
-            Quavitor.Safes.App.QuavitorPathProject.SerAddress = Quavitor.Safes.App.LanguageProject.Helps[4188];
+            Quavitor.Safes.App.QuavitorPathProject.SerAddress = ResourceStrings.Strings.r9DSeGXAwG(4188);
 
-            MessageShow.Show(null, Quavitor.Safes.App.LanguageProject.Helps[4222], Quavitor.Safes.App.LanguageProject
-                                                    .Helps[1038], MessageBoxButton.OK, MessageBoxImage.Warning);
+            MessageShow.Show(null, ResourceStrings.Strings.r9DSeGXAwG(4222), ResourceStrings.Strings
+                                                    .r9DSeGXAwG(1038), MessageBoxButton.OK, MessageBoxImage.Warning);
 
             // Thrown on the UI thread after the warning is closed; the timer is stopped first so
             // no tick fires during the restart.

@@ -42,6 +42,13 @@ namespace PlanBetSending
         {
         }
         /// <summary>
+        ///     发送结束（含失败）时的处理，错误文本为 sender
+        /// </summary>
+        internal void AddPlanFinished(EventHandler handler)
+        {
+            SendQQInfoError = Delegate.Combine((Delegate)SendQQInfoError, handler);
+        }
+        /// <summary>
         ///     定时启动发送QQ
         /// </summary>
         /// <param name="msec">定时时间（毫秒）</param>

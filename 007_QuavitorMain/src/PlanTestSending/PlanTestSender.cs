@@ -20,6 +20,15 @@ namespace PlanTestSending
         Thread threadToportickon;
         EventHandler SendQQSucessEventHandle;
         object parameter;
+
+        /// <summary>
+        /// 发送结束，错误文本为 sender
+        /// </summary>
+        internal event EventHandler Completed
+        {
+            add { SendQQSucessEventHandle += value; }
+            remove { SendQQSucessEventHandle -= value; }
+        }
         object bitImg;
 
         /// <summary>

@@ -46,9 +46,9 @@ namespace Quavitor.Main.View
             // These groups are kept out of the trend and totals charts only; the plan list still
             // gets them.
             var delEnum = new EChoiceItemList_Group[] { 
-                EChoiceItemList_Group.扁直线
-                ,EChoiceItemList_Group.弯曲线
-                ,EChoiceItemList_Group.奇异星
+                EChoiceItemList_Group.BuDinWeiDan
+                ,EChoiceItemList_Group.RenXian
+                ,EChoiceItemList_Group.DinZouZhiXian
             };
             List<CPlanListItem> cPlanListItems = new List<CPlanListItem>();
             // GroupBy keeps the order in which groups first appear, so items of one group sit next

@@ -76,9 +76,9 @@ namespace Quavitor.Main.ViewCharts
             }
             switch (changlet)
             {
-                case EMenuColdHeatEvent.Update:
-                case EMenuColdHeatEvent.AnalyPositionItems:
-                case EMenuColdHeatEvent.AnalyDataCount:
+                case EMenuColdHeatEvent.SumDataCount:
+                case EMenuColdHeatEvent.DelayDataCount:
+                case EMenuColdHeatEvent.DataSort:
                     UpdateDynamically();
                     return;
 

@@ -60,24 +60,24 @@ namespace Quavitor.Main.ViewCharts
 			// different label text that only DrawChart builds.
 			switch (aHeadEvent)
 			{
-				case EMenuColdHeatEvent.ShowHeadEvent:
+				case EMenuColdHeatEvent.View3D:
 				{
 					this.chart.View3D = theMenu.View3D;
 					return;
 				}
-				case EMenuColdHeatEvent.ShowDataIndexEvent:
+				case EMenuColdHeatEvent.DisDataIndex:
 				{
 					// Series[0] is the only series; DrawChart always clears the series list before
 					// adding one.
 					this.chart.Series[0].LabelEnabled = theMenu.DisDataIndex;
 					return;
 				}
-				case EMenuColdHeatEvent.ShowChartTypeEvent:
+				case EMenuColdHeatEvent.ChartShape:
 				{
                     this.chart.Series[0].RenderAs = GetRenderAs(theMenu.ChartShape);
 					break;
 				}
-				case EMenuColdHeatEvent.ShowChartThemeEvent:
+				case EMenuColdHeatEvent.ChartTheme:
 				{
 					this.chart.Theme = (string)theMenu.ChartTheme;
 					return;

@@ -91,17 +91,17 @@ namespace Quavitor.Main.ViewCharts
 
             switch (enEvent)
             {
-                case EMenuIndexTrendEvent.Refresh:
+                case EMenuIndexTrendEvent.SumDataCount:
                     {
                         RenderChart();
                     }
                     break;
-                case EMenuIndexTrendEvent.AnalyPosition:
+                case EMenuIndexTrendEvent.DelayDataCount:
                     {
                         RenderChart();
                     }
                     break;
-                case EMenuIndexTrendEvent.Theme:
+                case EMenuIndexTrendEvent.ChartTheme:
                     {
                         this.chart.Theme = data.ChartTheme;
                     }

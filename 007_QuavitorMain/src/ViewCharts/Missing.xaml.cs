@@ -66,17 +66,17 @@ namespace Quavitor.Main.ViewCharts
             if (App.MissingProject.AnalyPositionItems == null)
                 return;
 
-            if (key == EMenuColdHeatEvent.TreadLineThreeDimensional) //3D
+            if (key == EMenuColdHeatEvent.View3D) //3D
             {
                 this.MissChart.View3D = app.View3D;
                 return;
             }
-            else if (key == EMenuColdHeatEvent.Style)
+            else if (key == EMenuColdHeatEvent.ChartTheme)
             {
                 this.MissChart.Theme = app.ChartTheme;
                 return;
             }
-            else if (key == EMenuColdHeatEvent.ChartLevel)
+            else if (key == EMenuColdHeatEvent.ChartShape)
             {
                 // The new shape is set on the current series and then a rebind follows, because
                 // pie points need "X-Y" label text while other shapes use the Y label alone.
@@ -84,16 +84,16 @@ namespace Quavitor.Main.ViewCharts
                 this.DataBind();
                 return;
             }
-            else if (key == EMenuColdHeatEvent.ValueDisDataIndex)
+            else if (key == EMenuColdHeatEvent.DisDataIndex)
             {
                 this.MissChart.Series[0].LabelEnabled = app.DisDataIndex;
                 return;
             }
             // Only selection, period range and statistics type changes need new data; any other
             // key is ignored here.
-            if (key != EMenuColdHeatEvent.ShowSelect
-                && key != EMenuColdHeatEvent.IssueRange
-                && key != EMenuColdHeatEvent.StatisticsType)
+            if (key != EMenuColdHeatEvent.SumDataCount
+                && key != EMenuColdHeatEvent.DelayDataCount
+                && key != EMenuColdHeatEvent.DataSort)
                 return;
 
             this.DataBind();

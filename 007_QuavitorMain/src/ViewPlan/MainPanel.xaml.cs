@@ -47,7 +47,7 @@ namespace Quavitor.Main.ViewPlan
                     if (result1 >= 1)
                     {
                         PlanBetSender planBetSender = new PlanBetSender();
-                        planBetSender.LgNAtVRy2X(new EventHandler(PlanBetSender_SendCompleted));
+                        planBetSender.AddPlanFinished(new EventHandler(PlanBetSender_SendCompleted));
                         planBetSender.ScheduleStart(((MenuPlan)App.PlanProject).QQSendPlanBetSetUp.SendSleep * 1000);
                     }
                 }

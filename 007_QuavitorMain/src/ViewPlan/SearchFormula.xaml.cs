@@ -226,7 +226,7 @@ namespace Quavitor.Main.ViewPlan
                         }
                     }
 
-                    ErrorReporter.TipPopup.DisplayTip("已添加", this);
+                    TipPopup.DisplayTip("已添加", this);
                 }
             }
         }
@@ -272,7 +272,7 @@ namespace Quavitor.Main.ViewPlan
             {
                 // Clipboard access can throw when another process holds it, so a failure only
                 // shows a tip.
-                ErrorReporter.TipPopup.DisplayTip("数据复制失败", DG_SearchResult);
+                TipPopup.DisplayTip("数据复制失败", DG_SearchResult);
             }
         }
 

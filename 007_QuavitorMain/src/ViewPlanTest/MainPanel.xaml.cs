@@ -117,9 +117,9 @@ namespace Quavitor.Main.ViewPlanTest {
                     string header = (string)new ConvertEnumToDescription().Convert(cpt.Name, null, null, null);
                     TabItem TB_New;
 
-                    if (cpt.Name == EChoicePlanTestItem.SendCustomInfo) {
+                    if (cpt.Name == EChoicePlanTestItem.ZiDinYi_ChuiFa) {
                         SendCustomInfo Wel = new SendCustomInfo();
-                        Wel.ShowPlanTestItem(newPlanItem);
+                        Wel.SetDataContext(newPlanItem);
                         TB_New = new TabItem();
                         TB_New.Header = header;
                         ((ContentControl)TB_New).Content = Wel;

@@ -122,7 +122,7 @@ namespace Quavitor.Main.ViewPlanTest
 
             // For these two types, every non-empty entry across all rows is one stake. Otherwise
             // each row counts as one stake.
-            if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.定位 || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.不定位)
+            if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei)
             {
                 stakeCount = _CurPlanTestItem.ResourceData.Select(a => a.Count(b => !string.IsNullOrEmpty(b))).Sum();
             }
@@ -155,7 +155,7 @@ namespace Quavitor.Main.ViewPlanTest
 
                 // This type stores all rows joined into one comma-separated string. Other types
                 // keep one string per row.
-                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.定位)
+                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei)
                 {
                     types = new List<string>();
 
@@ -172,7 +172,7 @@ namespace Quavitor.Main.ViewPlanTest
 
                 // Must match the stake count used in TB_Money_TextChanged, or the record disagrees
                 // with the shown amounts.
-                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.定位 || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.不定位)
+                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei)
                 {
                     betCount = _CurPlanTestItem.ResourceData.Select(a => a.Count(b => !string.IsNullOrEmpty(b))).Sum();
                 }

@@ -59,12 +59,12 @@ namespace Quavitor.Main.ViewPlanTest {
             cpApi = new Quavitor.CpApi.CpApi();
 
             var tempSelectItemList = new List<EPlanTestPosition> {
-                EPlanTestPosition.Position_FiveToTwentyThree,
-                EPlanTestPosition.Position_ThirTeenToThirtyTwo,
-                EPlanTestPosition.Position_ThirteenToSixteen,
-                EPlanTestPosition.Position_ThirteenToTwentyFour,
-                EPlanTestPosition.Position_ThirteenToThirtySix,
-                EPlanTestPosition.Position_AllPosition
+                EPlanTestPosition.ZhiXian_ErMin_12,
+                EPlanTestPosition.ZhiXian_SanMin_123,
+                EPlanTestPosition.ZhiXian_SiMin_1234,
+                EPlanTestPosition.ZhiXian_WuMin_12345,
+                EPlanTestPosition.DinMa_BuDinWei_WuWei,
+                EPlanTestPosition.DinMa_DinWei
             };
             // Positions are found by name. Only enum names containing the current test type's name
             // are listed, and names containing "_Ignore" are skipped.
@@ -89,8 +89,8 @@ namespace Quavitor.Main.ViewPlanTest {
             // These two test types enter numbers through a LocationTemplate that replaces the text
             // box. That template reports its data through SelectionItemChanged, so the copy and
             // paste buttons are hidden and TextChanged is never attached for them.
-            if (this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_DigitalCombination
-                || this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_ThreeOnlyInfo) {
+            if (this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei
+                || this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei) {
                 P_ResourcePanel.Child = null;
                 LocationTemplate tempPanel = new LocationTemplate(this.PlanTestItem.ChoiceTestItem);
                 tempPanel.SelectionItemChanged += executetemplate_SelectionItemChanged;
@@ -110,9 +110,9 @@ namespace Quavitor.Main.ViewPlanTest {
 
             // Only these three structure types allow several positions at once. The select-all
             // buttons are shown for them alone, and their handler does nothing in Single mode.
-            if (this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_PK103Structure
-                || this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_XY28Structure
-                || this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_FTStructure) {
+            if (this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.ZhiXian_ErMin
+                || this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.ZhiXian_SanMin
+                || this.PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.ZhiXian_SiMin) {
                 LB_TestPositionList.SelectionMode = System.Windows.Controls.SelectionMode.Multiple;
                 P_ChoiceAll.Visibility = Visibility.Visible;
             }
@@ -155,16 +155,16 @@ namespace Quavitor.Main.ViewPlanTest {
         private void TB_ResourceData_TextChanged(object sender, TextChangedEventArgs e) {
             int formatType = 0;
             switch (PlanTestItem.ChoiceTestItem) {
-                case EChoicePlanTestItem.Sim_PK103Structure:
+                case EChoicePlanTestItem.ZhiXian_ErMin:
                     formatType = 2;
                     break;
-                case EChoicePlanTestItem.Sim_XY28Structure:
+                case EChoicePlanTestItem.ZhiXian_SanMin:
                     formatType = 3;
                     break;
-                case EChoicePlanTestItem.Sim_FTStructure:
+                case EChoicePlanTestItem.ZhiXian_SiMin:
                     formatType = 4;
                     break;
-                case EChoicePlanTestItem.Sim_TwoOnlyInfo:
+                case EChoicePlanTestItem.ZhiXian_WuMin:
                     formatType = 5;
                     break;
             }
@@ -220,8 +220,8 @@ namespace Quavitor.Main.ViewPlanTest {
             }
             PlanTestItem.BettingTestList.Add(cycleOk.BettingItem);
 
-            if (PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_DigitalCombination
-                || PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.Sim_ThreeOnlyInfo) {
+            if (PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei
+                || PlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei) {
                 ((LocationTemplate)P_ResourcePanel.Child).ClearSelections();
             }
             else {

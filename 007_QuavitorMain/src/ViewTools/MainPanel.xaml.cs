@@ -47,16 +47,16 @@ namespace Quavitor.Main.ViewTools
                 // 新建
                 switch (x)
                 {
-                    case Safes.EnumTypes.EToolType.计算器:
+                    case Safes.EnumTypes.EToolType.LotteryCalc:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotteryCalc(), Tag = x.ToString(), IsSelected = true });
                         break;
-                    case Quavitor.Safes.EnumTypes.EToolType.猜码助手:
+                    case Quavitor.Safes.EnumTypes.EToolType.LotteryPushCalc:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotteryPushCalc(), Tag = x.ToString(), IsSelected = true });
                         break;
-                    case Safes.EnumTypes.EToolType.概率计算:
+                    case Safes.EnumTypes.EToolType.LotteryProbaCalc:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotteryProbaCalc(), Tag = x.ToString(), IsSelected = true });
                         break;
-                    case Safes.EnumTypes.EToolType.号码助手:
+                    case Safes.EnumTypes.EToolType.LotterySplit:
                         this.TB_Tools.Items.Add(new TabItem { Content = new LotterySplit(), Tag = x.ToString(), IsSelected = true });
                         break;
                     // An unlisted tool type adds no tab, but if other tabs exist the advertising
@@ -85,7 +85,7 @@ namespace Quavitor.Main.ViewTools
                 {
                     // Only the number-split tab depends on the lottery data; Content must be a
                     // LotterySplit or the cast throws.
-                    if (i.Tag.ToString().Equals(Quavitor.Safes.EnumTypes.EToolType.号码助手.ToString()))
+                    if (i.Tag.ToString().Equals(Quavitor.Safes.EnumTypes.EToolType.LotterySplit.ToString()))
                     {
                         LotterySplit data = (LotterySplit)i.Content;
                         data.ResetSplits();

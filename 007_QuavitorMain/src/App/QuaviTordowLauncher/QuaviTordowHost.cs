@@ -28,6 +28,11 @@ namespace QuaviTordowLauncher
         #region ThreadLoad
 
         private RoutedEventHandler LoadedFun;
+
+        internal void AddLoadedHandler(RoutedEventHandler handler)
+        {
+            LoadedFun += handler;
+        }
         private SAppEject AppEject;
         void ThreadLoad()
         {

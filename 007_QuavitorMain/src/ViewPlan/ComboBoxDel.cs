@@ -1,0 +1,34 @@
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Media;
+
+namespace Quavitor.Main.ViewPlan
+{
+    /// <summary>
+    /// A combo box whose items carry a delete button (like TabControlDel's tabs): a click on a
+    /// button inside an item raises DeleteItem with that item's ComboBoxItem as the sender.
+    /// </summary>
+    public class ComboBoxDel : ComboBox
+    {
+        public event RoutedEventHandler DeleteItem;
+
+        public ComboBoxDel()
+        {
+            AddHandler(ButtonBase.ClickEvent, new RoutedEventHandler(ItemButton_Click));
+        }
+
+        private void ItemButton_Click(object sender, RoutedEventArgs e)
+        {
+            DependencyObject element = e.OriginalSource as DependencyObject;
+            while (element != null && !(element is ComboBoxItem))
+            {
+                element = VisualTreeHelper.GetParent(element);
+            }
+            if (element != null && DeleteItem != null)
+            {
+                DeleteItem(element, e);
+            }
+        }
+    }
+}
