@@ -123,7 +123,7 @@ namespace Scheduling
 				//刷新UI
 				Application.Current.Dispatcher.Invoke(new Action(() => {
 					//播放提示音。
-					coreMeth.PlaySound(EPlaySound.messege);
+					coreMeth.PlaySound(EPlaySound.Remind);
 					// The stored list is replaced inside the dispatcher call, so the UI thread
 					// sees the merged history, sorted by issue, in a single assignment and never a
 					// half-built one.
