@@ -153,13 +153,14 @@ namespace Quavitor.Main.ViewPlanTest
 
                 int betCount = 0;
 
-                // This type stores all rows joined into one comma-separated string. Other types
+                // This type stores its position rows in one line, rows split by ";" and numbers by ",",
+                // as the bet settlement and BettingDetails read it. Other types
                 // keep one string per row.
                 if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei)
                 {
                     types = new List<string>();
 
-                    types.Add(string.Join(",", this._CurPlanTestItem.ResourceData.Select(a => string.Join(",", a))));
+                    types.Add(string.Join(";", this._CurPlanTestItem.ResourceData.Select(a => string.Join(",", a))));
                 }
                 else
                 {
