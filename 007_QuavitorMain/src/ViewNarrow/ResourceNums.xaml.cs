@@ -4,11 +4,7 @@ using System.Windows.Controls;
 using Quavitor.Bases;
 using Quavitor.Control;
 using Quavitor.Safes;
-using Quavitor.Daos;
 using Quavitor.Format;
-using Quavitor.Formulas;
-using Quavitor.Entities;
-using Quavitor.Form.Reports;
 using Quavitor.Safes.NarrowBind;
 using VisualTreeSupport;
 
@@ -44,7 +40,7 @@ namespace Quavitor.Main.ViewNarrow
         internal void 刷新图表()
         {
             // The refresh works only on the P_CustomCotrols grid, not the bound source.
-            GridHelper.VisualTreeAccessor.KillPictureRandom(P_CustomCotrols);
+            VisualTreeAccessor.ResetControls(P_CustomCotrols);
         }
     }
 }

@@ -19,9 +19,6 @@ namespace Quavitor.Main.ViewPlan
     {
         public MainPanel()
         {
-            // This runs before InitializeComponent, so the named elements from the XAML do not
-            // exist yet when it is called.
-            Mainpaneal_GridInit(this);
             InitializeComponent();
         }
 
@@ -50,7 +47,7 @@ namespace Quavitor.Main.ViewPlan
                     if (result1 >= 1)
                     {
                         PlanBetSender planBetSender = new PlanBetSender();
-                        planBetSender.LgNAtVRy2X(new EventHandler(PlanBetSender_SendCompleted));
+                        planBetSender.AddPlanFinished(new EventHandler(PlanBetSender_SendCompleted));
                         planBetSender.ScheduleStart(((MenuPlan)App.PlanProject).QQSendPlanBetSetUp.SendSleep * 1000);
                     }
                 }

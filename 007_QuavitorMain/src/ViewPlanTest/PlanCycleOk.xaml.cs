@@ -27,8 +27,6 @@ namespace Quavitor.Main.ViewPlanTest
 
         public PlanCycleOk(PlanTestItem planTestItem)
         {
-            InitMe();
-
             InitializeComponent();
 
             _CurPlanTestItem = planTestItem;
@@ -124,7 +122,7 @@ namespace Quavitor.Main.ViewPlanTest
 
             // For these two types, every non-empty entry across all rows is one stake. Otherwise
             // each row counts as one stake.
-            if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.定位 || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.不定位)
+            if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei)
             {
                 stakeCount = _CurPlanTestItem.ResourceData.Select(a => a.Count(b => !string.IsNullOrEmpty(b))).Sum();
             }
@@ -155,13 +153,14 @@ namespace Quavitor.Main.ViewPlanTest
 
                 int betCount = 0;
 
-                // This type stores all rows joined into one comma-separated string. Other types
+                // This type stores its position rows in one line, rows split by ";" and numbers by ",",
+                // as the bet settlement and BettingDetails read it. Other types
                 // keep one string per row.
-                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.定位)
+                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei)
                 {
                     types = new List<string>();
 
-                    types.Add(string.Join(",", this._CurPlanTestItem.ResourceData.Select(a => string.Join(",", a))));
+                    types.Add(string.Join(";", this._CurPlanTestItem.ResourceData.Select(a => string.Join(",", a))));
                 }
                 else
                 {
@@ -174,7 +173,7 @@ namespace Quavitor.Main.ViewPlanTest
 
                 // Must match the stake count used in TB_Money_TextChanged, or the record disagrees
                 // with the shown amounts.
-                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.定位 || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.不定位)
+                if (_CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei || _CurPlanTestItem.ChoiceTestItem == EChoicePlanTestItem.DinMa_BuDinWei)
                 {
                     betCount = _CurPlanTestItem.ResourceData.Select(a => a.Count(b => !string.IsNullOrEmpty(b))).Sum();
                 }

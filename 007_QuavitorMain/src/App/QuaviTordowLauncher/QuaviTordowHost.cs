@@ -8,7 +8,7 @@ using Quavitor.Control.WebPanel;
 using Quavitor.Bases.AppUserService;
 
 
-namespace App.QuaviTordowLauncher
+namespace QuaviTordowLauncher
 {
     class QuaviTordowHost
     {
@@ -28,6 +28,11 @@ namespace App.QuaviTordowLauncher
         #region ThreadLoad
 
         private RoutedEventHandler LoadedFun;
+
+        internal void AddLoadedHandler(RoutedEventHandler handler)
+        {
+            LoadedFun += handler;
+        }
         private SAppEject AppEject;
         void ThreadLoad()
         {
