@@ -17,7 +17,7 @@ namespace Audio
             }
 
             string path = AppDomain.CurrentDomain.BaseDirectory + "Sound//MsgMaker.wav";
-            path = path + string.Format("{0}//Sound//{1}.wav", sound.ToString());
+            path = string.Format("{0}//Sound//{1}.wav", AppDomain.CurrentDomain.BaseDirectory, sound.ToString());
             // A missing file is skipped silently, and playback errors are swallowed so a sound
             // never interrupts the caller.
             if (File.Exists(path))

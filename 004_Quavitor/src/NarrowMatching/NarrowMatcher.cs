@@ -180,6 +180,31 @@ namespace NarrowMatching
 
 		#endregion
 
+		#region 对形态进行锁定   - NarrowItem5D
+
+		//对形态进行锁定: 上山号/下山号由 IsComContinue 判定; 没有判定方法的 W形, M形 不成立
+		void YujuXinTai(NarrowItem5D model)
+		{
+			List<ENarrow5D> xuan = model.ValueList.Where(u => u.IsSelect).Select(u => u.EName).ToList();
+
+			if (xuan.Count < 1) return;
+
+			int index = 0;
+
+			foreach (var item in ziduanList)
+			{
+				bool shi = (xuan.Contains(ENarrow5D.XinTai_123) && IsComContinue(item, 123)) || (xuan.Contains(ENarrow5D.XinTai_321) && IsComContinue(item, 321));
+				if (shi == model.IsSure)
+				{
+                    ((int[])nums_Lenght)[index]++;
+				}
+				index++;
+			}
+			zuHeGeShu++;
+		}
+
+		#endregion
+
 		#region 对号码筛选复式进行锁定  - NumberMatcItem
 
 		//对号码筛选复式进行锁定 NarrowNumMatcItem EName
@@ -243,6 +268,7 @@ namespace NarrowMatching
 			YujuDaXiao(narrowFive.DanMa3);
 			YujuDaXiao(narrowFive.DanMa4);
 			YujuDaXiao(narrowFive.DanMa5);
+			YujuXinTai(narrowFive.XinTai);
 			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa1);
 			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa2);
 			YujuLianJie(narrowFive.ResourceBindBinds.DaDiHaoMa3);

@@ -51,6 +51,8 @@ namespace ResourceMatching {
             PostCheckNumber(narrowFour.DanZou2);
             PostCheckNumber(narrowFour.DanZou3);
             PostCheckNumber(narrowFour.DanZou4);
+            CheckOptions(narrowFour.LianHao);
+            CheckOptions(narrowFour.XinTai);
             MixtureOfNumbers(narrowFour.FuShiPiPen1);
             MixtureOfNumbers(narrowFour.FuShiPiPen2);
             MixtureOfNumbers(narrowFour.FuShiPiPen3);
@@ -85,6 +87,42 @@ namespace ResourceMatching {
                     narrowResult.NarrowResultList.Add(matrixList[i]);
             }
             narrowResult.NarrowResultListLength = narrowResult.NarrowResultList.Count;
+        }
+
+        /// <summary>
+        /// 连号/形态: 选中的任一项成立即满足. 连号个数由 GetConsecutiveCount, 升序/降序由 IsOrdered 判定;
+        /// 此类中没有判定方法的形态 (凸形, 凹形, N形, И形) 不成立
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private void CheckOptions(NarrowItem4D s) {
+            List<ENarrow4D> names = s.ValueList.Where(p => p.IsSelect == true).Select(p => p.EName).ToList();
+            if (names.Count < 1)
+                return;
+
+            tongj++;
+            for (int i = 0; i < PortionList.Count; i++) {
+                if (names.Any(p => IsOptionMet(p, PortionList[i])) == s.IsSure)
+                    ((int[])errorindexarr)[i]++;
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private bool IsOptionMet(ENarrow4D name, int[] nums) {
+            switch (name) {
+                case ENarrow4D.LianHao_L0:
+                    return GetConsecutiveCount(nums) == 0;
+                case ENarrow4D.LianHao_L2:
+                    return GetConsecutiveCount(nums) == 2;
+                case ENarrow4D.LianHao_L3:
+                    return GetConsecutiveCount(nums) == 3;
+                case ENarrow4D.LianHao_L4:
+                    return GetConsecutiveCount(nums) == 4;
+                case ENarrow4D.XinTai_123:
+                    return IsOrdered(nums, 123);
+                case ENarrow4D.XinTai_321:
+                    return IsOrdered(nums, 321);
+            }
+            return false;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
