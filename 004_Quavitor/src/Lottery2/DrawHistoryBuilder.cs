@@ -44,7 +44,7 @@ namespace Lottery2
                     string date = padded.Insert(4, "-").Insert(7, "-").Substring(0, 10);
                     DateTime nextDay = DateTime.Parse(date).AddDays(1);
                     index = 1;
-                    next = nextDay.ToString("yyyy-MM-dd") + index.ToString().PadLeft(2, '0');
+                    next = nextDay.ToString("yyyyMMdd") + index.ToString().PadLeft(2, '0');
                 }
 
                 // A length of zero or less keeps the input issue's own length.

@@ -57,7 +57,9 @@ namespace LotteryPlanning
                 /* 新的1個方案 */
                 if (o_PlanData == null)
                 {
-                    o_PlanData = new CPlanData() { PlanIssues = new List<string>(), ForecastValue = new List<string>(), IsWin = null, Index = 0 };
+                    // No draw yet: the readers take a null LastNumb as "not drawn", and the
+                    // constructor would leave empty lists.
+                    o_PlanData = new CPlanData() { PlanIssues = new List<string>(), ForecastValue = new List<string>(), IsWin = null, Index = 0, LastNumb = null, LastNumb_Analy = null };
 
                     /* 取得指定起始期開始的"預測期" */
                     for (var p = n; p < n + draw.tKVVqaBye1(); p++)

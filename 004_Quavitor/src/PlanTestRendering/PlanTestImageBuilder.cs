@@ -123,9 +123,8 @@ namespace PlanTestRendering
                         // 杀码
                         if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.DinMa_DinWei)
                         {
-                            // Fields are ';'-separated, and field k pairs with the k-th enum value
-                            // whose name contains "位", in the enum's value order. The data needs a
-                            // field for every position the loop reaches.
+                            // Fields are ';'-separated, and field k pairs with the k-th single
+                            // position DinMa_DinWei_1..5, in the enum's value order.
                             var array = datalist[0].Split(new[] { ';' });
                             if (array.Length >= 5)
                             {
@@ -135,7 +134,7 @@ namespace PlanTestRendering
                                 if (array.Count(v => !string.IsNullOrEmpty(v)) <= 1)
                                 {
 
-                                    var names = Enum.GetNames(typeof(EPlanTestPosition)).Where(x => x.Contains("位")).Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
+                                    var names = Enum.GetNames(typeof(EPlanTestPosition)).Where(x => x.StartsWith("DinMa_DinWei_")).Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
                                     for (int k = 0; k < names.Count; k++)
                                     {
                                         if (!string.IsNullOrEmpty(array[k]))
@@ -251,7 +250,7 @@ namespace PlanTestRendering
                                 // positions gets a per-position block.
                                 if (array.Count(v => !string.IsNullOrEmpty(v)) >= 2)
                                 {
-                                    var names = Enum.GetNames(typeof(EPlanTestPosition)).Where(x => x.Contains("位")).Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
+                                    var names = Enum.GetNames(typeof(EPlanTestPosition)).Where(x => x.StartsWith("DinMa_DinWei_")).Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
                                     for (int k = 0; k < names.Count; k++)
                                     {
                                         if (!string.IsNullOrEmpty(array[k]))
