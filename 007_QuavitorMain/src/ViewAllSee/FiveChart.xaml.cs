@@ -23,7 +23,7 @@ namespace Quavitor.Main.ViewAllSee
 
             // The template exists only after loading, so the scroll viewer cannot be found in the
             // constructor; if it is missing, scrolling is skipped.
-            object obj = this.DG_DisChart.Template.FindName("PART_ScrollViewer", this.DG_DisChart);
+            object obj = this.DG_DisChart.Template.FindName("DG_ScrollViewer", this.DG_DisChart);
             if (obj is ScrollViewer scrollViewer)
             {
                 scrollViewer.ScrollToEnd();

@@ -35,11 +35,11 @@ namespace Quavitor.Main.ViewAllSee
 
         /// <summary>
         /// Runs once: template parts exist only after load, so the header ScrollViewer is looked up
-        /// here. If "headend" is missing or is not a ScrollViewer, nothing scrolls.
+        /// here. If "DG_ScrollViewer" is missing or is not a ScrollViewer, nothing scrolls.
         /// </summary>
         void DG_DisChart_Loaded(object sender, RoutedEventArgs e)
         {
-            object templatenull = DG_DisChart.Template.FindName("headend", DG_DisChart);
+            object templatenull = DG_DisChart.Template.FindName("DG_ScrollViewer", DG_DisChart);
             if (templatenull is ScrollViewer)
                 (templatenull as ScrollViewer).ScrollToEnd();
             // Unhook so that reloading the view, for example after re-parenting, does not scroll

@@ -46,7 +46,7 @@ namespace Quavitor.Main.ViewAllSee
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
             var templates = this.DG_DisChart.Template;
-            object border0 = templates.FindName("DG_DisChart", this.DG_DisChart);
+            object border0 = templates.FindName("DG_ScrollViewer", this.DG_DisChart);
             if (border0 is ScrollViewer)
             {
                 (border0 as ScrollViewer).ScrollToEnd();

@@ -17,7 +17,7 @@ namespace Quavitor.Main.ViewAllSee
 
         void DG_DisChart_Loaded(object sender, RoutedEventArgs e)
         {
-            object templatenull = DG_DisChart.Template.FindName("headend", DG_DisChart);
+            object templatenull = DG_DisChart.Template.FindName("DG_ScrollViewer", DG_DisChart);
             if (templatenull is ScrollViewer)
                 (templatenull as ScrollViewer).ScrollToEnd();
             DG_DisChart.Loaded -= DG_DisChart_Loaded;

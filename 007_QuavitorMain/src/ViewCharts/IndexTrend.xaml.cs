@@ -241,6 +241,12 @@ namespace Quavitor.Main.ViewCharts
                 this.DP_DataPager.Visibility = Visibility.Visible;
             }
 
+            // Page 0 (an empty result) before the chart exists has nothing to show.
+            if (null == this.chart)
+            {
+                return;
+            }
+
             this.chart.Titles[0].Text = this.analyResult.Title;
 
             this.chartData.Clear();

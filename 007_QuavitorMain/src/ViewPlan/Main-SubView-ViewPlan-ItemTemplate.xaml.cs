@@ -132,7 +132,7 @@ namespace Quavitor.Main.ViewPlan
 			{
 				// The ScrollViewer is looked up by name in the grid's template once and then
 				// cached. If the template has no such part, scrolling is skipped.
-				template = DG_DisFormula.Template.FindName("DG_Border", DG_DisFormula);
+				template = DG_DisFormula.Template.FindName("DG_ScrollViewer", DG_DisFormula);
 				bd = template as ScrollViewer;
 			}
 			if (bd != null)
@@ -175,7 +175,7 @@ namespace Quavitor.Main.ViewPlan
 						break;
 					}
 
-					seq.Add(String.Join("资源包：", currentplan.AutoGroupResultList[iSearch]));
+					seq.Add(String.Join(",", currentplan.AutoGroupResultList[iSearch]));
 				}
 			}
 			allseq = String.Join(System.Environment.NewLine, seq);
@@ -207,7 +207,7 @@ namespace Quavitor.Main.ViewPlan
 				else if (tag == global::ResourceStrings.Strings.r9DSeGXAwG(350))
 				{
 					gethis = (from x in currentplan.AutoGroupResultList
-							  select String.Join("资源包：", x)).ToList();
+							  select String.Join(",", x)).ToList();
 					separator = Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource
 						? global::ResourceStrings.Strings.r9DSeGXAwG(4896)
 						: Environment.NewLine;
@@ -218,7 +218,7 @@ namespace Quavitor.Main.ViewPlan
 				else if (tag == "2")
 				{
 					gethis = (from x in currentplan.AutoGroupResultList
-							  select String.Join("资源包：", x)).ToList();
+							  select String.Join(",", x)).ToList();
 					ICpApi api = new CpApi.CpApi();
 					api.SaveTextFile(global::ResourceStrings.Strings.r9DSeGXAwG(8144), gethis);
 				}

@@ -106,9 +106,9 @@ namespace Quavitor.Main.ViewPlan
             //停止旧搜索
             if (searchThread != null)
             {
-                // A previous search thread is aborted before the shared result list is cleared, so
-                // the old thread cannot keep writing into the list the new search fills.
-                searchThread.Abort();
+                // The start button stays disabled until the previous search has completed, so this
+                // only waits for its thread to end before the shared result list is cleared.
+                searchThread.Join();
             }
 
             (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchResult.Clear();

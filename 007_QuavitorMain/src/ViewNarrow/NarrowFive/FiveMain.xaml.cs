@@ -79,9 +79,9 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
         #region 加速 Or 普通
         private void RestartNarrowThread(bool action)
         {
-            // Any earlier run is aborted before the shared result list is cleared, so two threads
-            // never fill it at the same time.
-            if (narrowResultThread != null) { narrowResultThread.Abort(); }
+            // A start while the earlier run still fills the shared result list is ignored, so two
+            // threads never fill it at the same time.
+            if (narrowResultThread != null && narrowResultThread.IsAlive) { return; }
             App.NarrowFiveProject.NarrowResult.NarrowResultList.Clear();
             App.NarrowFiveProject.NarrowResult.NarrowResultListLength = 0;
             // Paging is reset before the new run fills the list, so the old page is not indexed
@@ -182,9 +182,9 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
         #region 选中并获取焦点
         private void Locate_Click(object sender, System.Windows.RoutedEventArgs e)
         {
-            // Every character that is not 复 or 战 becomes a separator, so the digits themselves
-            // split the text too. Only two-character pieces between separators are kept.
-            char[] chars = Regex.Replace(TB_MoneyNum.Text, "[复战]", "").Distinct().ToArray();
+            // Every character that is not a digit becomes a separator. Only two-digit pieces
+            // between separators are kept.
+            char[] chars = Regex.Replace(TB_MoneyNum.Text, "[0-9]", "").Distinct().ToArray();
             List<int> lines = TB_MoneyNum.Text
                 .Split(chars)
                 .Where(l => l.Length == 2)
@@ -199,9 +199,8 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
             string item = string.Join(",", items);
             TB_MoneyNum.Text = item;
 
-            // Rows are joined with no separator here. The typed item keeps its commas, so IndexOf
-            // can match only when the item has no comma, which means a single number.
-            List<string> narrowResultList = App.NarrowFiveProject.NarrowResult.NarrowResultList.Select(a => string.Concat(a)).ToList();
+            // Rows are joined with commas, as the typed item and the page text are.
+            List<string> narrowResultList = App.NarrowFiveProject.NarrowResult.NarrowResultList.Select(a => string.Join(",", a)).ToList();
             int indexOf = narrowResultList.IndexOf(item);
 
             if (indexOf < 0)
@@ -217,10 +216,9 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
                 return;
             }
 
-            // Pages are 1-based and show 1000 rows each. Index 0-999 is on page 1 and index 1000
-            // is on page 2, so indexOf 1000 gives 1000/1000 = 1 here, not 2. Index 2500 gives
-            // 2500/1000 + 1 = 3, and index 500 gives 500/1000 = 0.
-            DP_DataPager.SelectPage = indexOf > 1000 ? indexOf / 1000 + 1 : indexOf / 1000;
+            // Pages are 1-based and show 1000 rows each: index 0-999 is on page 1, index 1000 on
+            // page 2.
+            DP_DataPager.SelectPage = indexOf / 1000 + 1;
             TB_NarrowResult.Focus();
 
             // The search is run again inside the text of the shown page, since the list index does

@@ -70,9 +70,9 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
                         }
                         // The separator for copied text follows the app-wide setting. Each row's
                         // parts are joined with no delimiter between them.
-                        string separator = App.AppCoreProject.IsSemicolonSpiltResource ? "SEPARATOR_TEXT" : Environment.NewLine;
+                        string separator = App.AppCoreProject.IsSemicolonSpiltResource ? ";" : Environment.NewLine;
                         Clipboard.SetDataObject(string.Join(separator, lstr), true);
-                        Diagnostics.TipPopup.DisplayTip("COPY_DONE_TEXT", this.TB_TabControl);
+                        Diagnostics.TipPopup.DisplayTip("已复制！", this.TB_TabControl);
                         break;
                     case "SaveSelect":
                         // ToArray().ToList() passes a snapshot, so the handle panel does not hold
@@ -103,11 +103,11 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
 
         private void NarrowToolStart(bool useResourceHandle)
         {
-            // Only one filter job runs at a time. The previous thread is aborted before the shared
-            // result list is cleared and reused.
-            if (this.m_NarrowThread != null)
+            // Only one filter job runs at a time. A start while the previous thread still fills the
+            // shared result list is ignored.
+            if (this.m_NarrowThread != null && this.m_NarrowThread.IsAlive)
             {
-                this.m_NarrowThread.Abort();
+                return;
             }
             // The list is cleared here on the UI thread before the new worker starts. This means a
             // rerun never shows stale rows from an earlier job.
@@ -200,10 +200,9 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
             string[] ldata;
             int indx = 0;
 
-            // Every distinct non-space character in the input becomes a separator, so "03,07"
-            // splits on '0', '3', ',' and '7'. Only the two-character pieces left over survive the
-            // length filter, and int.Parse throws on a two-character piece that is not numeric.
-            onerow = Regex.Replace(this.TB_MoneyNum.Text, @"\s{1}", "")
+            // Every distinct non-digit character in the input becomes a separator, so "03,07"
+            // splits on ','. Only the two-digit pieces survive the length filter.
+            onerow = Regex.Replace(this.TB_MoneyNum.Text, @"[0-9]", "")
                                             .Distinct()
                                             .ToArray();
             l_ilist = this.TB_MoneyNum.Text.Split(onerow)
@@ -211,8 +210,8 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
                             .Select(m => int.Parse(m))
                             .Distinct()
                             .ToList();
-            //只保留1到10之间的号码
-            l_ilist = l_ilist.Where(m => m >= 1 && m <= 10).ToList();
+            //只保留1到11之间的号码
+            l_ilist = l_ilist.Where(m => m >= 1 && m <= 11).ToList();
             // Numbers are padded back to two digits in their first-seen order, so the joined
             // string matches the format of a result row.
             ldata = l_ilist.Select(m => m.ToString().PadLeft(2, '0')).ToArray();

@@ -40,10 +40,13 @@ namespace Quavitor.Main.ViewNarrow.NarrowTwo
 
         /// <summary>
         /// Runs the filter (or the resource merge) on a background thread; the buttons stay off
-        /// until the result is shown, so two runs never fill the result list at once.
+        /// until the result is shown, and a resource change meanwhile is ignored, so two runs
+        /// never fill the result list at once.
         /// </summary>
         private void StartNarrowThread(bool resourceHandle)
         {
+            if (!P_ResourceResult.IsEnabled)
+                return;
             P_ResourceResult.IsEnabled = false;
             Thread narrowThread = new Thread(() =>
             {
