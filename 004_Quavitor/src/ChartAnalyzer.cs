@@ -95,7 +95,7 @@ internal class ChartAnalyzer
 					YLabel = AutoNosIndex[x].ToString()
 				});
 			}
-			// Only Ascending reorders the data, and OrderBy keeps ties in number order. Every
+			// Only ColdHeat reorders the data, and OrderBy keeps ties in number order. Every
 			// other value leaves the data in order 1 to 11.
 			switch (GetDataSort(GetColdHeatMenu()))
 			{

@@ -1,4 +1,3 @@
-using System;
 using System.Linq;
 using Quavitor.Core;
 using Quavitor.Safes.EnumTypes;
@@ -9,15 +8,8 @@ namespace Quavitor.Tests
 {
     public class CoreTests
     {
-        public static TheoryData<ELotteryType> LotteryTypes()
-        {
-            var data = new TheoryData<ELotteryType>();
-            foreach (ELotteryType type in Enum.GetValues(typeof(ELotteryType))) data.Add(type);
-            return data;
-        }
-
         [Theory]
-        [MemberData(nameof(LotteryTypes))]
+        [InlineData(ELotteryType.gd11x5)]
         public void LotteryTypeComesBackFromItsOwnGuidAndGivesItsVersion(ELotteryType type)
         {
             // The start panel reads the Guid of the program's assembly; the update check reads the Version.

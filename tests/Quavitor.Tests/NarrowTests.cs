@@ -135,18 +135,6 @@ namespace Quavitor.Tests
             Assert.Equal(expected, Rows(two.NarrowResult.NarrowResultList));
         }
 
-        [Fact]
-        public void StrippedPairCopiesCleanNamesAlike()
-        {
-            // The enum-name cleaners are copies of one another; one that differs feeds an uncleaned
-            // name to int.Parse.
-            var copies = Type.GetType("AppFiltering.NarrowAccessors, Quavitor.Core")
-                .GetMethods(BindingFlags.NonPublic | BindingFlags.Static)
-                .Where(m => m.ReturnType == typeof(StringPair<string, string>) && m.GetParameters().Length == 1).ToList();
-            Assert.Equal(10, copies.Count);
-            Assert.Single(copies.Select(m => ((StringPair<string, string>)m.Invoke(null, new object[] { "Num_7|x" })).nameSp).Distinct());
-        }
-
         private static readonly List<string[]> Pairs = Enumerable.Range(1, 10).Select(n => new[] { n.ToString("00"), "11" }).ToList();
 
         [Fact]

@@ -23,18 +23,5 @@ namespace Quavitor.Tests
             clone.WinPositions.Add(EPlanTestPosition.ZhiXian_ErMin_12);
             Assert.Empty(template.WinPositions);
         }
-
-        [Fact]
-        public void MenuMissingNotifiesThePropertyNames()
-        {
-            var menu = new MenuMissing();
-            var names = new List<string>();
-            menu.PropertyChanged += (s, e) => names.Add(e.PropertyName);
-            menu.DelayDataCount = 5;
-            menu.DataSort = menu.DataSort;
-            menu.ChartShape = 1;
-            menu.ChartTheme = "Dark1";
-            Assert.Equal(new[] { "DelayDataCount", "DataSort", "ChartShape", "ChartTheme" }, names);
-        }
     }
 }

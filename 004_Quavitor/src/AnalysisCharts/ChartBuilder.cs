@@ -84,7 +84,7 @@ namespace AnalysisCharts
                     break;
             }
 
-            // OrderBy is stable, so buckets with equal counts keep their generated order. 倒序
+            // OrderBy is stable, so buckets with equal counts keep their generated order. Number
             // leaves the list exactly as the group method built it.
             var dataSost = App.IndexSumProject.DataSort;
             switch (dataSost)

@@ -16,8 +16,7 @@ namespace Audio
                 return;
             }
 
-            string path = AppDomain.CurrentDomain.BaseDirectory + "Sound//MsgMaker.wav";
-            path = string.Format("{0}//Sound//{1}.wav", AppDomain.CurrentDomain.BaseDirectory, sound.ToString());
+            string path = string.Format("{0}//Sound//{1}.wav", AppDomain.CurrentDomain.BaseDirectory, sound.ToString());
             // A missing file is skipped silently, and playback errors are swallowed so a sound
             // never interrupts the caller.
             if (File.Exists(path))

@@ -59,7 +59,7 @@ namespace LotteryMatching2
             var counts = new List<int>();
             foreach (ENarrow3D option in GetSelectedOptions(item))
             {
-                // The position in the options list is the count. For Da0Xiao3..Da3Xiao0 that is
+                // The position in the options list is the count. For DaXiaoBi_03..DaXiaoBi_30 that is
                 // the number of big digits, 0 to 3. Selected options not in the list are ignored.
                 int index = Array.IndexOf(options, option);
                 if (index >= 0)

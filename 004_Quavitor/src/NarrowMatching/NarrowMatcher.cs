@@ -38,7 +38,7 @@ namespace NarrowMatching
 
 		#region  对连接数进行锁定 
 
-		//对连接数进行锁定 NarrowConnectNumItem
+		//对连接数进行锁定 NarrowResourceNumItem
 		void YujuLianJie(NarrowResourceNumItem model)
 		{
 			if (model.NarrowValue.Count < 1)

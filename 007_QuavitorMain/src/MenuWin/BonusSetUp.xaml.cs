@@ -16,6 +16,7 @@ namespace Quavitor.Main.MenuWin
         {
             InitializeComponent
             ();
+            BT_Save.Tag = ResourceStrings.Strings.r9DSeGXAwG(350);
             Loaded += new RoutedEventHandler(BonusSetUp_Loaded) ;
             Closing += new CancelEventHandler(BonusSetUp_Closing)
             ;

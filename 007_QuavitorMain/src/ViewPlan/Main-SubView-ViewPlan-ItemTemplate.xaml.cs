@@ -38,6 +38,8 @@ namespace Quavitor.Main.ViewPlan
 		{	
 			
 			InitializeComponent();
+			MI_CopyPlan.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(1298);
+			MI_CopyGroup.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(350);
 		}
 		
 		

@@ -39,6 +39,12 @@ namespace Quavitor.Main.ViewTools {
         
         public LotterySplitPanel() {
             this.InitializeComponent();
+            this.BT_TextClear.Tag = this.BT_PositionAll.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(1298);
+            this.BT_TextPaste.Tag = this.BT_PositionNone.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(350);
+            this.BT_TextCopy.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(1574);
+            this.RB_Split2.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(9442) + 2;
+            this.RB_Split3.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(9442) + 3;
+            this.RB_Split5.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(9442) + 5;
             this.Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);
         }
         

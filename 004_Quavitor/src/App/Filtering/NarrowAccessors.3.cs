@@ -47,12 +47,12 @@ namespace AppFiltering
         private Quavitor.Safes.NarrowBind.NumbersMatcItem BuildNumbersMatcItem(int maxItems)
         {
             ///生成所有相关枚举项
-            MaxItemFilter filter = new MaxItemFilter();
-            // Read lazily by WithinMaxItems when matches is enumerated at ToList below.
-            filter.matcItemMaxValue = maxItems;
+            MaxNumberFilter filter = new MaxNumberFilter();
+            // Read lazily by BelowLimit when matches is enumerated at ToList below.
+            filter.maxValue = maxItems;
             IEnumerable<Quavitor.Safes.EnumTypes.ENarrowNumMatc> matches = Enum.GetNames(typeof(Quavitor.Safes.EnumTypes.ENarrowNumMatc))
                 .Select(x => ToCleanedPairFourth(x))
-                .Where(filter.WithinMaxItems)
+                .Where(filter.BelowLimit)
                 .Select(x => ParseNumMatcModeFourth(x));
 
             ///构建平面匹配器
@@ -76,12 +76,12 @@ namespace AppFiltering
         private Quavitor.Safes.NarrowBind.NumberCompoundMatcItem BuildNumberCompoundMatcItem(int maxItems)
         {
             ///生成所有相关枚举项
-            CompoundMatchContext context = new CompoundMatchContext();
-            // Read lazily by WithinItemCount when matches is enumerated at ToList below.
-            context.matcItemMaxValue = maxItems;
+            MaxNumberFilter context = new MaxNumberFilter();
+            // Read lazily by BelowLimit when matches is enumerated at ToList below.
+            context.maxValue = maxItems;
             IEnumerable<Quavitor.Safes.EnumTypes.ENarrowNumMatc> matches = Enum.GetNames(typeof(Quavitor.Safes.EnumTypes.ENarrowNumMatc))
                 .Select(x => ToCleanedPairSixth(x))
-                .Where(context.WithinItemCount)
+                .Where(context.BelowLimit)
                 .Select(x => ParseNumMatcModeSecond(x));
 
             ///一个超长数字匹配器包括五个子匹配器
@@ -134,11 +134,11 @@ namespace AppFiltering
         /// </summary>
         private Quavitor.Safes.NarrowBind.NarrowResourceNumItem BuildNarrowResourceNumItemWithPositions(int resourceType, int digitSource, int pickCount, int enumMaxValue, bool isSure)
         {
-            EnumMaxFilter filter = new EnumMaxFilter();
-            filter.enumMaxValue = enumMaxValue;
+            MaxNumberFilter filter = new MaxNumberFilter();
+            filter.maxValue = enumMaxValue;
             IEnumerable<Quavitor.Safes.EnumTypes.ENarrowNumMatc> matchs = Enum.GetNames(typeof(Quavitor.Safes.EnumTypes.ENarrowNumMatc))
                 .Select(x => ToCleanedPairEighth(x))
-                .Where(filter.WithinEnumMax)
+                .Where(filter.BelowLimit)
                 .Select(x => ParseNumMatcModeThird(x));
 
             ///构建向下延伸的高级矩阵匹配器

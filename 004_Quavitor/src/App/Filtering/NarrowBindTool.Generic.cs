@@ -60,11 +60,11 @@ namespace AppFiltering
         /// </summary>
         private NarrowItem3D BuildNameItem3D(string name, bool isSure)
         {
-            NameFilter3D filter = new NameFilter3D();
+            NameContainsFilter filter = new NameContainsFilter();
             filter.eName = name;
 
             var arr = Enum.GetNames(typeof(ENarrow3D));
-            var result = arr.Where(s => filter.MatchesName(s))
+            var result = arr.Where(s => filter.ContainsName(s))
                             .Select(s => ReadNarrow3D(s));
 
             NarrowItem3D item = new NarrowItem3D();
@@ -79,13 +79,13 @@ namespace AppFiltering
         /// </summary>
         private NarrowItem3D BuildNumericItem3D(int minValue, int maxValue, bool isSure)
         {
-            NumberRangeFilter range = new NumberRangeFilter();
+            BootstrapGuard range = new BootstrapGuard();
             range.minValue = minValue;
             range.maxValue = maxValue;
 
             var arr = Enum.GetNames(typeof(ENarrow3D));
             var result = arr.Select(s => CreateStrippedPairAlt(s))
-                            .Where(p => range.IsInRange(p))
+                            .Where(p => range.Matches(p))
                             .Select(p => ParseNarrow3D(p));
 
             NarrowItem3D item = new NarrowItem3D();
@@ -97,11 +97,11 @@ namespace AppFiltering
 
         private NarrowItem5D BuildNameItem5D(string name, bool isSure)
         {
-            NameFilter5D filter = new NameFilter5D();
+            NameContainsFilter filter = new NameContainsFilter();
             filter.eName = name;
 
             var arr = Enum.GetNames(typeof(ENarrow5D));
-            var result = arr.Where(s => filter.HasNameFragment(s))
+            var result = arr.Where(s => filter.ContainsName(s))
                             .Select(s => ReadNarrow5D(s));
 
             NarrowItem5D item = new NarrowItem5D();
@@ -113,11 +113,11 @@ namespace AppFiltering
 
         private NarrowItem4D BuildNameItem4D(string name, bool isSure)
         {
-            NameFilter4D filter = new NameFilter4D();
+            NameContainsFilter filter = new NameContainsFilter();
             filter.eName = name;
 
             var arr = Enum.GetNames(typeof(ENarrow4D));
-            var result = arr.Where(s => filter.NameIncludes(s))
+            var result = arr.Where(s => filter.ContainsName(s))
                             .Select(s => ConvertToNarrow4D(s));
 
             NarrowItem4D item = new NarrowItem4D();
@@ -129,13 +129,13 @@ namespace AppFiltering
 
         private NarrowItem4D BuildNumericItem4D(int minValue, int maxValue, bool isSure)
         {
-            NumberBoundsFilter range = new NumberBoundsFilter();
+            BootstrapGuard range = new BootstrapGuard();
             range.minValue = minValue;
             range.maxValue = maxValue;
 
             var arr = Enum.GetNames(typeof(ENarrow4D));
             var result = arr.Select(s => ToCleanedPair(s))
-                            .Where(p => range.WithinBounds(p))
+                            .Where(p => range.Matches(p))
                             .Select(p => ParseNarrow4D(p));
 
             NarrowItem4D item = new NarrowItem4D();
@@ -147,13 +147,13 @@ namespace AppFiltering
 
         private NarrowItem5D BuildNumericItem5D(int minValue, int maxValue, bool isSure)
         {
-            ItemRangeFilter range = new ItemRangeFilter();
+            BootstrapGuard range = new BootstrapGuard();
             range.minValue = minValue;
             range.maxValue = maxValue;
 
             var arr = Enum.GetNames(typeof(ENarrow5D));
             var result = arr.Select(s => ToCleanedPairAlt(s))
-                            .Where(p => range.InsideRange(p))
+                            .Where(p => range.Matches(p))
                             .Select(p => ParseNarrow5D(p));
 
             NarrowItem5D item = new NarrowItem5D();

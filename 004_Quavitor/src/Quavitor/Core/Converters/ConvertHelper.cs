@@ -97,7 +97,7 @@ namespace Quavitor.Core.Converters
                     break;
                 case "IndexAndState":
                     // Finished when every item is opened, so an empty list also shows "已完成".
-                    if (tests.Count(a => a.PlanState == ELotteryPlanState.Win) >= tests.Count)
+                    if (tests.Count(a => a.PlanState != ELotteryPlanState.Wait) >= tests.Count)
                     {
                         val = "已完成";
                     }
