@@ -18,6 +18,7 @@ using Quavitor.Bases.AppUserService;
 using Quavitor.Safes;
 using Quavitor.Safes.Quavitors;
 using LotteryLoading;
+using Scheduling;
 using Xunit;
 using LotteryServer = LotteryService::LotteryService.LotteryServer;
 
@@ -113,6 +114,29 @@ namespace Quavitor.Tests
 
             Assert.True(done.Task.Wait(60000) && done.Task.Result);
             Assert.Single(tips, t => t.Value);
+        }
+
+        [Fact]
+        public void DataLoaderMergesTheDrawsAfterTheLastIssue()
+        {
+            App.QuavitorPathProject.SerAddress = server.Address;
+            App.AppCoreProject.IsSound = true; // the merge plays its sound (no sound file here)
+            var lines = File.ReadAllLines(DrawsFile);
+            var issues = lines.Select(l => l.Split(';')[0]).ToList();
+            App.AppCoreProject.LotteryData = issues.Take(issues.Count - 3).Select(i => new CLottDataItem { LottIssue = i }).ToList();
+            var done = new TaskCompletionSource<bool>();
+            // The loader stores the draws through the context it is built in (the UI thread's in the
+            // program); a plain one runs them inline.
+            var testContext = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            var loader = new LotteryDataLoader();
+            SynchronizationContext.SetSynchronizationContext(testContext);
+            loader.Refreshed += (sender, e) => done.TrySetResult((bool)sender);
+            loader.RequestLotteryIndexes();
+
+            Assert.True(done.Task.Wait(30000) && done.Task.Result);
+            Assert.Equal(issues, App.AppCoreProject.LotteryData.Select(d => d.LottIssue));
+            Assert.Equal(lines.Last().Split(';')[1], string.Join(",", App.AppCoreProject.LotteryData.Last().LottNumb));
         }
 
         SUserState Report(SUserInfo user)

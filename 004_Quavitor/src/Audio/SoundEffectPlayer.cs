@@ -16,8 +16,8 @@ namespace Audio
                 return;
             }
 
-            string path = AppDomain.CurrentDomain.BaseDirectory + "Sound//MsgMaker.wav";
-            path = path + string.Format("{0}//Sound//{1}.wav", sound.ToString());
+            string path = AppDomain.CurrentDomain.BaseDirectory;
+            path = string.Format("{0}//Sound//{1}.wav", path, sound.ToString());
             // A missing file is skipped silently, and playback errors are swallowed so a sound
             // never interrupts the caller.
             if (File.Exists(path))

@@ -14,8 +14,9 @@ namespace AppServices
             try
             {
                 var bases = (IBase)new Quavitor.Bases.Base();
-                // GetImg returns the cached image as Key and its link as Value.
-                var IMGInfo = bases.GetImg(App.QuavitorPathProject._AdvFilePath, (string)imageUri);
+                // GetImg returns the cached image as Key and its link as Value; the pack names its
+                // images without folder or extension.
+                var IMGInfo = bases.GetImg(App.QuavitorPathProject._AdvFilePath, System.IO.Path.GetFileNameWithoutExtension((string)imageUri));
 
                 //图片和链接地址都存在时才显示
                 if (IMGInfo.Key != null && !string.IsNullOrEmpty(IMGInfo.Value))

@@ -21,6 +21,9 @@ namespace AutoUpdateTimers
 
         internal void Start2()
         {
+            // The draws were loaded at start, so the update clock starts now; a tick every 30 s.
+            oldDateTime = DateTime.Now;
+            timer = new Timer(30 * 1000);
             Refreshed += new EventHandler(OnLoadCompleted);
             timer.Elapsed += new ElapsedEventHandler(T11Event);
             timer.Start();

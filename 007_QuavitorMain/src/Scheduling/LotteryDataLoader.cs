@@ -1,5 +1,5 @@
 using System;
-using System.Windows;
+using System.Threading;
 using System.Collections.Generic;
 using System.Linq;
 using Quavitor.Core;
@@ -24,6 +24,9 @@ namespace Scheduling
 		IBase serviceBase;
 		ICore coreMeth;
 		string cacheTag = string.Empty;
+		// The context of the thread that builds the loader (the UI thread, in LoadMainWin's rendered
+		// handler): the merged draws are stored through it.
+		SynchronizationContext uiContext = SynchronizationContext.Current;
 
 		#region 事件
 		internal delegate void RefreshCallback();
@@ -121,14 +124,14 @@ namespace Scheduling
 				refreshitem.ForEach(a => dictionary.Add(a.LottIssue, a));
 
 				//刷新UI
-				Application.Current.Dispatcher.Invoke(new Action(() => {
+				uiContext.Send(delegate {
 					//播放提示音。
 					coreMeth.PlaySound(EPlaySound.Remind);
-					// The stored list is replaced inside the dispatcher call, so the UI thread
+					// The stored list is replaced inside the UI thread's context, so the UI thread
 					// sees the merged history, sorted by issue, in a single assignment and never a
 					// half-built one.
 					App.AppCoreProject.LotteryData = dictionary.Select(a=>a.Value).OrderBy(a => a.LottIssue).ToList();
-				}));
+				}, null);
 			}
 		}//End Function
 	}//End Class

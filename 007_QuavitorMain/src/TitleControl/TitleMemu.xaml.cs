@@ -80,12 +80,12 @@ namespace Quavitor.Main.TitleControl
                 var tag = (((MenuItem) sender).Tag).ToString();
                 if (tag == "TaoBao")
                 {
-                    System.Diagnostics.Process.Start("http://shop.example/index.htm");
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("http://shop.example/index.htm") { UseShellExecute = true });
                     return;
                 }
                 if (tag == "Mail")
                 {
-                    System.Diagnostics.Process.Start("mailto:support@shop.example");
+                    System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mailto:support@shop.example") { UseShellExecute = true });
                     return;
                 }
             }

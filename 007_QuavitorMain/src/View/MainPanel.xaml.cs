@@ -53,6 +53,8 @@ namespace Quavitor.Main.View
             List<CPlanListItem> cPlanListItems = new List<CPlanListItem>();
             // GroupBy keeps the order in which groups first appear, so items of one group sit next
             // to each other in the plan list.
+            // Each plan type is listed twice: as it is, then as its kill variant, whose IsKill holds
+            // the marker ViewPlan.MainPanel reads to open it with IsSure false.
             foreach (var group in choiceItemList.GroupBy(a => a.Value))
             {
                 foreach (var item in group)
@@ -78,7 +80,7 @@ namespace Quavitor.Main.View
                             GroupName = item.Value,
                             IsOpenGroup = false
                         },
-                        IsKill = ""
+                        IsKill = ResourceStrings.Strings.r9DSeGXAwG(8378)
                     });
                 }
             }

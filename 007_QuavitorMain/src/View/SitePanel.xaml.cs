@@ -23,7 +23,7 @@ namespace Quavitor.Main.View
 
         void SitePanel_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            if (this.Visibility == Visibility.Visible)
+            if (this.IsVisible)
             {
                 // Only the first entry named "SiteUrl" is used; a missing entry or an empty Uri
                 // falls back to the default page.

@@ -104,7 +104,7 @@ namespace Quavitor.Main.ViewModel
 
             appWindow.Closing += new System.ComponentModel.CancelEventHandler(delegate (object a, System.ComponentModel.CancelEventArgs e)
             {
-				string tintMessage = string.Format("退出这个 {0} 彩种吗？", new object[0]);
+				string tintMessage = string.Format("退出这个 {0} 彩种吗？", appWindow.Title);
 
 				var t = MessageShow.Show(null, tintMessage, "提示", MessageBoxButton.OKCancel, 
 					MessageBoxImage.Question);
