@@ -14,14 +14,5 @@ namespace Quavitor.Main.TitleControl
             // The draw list is replaced on every refresh; the binding follows the shared core.
             this.DataContext = App.AppCoreProject;
         }
-
-        /// <summary>
-        /// Shows the hidden window again and brings it to the front.
-        /// </summary>
-        internal void ShowActivate()
-        {
-            Show();
-            Activate();
-        }
     }
 }

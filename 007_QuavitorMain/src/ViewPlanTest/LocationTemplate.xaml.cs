@@ -18,7 +18,7 @@ namespace Quavitor.Main.ViewPlanTest {
 				P_Location.Visibility = System.Windows.Visibility.Collapsed;
 			}
 			else {
-				// Any mode other than Top1 or Top1andTop2 changes no visibility, so both panels
+				// Any mode other than DinMa_BuDinWei or DinMa_DinWei changes no visibility, so both panels
 				// keep the XAML default and stay visible.
 				if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_DinWei)) {
 					P_NoLocation.Visibility = System.Windows.Visibility.Collapsed;
