@@ -104,7 +104,26 @@ namespace Quavitor.Tests
         [Fact]
         public void LoaderGivesUpWithTheErrorAfterThreeTries()
         {
-            App.QuavitorPathProject.SerAddress = "http://127.0.0.1:" + FreePort() + "/FreeUserSer.svc";
+            // A service that is down: every request ends in an error, and the loader counts its tries.
+            int requests = 0;
+            var down = new HttpListener();
+            App.QuavitorPathProject.SerAddress = "http://127.0.0.1:" + FreePort() + "/";
+            down.Prefixes.Add(App.QuavitorPathProject.SerAddress);
+            down.Start();
+            Task.Run(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        var context = down.GetContext();
+                        Interlocked.Increment(ref requests);
+                        context.Response.StatusCode = 503;
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception) { } // stopped
+            });
             var tips = new List<KeyValuePair<string, bool>>();
             var done = new TaskCompletionSource<bool>();
             var loader = new LotteryLoader(false, "");
@@ -113,14 +132,15 @@ namespace Quavitor.Tests
             new Thread(loader.Start) { IsBackground = true }.Start();
 
             Assert.True(done.Task.Wait(60000) && done.Task.Result);
+            down.Stop();
             Assert.Single(tips, t => t.Value);
+            Assert.Equal(3, requests);
         }
 
         [Fact]
         public void DataLoaderMergesTheDrawsAfterTheLastIssue()
         {
             App.QuavitorPathProject.SerAddress = server.Address;
-            App.AppCoreProject.IsSound = true; // the merge plays its sound (no sound file here)
             var lines = File.ReadAllLines(DrawsFile);
             var issues = lines.Select(l => l.Split(';')[0]).ToList();
             App.AppCoreProject.LotteryData = issues.Take(issues.Count - 3).Select(i => new CLottDataItem { LottIssue = i }).ToList();

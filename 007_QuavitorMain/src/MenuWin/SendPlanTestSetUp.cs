@@ -102,8 +102,8 @@ namespace Quavitor.Main.MenuWin
         private void TextBlock_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             var c = new Control.ControlsMeth();
-            // The TextBlock's Background must be a SolidColorBrush, which the white backgrounds
-            // set in XAML satisfy.
+            // The TextBlock's Background must be a SolidColorBrush, which its binding to the
+            // set-up's brush gives.
             var r = c.BackColorDialog((System.Windows.Media.SolidColorBrush)(((System.Windows.Controls.TextBlock)sender).Background));
             if (r == null)
                 return;

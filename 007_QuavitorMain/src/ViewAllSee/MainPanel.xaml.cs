@@ -26,7 +26,7 @@ namespace Quavitor.Main.ViewAllSee
             this.CT_ListViewGroup.SelectionChanged += this.CT_ListViewGroup_SelectionChanged;
             App.AllSeeProject.DataChangle += this.AllSeeProject_DataChangle;
             App.AppCoreProject.LotteryDatacChanged += this.MainPanel_LotteryDatacChanged;
-            AppServices.ImageLinkHandler.AttachImage(this.BT_AdvImg, "活动链接");
+            AppServices.ImageLinkHandler.AttachImage(this.BT_AdvImg, "Images/活动链接.jpg");
         }
 
         private void MainPanel_LotteryDatacChanged(object sender, EventArgs e)

@@ -45,7 +45,7 @@ namespace Quavitor.Main.ViewCharts
 
             App.AppCoreProject.LotteryDatacChanged += AppCoreProject_LotteryDatacChanged;
 
-            AppServices.ImageLinkHandler.AttachImage(this.BT_AdvImg, "QQButton");
+            AppServices.ImageLinkHandler.AttachImage(this.BT_AdvImg, @"share\QQButton.png");
         }
 
         void AppCoreProject_LotteryDatacChanged(object sender, EventArgs e)

@@ -25,7 +25,7 @@ namespace Quavitor.Main.ViewPlanTest {
         /// </summary>
         internal void LoadPlanTests(List<SChoicePlanTest> clist) {
             CT_ListViewGroup.ItemsSource = clist;
-            AppServices.ImageLinkHandler.AttachImage(BT_AdvImg, "Chart");
+            AppServices.ImageLinkHandler.AttachImage(BT_AdvImg, "Advert/Chart.png");
             CT_ListViewGroup.SelectionChanged += CT_ListViewGroup_SelectionChanged;
             TB_PlanTestList.ItemsSource = App.PlanTestProject.AllPlanTestItems;
             TB_PlanTestList.DeleteTabItems += TB_PlanTestList_DeleteTabItems;
