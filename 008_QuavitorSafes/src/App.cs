@@ -127,11 +127,6 @@ namespace Quavitor.Safes
         private static NarrowFive narrowFive;
         #endregion
 
-        /// <summary>
-        /// No part of the sources implements Inits and nothing constructs an App: everything above
-        /// is static and built on first read. Left as a partial method without a body, so the call
-        /// below compiles away.
-        /// </summary>
         partial void Inits();
 
         /// <summary>

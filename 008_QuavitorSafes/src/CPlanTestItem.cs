@@ -212,7 +212,7 @@ namespace Quavitor.Safes
         #region ICloneable 成员
         /// <summary>
         /// The clone gets its own WinPositions list, so betting records made from one template
-        /// no longer overwrite each other. Value fields and strings copy independently. The clone
+        /// keep their own hit positions. Value fields and strings copy independently. The clone
         /// also keeps the original's PropertyChanged subscribers, because MemberwiseClone copies
         /// the event's delegate field.
         /// </summary>

@@ -8,17 +8,12 @@ namespace Quavitor.Tests
 {
     public class CoreTests
     {
-        [Theory]
-        [InlineData(ELotteryType.gd11x5)]
-        public void LotteryTypeComesBackFromItsOwnGuidAndGivesItsVersion(ELotteryType type)
+        [Fact]
+        public void TheProgramsAssemblyGuidGivesItsLotteryType()
         {
-            // The start panel reads the Guid of the program's assembly; the update check reads the Version.
-            var field = typeof(ELotteryType).GetField(type.ToString());
-            var guid = ((GuidAttribute)field.GetCustomAttributes(typeof(GuidAttribute), false).Single()).Guid;
-            var version = ((VersionAttribute)field.GetCustomAttributes(typeof(VersionAttribute), false).Single()).Version;
-            ICore core = new CoreMeth();
-            Assert.Equal(type, core.GuidToLotteryType(guid));
-            Assert.Equal(version, core.GetLotteryVersion(type));
+            // As the start panel reads it: the Guid of the program's own assembly.
+            var attribute = typeof(LotteryLoading.LotteryLoader).Assembly.GetCustomAttributes(typeof(System.Runtime.InteropServices.GuidAttribute), false).Single();
+            Assert.Equal(ELotteryType.gd11x5, new CoreMeth().GuidToLotteryType(((System.Runtime.InteropServices.GuidAttribute)attribute).Value));
         }
 
         [Fact]

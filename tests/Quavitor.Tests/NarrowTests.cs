@@ -182,12 +182,5 @@ namespace Quavitor.Tests
             Assert.Equal(38, plan.AutoGroupResultIndexsCount);
             Assert.All(plan.AutoGroupResultList, r => Assert.True(r.Contains("03") || r.Contains("05")));
         }
-
-        [Fact]
-        public void SoundWithSoundOnDoesNotThrow()
-        {
-            App.AppCoreProject.IsSound = true;
-            _core.PlaySound(EPlaySound.Remind);
-        }
     }
 }

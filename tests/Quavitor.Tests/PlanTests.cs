@@ -207,5 +207,20 @@ namespace Quavitor.Tests
             Assert.Equal(string.Join(Environment.NewLine, "【0181】~ 【0183】方案前三胆码：04 06中/2，0.24", "【0181】~ 【0183】方案前三胆码：04 05错/3，-27.76",
                 "【0201】方案定位胆：2注等/1", "", "【第一位】：01【第五位】：05"), text);
         }
+
+        [Fact]
+        public void PlanTestReportShowsThePendingRecordsDataPastARecordWithNoCacheLine()
+        {
+            App.AppCoreProject.LotteryData = Draws.Take(84).ToList();
+            var dinWei = new PlanTestItem { ChoiceTestItem = EChoicePlanTestItem.DinMa_DinWei };
+            _core.FormatPlanTestCycle(dinWei, 1);
+            dinWei.BettingTestList.Add(Record(dinWei, EPlanTestPosition.DinMa_DinWei, EBonusType.元模式, 1, "01;;;;05"));
+            CBettingItem empty = Record(dinWei, EPlanTestPosition.DinMa_DinWei, EBonusType.元模式, 1, "");
+            empty.IsTestComplete = true;
+            dinWei.BettingTestList.Add(empty);
+            App.PlanTestProject.QQSendPlanTestSetUp.BetValueIsBottom = true;
+
+            Assert.EndsWith(Environment.NewLine + "【第一位】：01【第五位】：05", _core.FormatPlanTestSendText(new List<PlanTestItem> { dinWei }));
+        }
     }
 }

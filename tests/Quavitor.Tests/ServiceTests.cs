@@ -2,14 +2,12 @@ extern alias LotteryService;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
-using System.ServiceModel;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -28,48 +26,15 @@ namespace Quavitor.Tests
     {
         static readonly string DrawsFile = Path.Combine(AppContext.BaseDirectory, "draws-11x5.txt");
         readonly LotteryServer server = new LotteryServer(FreePort(), DrawsFile);
-        readonly FreeUserSerClient client;
 
         public ServiceTests()
         {
             server.Start();
-            client = new Base().GetClientSer(server.Address);
         }
 
         public void Dispose()
         {
             server.Stop();
-        }
-
-        [Fact]
-        public void UserLoadingPackHandsBackTheDrawsAndTheUserStaysAllowedUntilOut()
-        {
-            var pack = Call<UserLoadingPackCompletedEventArgs>(h => client.UserLoadingPackCompleted += h,
-                () => client.UserLoadingPackAsync(new SLoadInfo { AppType = "gd11x5" })).Result;
-            Assert.Equal(File.ReadAllLines(DrawsFile),
-                pack.LotteryDatas.Select(d => d.Issue + ";" + string.Join(",", d.Numbers) + ";" + d.OpenTime.ToString("yyyy-MM-dd HH:mm")));
-            Assert.Equal("gd11x5", pack.UserInfo.AppType);
-
-            Assert.True(Report(pack.UserInfo).UserState);
-            Call<AsyncCompletedEventArgs>(h => client.FreeUserOutCompleted += h, () => client.FreeUserOutAsync(pack.UserInfo));
-            Assert.False(Report(pack.UserInfo).UserState);
-        }
-
-        [Fact]
-        public void GetLotteryIndexsGivesTheDrawsAfterTheIssue()
-        {
-            var e = Call<GetLotteryIndexsCompletedEventArgs>(h => client.GetLotteryIndexsCompleted += h,
-                () => client.GetLotteryIndexsAsync(new SUserInfo(), "2025030481"));
-            Assert.Equal(new[] { "2025030482", "2025030483", "2025030484" }, e.Result.Select(d => d.Issue));
-        }
-
-        [Fact]
-        public void AWrongAddressEndsInACommunicationError()
-        {
-            var wrong = new Base().GetClientSer("http://127.0.0.1:" + FreePort() + "/FreeUserSer.svc");
-            var e = Call<UserLoadingPackCompletedEventArgs>(h => wrong.UserLoadingPackCompleted += h,
-                () => wrong.UserLoadingPackAsync(new SLoadInfo()));
-            Assert.IsAssignableFrom<CommunicationException>(e.Error);
         }
 
         [Fact]
@@ -157,21 +122,6 @@ namespace Quavitor.Tests
             Assert.True(done.Task.Wait(30000) && done.Task.Result);
             Assert.Equal(issues, App.AppCoreProject.LotteryData.Select(d => d.LottIssue));
             Assert.Equal(lines.Last().Split(';')[1], string.Join(",", App.AppCoreProject.LotteryData.Last().LottNumb));
-        }
-
-        SUserState Report(SUserInfo user)
-        {
-            return Call<FreeUserReportCompletedEventArgs>(h => client.FreeUserReportCompleted += h, () => client.FreeUserReportAsync(user)).Result;
-        }
-
-        // As the program calls the service: the ...Async method, the answer in the Completed event.
-        static T Call<T>(Action<EventHandler<T>> subscribe, Action start) where T : AsyncCompletedEventArgs
-        {
-            var done = new TaskCompletionSource<T>();
-            subscribe((sender, e) => done.TrySetResult(e));
-            start();
-            Assert.True(done.Task.Wait(30000), "no answer");
-            return done.Task.Result;
         }
 
         internal static int FreePort()

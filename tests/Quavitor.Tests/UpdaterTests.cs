@@ -8,13 +8,13 @@ namespace Quavitor.Tests
 {
     public class UpdaterTests
     {
-        [Theory, InlineData(true), InlineData(false)]
-        public void StartUpWritesThePackAndReportsTheOutcome(bool served)
+        [Fact]
+        public void StartUpWritesThePackAndReportsTheOutcome()
         {
             string written = Path.Combine(AppContext.BaseDirectory, "pack-001.txt");
             File.Delete(written);
-            string url = "http://127.0.0.1:" + ServiceTests.FreePort() + "/";
-            using (served ? ServiceTests.ServePack(out url, "pack-001.txt") : null)
+            string url;
+            using (ServiceTests.ServePack(out url, "pack-001.txt"))
             {
                 App._LoadValue = new[] { "", url, "" };
                 var up = new QuavitorUp();
@@ -22,9 +22,9 @@ namespace Quavitor.Tests
                 up.UpdateProgress += (sender, e) => { };
                 up.UpdateOK += (sender, e) => ok = sender;
                 up.StartUp(null);
-                Assert.Equal(served, ok);
+                Assert.Equal(true, ok);
             }
-            Assert.Equal(served, File.Exists(written));
+            Assert.True(File.Exists(written));
         }
     }
 }

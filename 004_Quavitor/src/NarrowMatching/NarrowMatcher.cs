@@ -196,7 +196,7 @@ namespace NarrowMatching
 				bool shi = (xuan.Contains(ENarrow5D.XinTai_123) && IsComContinue(item, 123)) || (xuan.Contains(ENarrow5D.XinTai_321) && IsComContinue(item, 321));
 				if (shi == model.IsSure)
 				{
-                    ((int[])nums_Lenght)[index]++;
+					((int[])nums_Lenght)[index]++;
 				}
 				index++;
 			}

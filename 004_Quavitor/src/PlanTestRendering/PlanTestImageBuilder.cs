@@ -120,12 +120,12 @@ namespace PlanTestRendering
                             bet.Append(string.Format("{0}{1}", bet2, App.PlanTestProject.QQSendPlanTestSetUp.PlanStartStr));
                         }
                         datalist = cache.ReadCacheFile(itbTest.BettingTestList[i].BettingDataFilePath);
-                        // 杀码
+                        // 定码定位
                         if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.DinMa_DinWei)
                         {
                             // Fields are ';'-separated, and field k pairs with the k-th single
                             // position DinMa_DinWei_1..5, in the enum's value order.
-                            var array = datalist[0].Split(new[] { ';' });
+                            var array = datalist.Count > 0 ? datalist[0].Split(new[] { ';' }) : new string[0];
                             if (array.Length >= 5)
                             {
                                 // With at most one filled field, name that single position and its
@@ -152,7 +152,7 @@ namespace PlanTestRendering
                                 }
                             }
                         }
-                        // 二元组合包号
+                        // 定码不定位
                         else if (itbTest.BettingTestList[i].PlanTestType == EChoicePlanTestItem.DinMa_BuDinWei)
                         {
                             bet.Append(itbTest.BettingTestList[i].BettingPositions.First().ToDescription());
@@ -232,18 +232,16 @@ namespace PlanTestRendering
                         }
                         lists.Add(bet.ToString());
                     }
-                    // datalist still holds the file read for the final entry of BettingTestList,
-                    // so the pending block below shows that entry's data, not necessarily
-                    // itemCach's.
                     var itemCach = itbTest.BettingTestList.LastOrDefault(x => !x.IsTestComplete);
                     bet.Clear();
                     if (itemCach != null)
                     {
+                        datalist = cache.ReadCacheFile(itemCach.BettingDataFilePath);
                         // This branch uses the plan's ChoiceTestItem, not the type of the
                         // individual cycle.
                         if (itbTest.ChoiceTestItem == EChoicePlanTestItem.DinMa_DinWei)
                         {
-                            var array = datalist[0].Split(new[] { ';' });
+                            var array = datalist.Count > 0 ? datalist[0].Split(new[] { ';' }) : new string[0];
                             if (array.Length >= 5)
                             {
                                 // This mirrors the check above: only data with two or more filled

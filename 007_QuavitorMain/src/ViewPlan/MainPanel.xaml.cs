@@ -36,6 +36,7 @@ namespace Quavitor.Main.ViewPlan
             this.DataContext = App.PlanProject;
             TB_PlanList.ItemsSource = App.PlanProject.AllPlanItems;
             TB_PlanList.DeleteTabItems += new RoutedEventHandler(TB_PlanList_DeleteTabItems);
+            TB_PlanList.SelectionChanged += (a, e) => ((MenuPlan)App.PlanProject).NowPlanItemIndex = TB_PlanList.SelectedIndex;
             // Sending is scheduled only when at least one contact has IsSend set. SendSleep is in
             // seconds, so 5 becomes 5000 passed to ScheduleStart. Any failure here shows a tip
             // instead of reaching the formula code.

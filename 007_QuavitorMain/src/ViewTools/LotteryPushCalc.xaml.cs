@@ -65,7 +65,7 @@ namespace Quavitor.Main.ViewTools
                         // Each try rebuilds the whole chain for this issue from scratch, so rows
                         // from a rejected multiple never reach the table.
                         nitags.Clear();
-                        lowmult += 0.01;
+                        lowmult = Math.Round(lowmult + 0.01, 2);
 
                         cost = lowmult * Safes.App.LotteryCalcProject.PushOneCost * Safes.App.LotteryCalcProject.PushNumberCount;
                         // Stops the search once one issue's stake reaches 1,000,000, e.g. with

@@ -17,16 +17,15 @@ namespace AppFiltering
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void RunSequence()
         {
-            // Every position and chosen-number filter in this game starts from the same range,
-            // 1..10. The five-digit game uses 1..11 instead.
-            SetNarrowFourDinWei1(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDinWei2(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDinWei3(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDinWei4(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDanMa1(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDanMa2(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDanMa3(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourDanMa4(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
+            // Every position and chosen-number filter starts from the game's full range, 1..11.
+            SetNarrowFourDinWei1(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDinWei2(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDinWei3(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDinWei4(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDanMa1(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDanMa2(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDanMa3(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourDanMa4(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
             // The argument, 4, matches the digit count of this game. Every matcher and resource
             // item in this method passes 4, and every one in RunAlternateSequence passes 5.
             SetNarrowFourDanZou1(GetNarrowFourProject(), BuildNumbersMatcItem(4));
@@ -45,9 +44,9 @@ namespace AppFiltering
             SetNarrowFourDaXiaoBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(962), true));
             SetNarrowFourJiOuBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(984), true));
             SetNarrowFourZhiHeBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(1002), true));
-            SetNarrowFourZiDaHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourZhongJianHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
-            SetNarrowFourZiXinHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 10, true));
+            SetNarrowFourZiDaHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourZhongJianHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
+            SetNarrowFourZiXinHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
             SetNarrowFourFuShiPiPen1(GetNarrowFourProject(), BuildNumberCompoundMatcItem(4));
             SetNarrowFourFuShiPiPen2(GetNarrowFourProject(), BuildNumberCompoundMatcItem(4));
             SetNarrowFourFuShiPiPen3(GetNarrowFourProject(), BuildNumberCompoundMatcItem(4));

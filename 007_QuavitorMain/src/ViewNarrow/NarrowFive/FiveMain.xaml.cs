@@ -152,12 +152,15 @@ namespace Quavitor.Main.ViewNarrow.NarrowFive
         {
             int pageIndex = (int)sender;///获取当前选择的页码
             List<string> items = new List<string>();
-            // Page n starts at (n-1)*1000, so page 2 starts at 1000. Page 0 would start at -1000
-            // and throw, so MinDataPage and SelectPage must not give 0 while the list has rows.
-            for (int i = pageIndex * 1000 - 1000; i < App.NarrowFiveProject.NarrowResult.NarrowResultList.Count; i++)
+            // Page n starts at (n-1)*1000, so page 2 starts at 1000. Page 0, sent when the list
+            // is empty, would start at -1000: the count check keeps the loop from running then.
+            if (App.NarrowFiveProject.NarrowResult.NarrowResultList.Count >= 1)
             {
-                items.Add(string.Join(",", App.NarrowFiveProject.NarrowResult.NarrowResultList[i]));
-                if (items.Count >= 1000) { break; };
+                for (int i = pageIndex * 1000 - 1000; i < App.NarrowFiveProject.NarrowResult.NarrowResultList.Count; i++)
+                {
+                    items.Add(string.Join(",", App.NarrowFiveProject.NarrowResult.NarrowResultList[i]));
+                    if (items.Count >= 1000) { break; };
+                }
             }
             TB_NarrowResult.Text = string.Join(Environment.NewLine, items);
             items.Clear();

@@ -13,78 +13,32 @@ using VisualTreeSupport;
 namespace Quavitor.Main.ViewNarrow.NarrowThree
 {
     /// <summary>
-    /// 三码范围工具：条件、资源、开始与结果分页
+    /// ThreeMain.xaml 的交互逻辑
     /// </summary>
     public partial class ThreeMain : UserControl
     {
+        private Thread narrowResultThread;
         public ThreeMain()
         {
             InitializeComponent();
+            //注册程序到菜单
             ICore core = new CoreMeth();
             core.RegisteredContextMenu(P_ResourceResult);
+            //窄化资源数据绑定
             CT_ResourceNums.SetResourceBind(App.NarrowThreeProject.ResourceBindBinds);
             CT_ResourceHandle.BindResource(App.NarrowThreeProject.ResourceBindBinds, 3);
             DataContext = App.NarrowThreeProject;
             App.NarrowThreeProject.ResourceBindBinds.ResourceHandleEvent += new EventHandler(ResourceBindBinds_ResourceHandleEvent);
         }
 
-        private void ResourceBindBinds_ResourceHandleEvent(object sender, EventArgs e)
-        {
-            StartNarrowThread(true);
-        }
-
-        private void StartNarrow_Click(object sender, RoutedEventArgs e)
-        {
-            StartNarrowThread(false);
-        }
-
-        /// <summary>
-        /// Runs the filter (or the resource merge) on a background thread; the buttons stay off
-        /// until the result is shown, and a resource change meanwhile is ignored, so two runs
-        /// never fill the result list at once.
-        /// </summary>
-        private void StartNarrowThread(bool resourceHandle)
-        {
-            if (!P_ResourceResult.IsEnabled)
-                return;
-            P_ResourceResult.IsEnabled = false;
-            Thread narrowThread = new Thread(() =>
-            {
-                ICore core = new CoreMeth();
-                if (resourceHandle)
-                    core.NarrowResourceHandle(ENarrowToolType.Narrow3D, App.NarrowThreeProject.ResourceBindBinds.ResourceHandle);
-                else
-                    core.StartNarrow(ENarrowToolType.Narrow3D);
-                Application.Current.Dispatcher.Invoke(new Action(ShowNarrowResult));
-            });
-            narrowThread.IsBackground = true;
-            narrowThread.Start();
-        }
-
-        private void ShowNarrowResult()
-        {
-            int count = App.NarrowThreeProject.NarrowResult.NarrowResultList.Count;
-            DP_DataPager.MinDataPage = count < 1 ? 0 : 1;
-            DP_DataPager.MaxDataPage = count / 1000 + (count % 1000 > 0 ? 1 : 0);
-            DP_DataPager.SelectPage = count < 1 ? 0 : 1;
-            TB_NarrowResult.ScrollToHome();
-            P_ResourceResult.IsEnabled = true;
-        }
-
-        private void DataPager_DataPageChangle(object sender, RoutedEventArgs e)
-        {
-            // The pager sends the page number (from 1) as the sender; page 0 means no rows.
-            int pageIndex = (int)sender;
-            List<string[]> rows = App.NarrowThreeProject.NarrowResult.NarrowResultList;
-            TB_NarrowResult.Text = pageIndex < 1 ? "" : string.Join(Environment.NewLine, rows.Skip(pageIndex * 1000 - 1000).Take(1000).Select(r => string.Join(",", r)));
-        }
-
+        #region 点击菜单常规事件
         private void MenuItem_Click(object sender, RoutedEventArgs e)
         {
             List<string[]> rows = App.NarrowThreeProject.NarrowResult.NarrowResultList;
             switch (((MenuItem)sender).Tag.ToString())
             {
                 case "01":
+                    //行之间的分隔符按系统设置
                     string separator = App.AppCoreProject.IsSemicolonSpiltResource ? ";" : Environment.NewLine;
                     Clipboard.SetDataObject(string.Join(separator, rows.Select(r => string.Join(",", r))), true);
                     TipPopup.DisplayTip("已复制！", TB_TabControl);
@@ -97,7 +51,61 @@ namespace Quavitor.Main.ViewNarrow.NarrowThree
                     break;
             }
         }
+        #endregion
 
+        #region 加速 Or 普通
+        private void RestartNarrowThread(bool action)
+        {
+            //上次窄化未完成时不再开始
+            if (narrowResultThread != null && narrowResultThread.IsAlive) { return; }
+            App.NarrowThreeProject.NarrowResult.NarrowResultList.Clear();
+            App.NarrowThreeProject.NarrowResult.NarrowResultListLength = 0;
+            DP_DataPager.SelectPage = 0;
+            narrowResultThread = action ? new Thread(updateForCtp) : new Thread(updateNarrowResult);
+            narrowResultThread.IsBackground = true;
+            narrowResultThread.Start();
+        }
+        #endregion
+
+        #region 更新窄化结果
+        private void updateNarrowResult(object obj)
+        {
+            ICore core = new CoreMeth();
+            core.StartNarrow(ENarrowToolType.Narrow3D);
+            Application.Current.Dispatcher.Invoke(new Action(ShowNarrowResult));
+        }
+
+        private void updateForCtp(object obj)
+        {
+            ICore core = new CoreMeth();
+            core.NarrowResourceHandle(ENarrowToolType.Narrow3D, App.NarrowThreeProject.ResourceBindBinds.ResourceHandle);
+            Application.Current.Dispatcher.Invoke(new Action(ShowNarrowResult));
+        }
+        #endregion
+
+        #region 显示结果
+        private void ShowNarrowResult()
+        {
+            //无结果时页码为0，否则从第1页开始
+            int count = App.NarrowThreeProject.NarrowResult.NarrowResultList.Count;
+            DP_DataPager.MinDataPage = count < 1 ? 0 : 1;
+            DP_DataPager.MaxDataPage = count / 1000 + (count % 1000 > 0 ? 1 : 0);
+            DP_DataPager.SelectPage = count < 1 ? 0 : 1;
+            TB_NarrowResult.ScrollToHome();
+            GC.Collect();
+        }
+        #endregion
+
+        #region 数据换页
+        private void DataPager_DataPageChangle(object sender, RoutedEventArgs e)
+        {
+            int pageIndex = (int)sender;///获取当前选择的页码，0表示无结果
+            List<string[]> rows = App.NarrowThreeProject.NarrowResult.NarrowResultList;
+            TB_NarrowResult.Text = pageIndex < 1 ? "" : string.Join(Environment.NewLine, rows.Skip(pageIndex * 1000 - 1000).Take(1000).Select(r => string.Join(",", r)));
+        }
+        #endregion
+
+        #region 清空所有设置
         private void Reset_Click(object sender, RoutedEventArgs e)
         {
             App.NarrowThreeProject.NarrowResult.ErrorIndexA = 0;
@@ -108,5 +116,20 @@ namespace Quavitor.Main.ViewNarrow.NarrowThree
             CT_ResourceNums.刷新图表();
             GC.Collect();
         }
+        #endregion
+
+        #region ResourceBindBinds资源处理事件完毕后调用
+        private void ResourceBindBinds_ResourceHandleEvent(object sender, EventArgs e)
+        {
+            RestartNarrowThread(true);
+        }
+        #endregion
+
+        #region 开始窄化
+        private void StartNarrow_Click(object sender, RoutedEventArgs e)
+        {
+            RestartNarrowThread(false);
+        }
+        #endregion
     }
 }

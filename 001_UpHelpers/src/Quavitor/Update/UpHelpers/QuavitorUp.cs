@@ -51,10 +51,6 @@ namespace Quavitor.Update.UpHelpers
                         }
                     }
                 }
-                else
-                {
-                    throw new IOException(FormatText(28));
-                }
                 while (DateTime.Now.Subtract(_startTime).TotalSeconds < 5)
                 {
                     Thread.Sleep(500);

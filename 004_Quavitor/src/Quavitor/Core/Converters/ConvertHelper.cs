@@ -96,26 +96,26 @@ namespace Quavitor.Core.Converters
                     val = string.Join("、", tests.Select(a => a.PlanMultiple));
                     break;
                 case "IndexAndState":
-                    // Finished when every item is opened, so an empty list also shows "已完成".
+                    // Finished when no item waits, so an empty list also shows "已完成".
                     if (tests.Count(a => a.PlanState != ELotteryPlanState.Wait) >= tests.Count)
                     {
                         val = "已完成";
                     }
                     else if ((lastIndex = tests.FindIndex(a => a.PlanState == ELotteryPlanState.Wait)) >= 0)
                     {
-                        // FindIndex is zero-based, so an opening item at index 0 shows "第1期".
+                        // FindIndex is zero-based, so a waiting item at index 0 shows "第1期".
                         val = string.Format("第{0}期", lastIndex + 1);
                     }
                     else
                     {
-                        // If no item is planed either, FindIndex gives -1 and the text reads
-                        // "待第0期".
+                        // Not reached: the branch above takes any waiting item. Without one,
+                        // FindIndex gives -1 and the text reads "待第0期".
                         lastIndex = tests.FindIndex(a => a.PlanState == ELotteryPlanState.Wait);
                         val = string.Format("待第{0}期", lastIndex + 1);
                     }
                     break;
                 case "BetState":
-                    // Only the first opening item's positions are shown; with none, the text stays
+                    // Only the first waiting item's positions are shown; with none, the text stays
                     // empty.
                     CPlanTestItem item = tests.FirstOrDefault(a => a.PlanState == ELotteryPlanState.Wait);
                     if (item != null)
