@@ -12,7 +12,6 @@ using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
 using Quavitor.Bases;
-using Quavitor.Bases.AppUserService;
 using Quavitor.Safes;
 using Quavitor.Safes.Quavitors;
 using LotteryLoading;
