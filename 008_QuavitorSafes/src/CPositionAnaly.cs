@@ -54,7 +54,7 @@ namespace Quavitor.Safes
         {
             // MemberwiseClone makes a shallow copy: the clone and the original point to the same
             // CLottNumber object, so changing its Issue, Nmuber or IsMerge through one shows in
-            // the other. The same holds for any CNumbersItem property if CNumbersItem is a class.
+            // the other. The same holds for its CNumbersItem properties.
             // Replacing a property on the clone leaves the original unchanged.
             return MemberwiseClone();
         }

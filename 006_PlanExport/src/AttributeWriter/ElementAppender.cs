@@ -48,11 +48,7 @@ namespace AttributeWriter
         /// </summary>
         internal static bool HoKIOxkKZ(object folder)
         {
-            if (Directory.Exists((string)folder))
-            {
-                Directory.Delete((string)folder, true);
-            }
-            return true;
+            return FolderCleanup.FolderCleaner.CleanFolder(folder);
         }
     }
 }

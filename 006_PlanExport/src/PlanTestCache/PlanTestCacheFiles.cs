@@ -28,7 +28,7 @@ namespace PlanTestCache
                     System.Threading.Monitor.Enter(fileLock = (object)Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
                     folderName = GetSubfolderName(testType);
                     // This path has no file id, unlike the one in WriteCacheFile, so the delete
-                    // target depends only on the game type.
+                    // target depends only on the test type.
                     filePath = string.Format(StringTable.StringTable.fGBgUym88(122), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName);
                     AttributeWriter.ElementAppender.HoKIOxkKZ(filePath);
                 }
@@ -63,7 +63,7 @@ namespace PlanTestCache
                     System.Threading.Monitor.Enter(fileLock = (object)Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
                     folderName = GetSubfolderName(testType);
                     filePath = string.Format(StringTable.StringTable.fGBgUym88(138), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName, fileId);
-                    // WriteAllLines does not create folders, so the game's subfolder is made on
+                    // WriteAllLines does not create folders, so the test type's subfolder is made on
                     // its first write.
                     if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(filePath)))
                     {
@@ -101,8 +101,8 @@ namespace PlanTestCache
                     return StringTable.StringTable.fGBgUym88(170);
                 case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_SiMin:
                     return StringTable.StringTable.fGBgUym88(212);
-                // Unknown game types get an empty folder name, so their path is built without a
-                // game subfolder.
+                // Other test types get an empty folder name, so their path is built without a
+                // subfolder.
                 default:
                     return string.Empty;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Threading;
 using System.Windows;
 using System.Windows.Threading;
@@ -30,6 +31,18 @@ namespace PlanTestSending
             remove { SendQQSucessEventHandle -= value; }
         }
         object bitImg;
+
+        /// <summary>
+        /// 发送结束，已发送的聊天窗口名（每行一个）为 sender
+        /// </summary>
+        internal event EventHandler SelectedQuName;
+
+        void RaiseSelectedQuName()
+        {
+            if (SelectedQuName == null) return;
+            string sent = string.Join(Environment.NewLine, App.PlanTestProject.PlanTestQQSendsList.Where(a => a.IsSend && a.QQWindowState == true).Select(a => a.QQWindowName));
+            Application.Current.Dispatcher.Invoke(new Action(() => SelectedQuName(sent, new EventArgs())));
+        }
 
         /// <summary>
         /// 在子线程中发送文本到QQ中
@@ -77,6 +90,7 @@ namespace PlanTestSending
                 var _time = Application.Current.Dispatcher;
                 _time.Invoke(new Action(() => SendQQSucessEventHandle(error, new EventArgs())));
             }
+            RaiseSelectedQuName();
         }
 
         void SendImgThread(object txt)
@@ -89,6 +103,7 @@ namespace PlanTestSending
                 var _time = Application.Current.Dispatcher;
                 _time.Invoke(new Action(() => SendQQSucessEventHandle(error, new EventArgs())));
             }
+            RaiseSelectedQuName();
         }
     }
 }

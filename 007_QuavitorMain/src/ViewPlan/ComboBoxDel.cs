@@ -1,7 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
-using System.Windows.Media;
 
 namespace Quavitor.Main.ViewPlan
 {
@@ -20,14 +19,10 @@ namespace Quavitor.Main.ViewPlan
 
         private void ItemButton_Click(object sender, RoutedEventArgs e)
         {
-            DependencyObject element = e.OriginalSource as DependencyObject;
-            while (element != null && !(element is ComboBoxItem))
+            ComboBoxItem item = new Quavitor.CpApi.CpApi().FindVisualParent<ComboBoxItem>(e.OriginalSource as UIElement);
+            if (item != null && DeleteItem != null)
             {
-                element = VisualTreeHelper.GetParent(element);
-            }
-            if (element != null && DeleteItem != null)
-            {
-                DeleteItem(element, e);
+                DeleteItem(item, e);
             }
         }
     }

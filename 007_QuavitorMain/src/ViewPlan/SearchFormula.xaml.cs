@@ -103,7 +103,7 @@ namespace Quavitor.Main.ViewPlan
             BT_StartSearch.IsEnabled = false;
             BT_StopSearch.IsEnabled = true;
 
-            //停止旧搜索
+            //等待旧搜索结束
             if (searchThread != null)
             {
                 // The start button stays disabled until the previous search has completed, so this

@@ -58,7 +58,7 @@ namespace Quavitor.Main.ViewPlanTest
                 PlanTestSender planSender = new PlanTestSender();
                 // The handler shows a tip when the sender reports no group names, or lists the
                 // groups that were sent to.
-                planSender.Completed += new EventHandler(SelectQuNameBox_SelectedQuName);
+                planSender.SelectedQuName += new EventHandler(SelectQuNameBox_SelectedQuName);
                 bool? imgFormat = RD_ImgFormat.IsChecked;
                 // A null IsChecked counts as text format.
                 planSender.Send(sendt, imgFormat.HasValue ? imgFormat.Value : false);

@@ -101,9 +101,9 @@ namespace Quavitor.Main.ViewPlanTest {
                 TB_ResourceData.TextChanged += TB_ResourceData_TextChanged;
             }
 
-            // The DataGrid's template is searched for a part named "P_ResourcePanel". If no
-            // ScrollViewer is found, scrollViewer stays null and every scroll-to-end is skipped.
-            object templatePart = DG_BettingTestResult.Template.FindName("P_ResourcePanel", DG_BettingTestResult);
+            // The DataGrid's template is searched for its ScrollViewer part. If none is found,
+            // scrollViewer stays null and every scroll-to-end is skipped.
+            object templatePart = DG_BettingTestResult.Template.FindName("DG_ScrollViewer", DG_BettingTestResult);
             if (templatePart != null && templatePart is ScrollViewer) {
                 scrollViewer = (ScrollViewer)templatePart;
             }

@@ -166,8 +166,8 @@ namespace Quavitor.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void RefreshQQWindow(List<CSendsList> qqSendsList)
         {
-            // Each call makes a new sender, so whatever it loads from the list is not kept once
-            // the call returns.
+            // The sender adds the open chat windows missing from the list and refreshes the
+            // open state of every item.
             var qqSend = new ChatWindowSender();
 
             qqSend.LoadSendItems(qqSendsList);
@@ -176,8 +176,7 @@ namespace Quavitor.Core
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public void QQWindowStateTest(List<CSendsList> qqSendsList)
         {
-            // This member calls SaveSendItems on a new sender, not a state test. The list goes
-            // over as given.
+            // SaveSendItems refreshes the open state of every item in the list.
             var qqSend = new ChatWindowSender();
 
             qqSend.SaveSendItems(qqSendsList);

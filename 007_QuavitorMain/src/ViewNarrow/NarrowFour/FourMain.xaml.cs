@@ -70,9 +70,9 @@ namespace Quavitor.Main.ViewNarrow.NarrowFour
                         }
                         // The separator for copied text follows the app-wide setting. Each row's
                         // parts are joined with no delimiter between them.
-                        string separator = App.AppCoreProject.IsSemicolonSpiltResource ? ";" : Environment.NewLine;
+                        string separator = App.AppCoreProject.IsSemicolonSpiltResource ? "SEPARATOR_TEXT" : Environment.NewLine;
                         Clipboard.SetDataObject(string.Join(separator, lstr), true);
-                        Diagnostics.TipPopup.DisplayTip("已复制！", this.TB_TabControl);
+                        Diagnostics.TipPopup.DisplayTip("COPY_DONE_TEXT", this.TB_TabControl);
                         break;
                     case "SaveSelect":
                         // ToArray().ToList() passes a snapshot, so the handle panel does not hold
