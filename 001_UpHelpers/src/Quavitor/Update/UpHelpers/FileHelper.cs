@@ -44,6 +44,10 @@ namespace Quavitor.Update.UpHelpers
                 }
                 catch (Exception)
                 {
+                    if (i == 2)
+                    {
+                        throw;
+                    }
                 }
             }
             return filelistData;
