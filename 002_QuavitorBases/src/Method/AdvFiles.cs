@@ -5,11 +5,14 @@ using System.IO;
 using System.Windows.Media.Imaging;
 using System.Windows.Interop;
 using System.Windows;
+using System.Runtime.InteropServices;
 
 namespace Quavitor.Bases.Method
 {
     internal class AdvFiles
     {
+        [DllImport("gdi32.dll")]
+        private static extern bool DeleteObject(IntPtr hObject);
         internal KeyValuePair<ImageSource, string> GetImg(string filePath, string imgName)
         {
             try
@@ -38,14 +41,23 @@ namespace Quavitor.Bases.Method
             MemoryStream ms = new MemoryStream(bt);
             try
             {
-                System.Drawing.Bitmap bmtmp =(System.Drawing.Bitmap)System.Drawing.Image.FromStream(ms);
-                // GetHbitmap creates a GDI bitmap handle that is not released here, and the Bitmap
-                // itself is not disposed.
-                IntPtr intPtr = bmtmp.GetHbitmap();
-                ImageSource imgSource =
-                    (ImageSource) Imaging.CreateBitmapSourceFromHBitmap(intPtr, IntPtr.Zero, Int32Rect.Empty,
-                        BitmapSizeOptions.FromEmptyOptions());
-                return imgSource;
+                using (System.Drawing.Bitmap bmtmp =(System.Drawing.Bitmap)System.Drawing.Image.FromStream(ms))
+                {
+                    // GetHbitmap creates a GDI bitmap handle, released once the WPF copy is made;
+                    // the Bitmap itself is disposed as well.
+                    IntPtr intPtr = bmtmp.GetHbitmap();
+                    try
+                    {
+                        ImageSource imgSource =
+                            (ImageSource) Imaging.CreateBitmapSourceFromHBitmap(intPtr, IntPtr.Zero, Int32Rect.Empty,
+                                BitmapSizeOptions.FromEmptyOptions());
+                        return imgSource;
+                    }
+                    finally
+                    {
+                        DeleteObject(intPtr);
+                    }
+                }
             } 
             finally
             {
