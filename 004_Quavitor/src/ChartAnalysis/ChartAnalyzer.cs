@@ -38,9 +38,9 @@ namespace ChartAnalysis
                 // Reversing puts the newest kept draw at index 0, so a draw's index is how many
                 // draws back it lies.
                 source.Reverse();
-                // One slot per number 1 to 11. A number that never appears keeps 0, the same value
-                // as one found in the newest draw.
-                var Pintegers = Enumerable.Range(0, 11).Select(a => 0).ToList();
+                // One slot per number 1 to 11. A number that never appears keeps the number of
+                // analysed draws, as it is missing for the whole range.
+                var Pintegers = Enumerable.Range(0, 11).Select(a => source.Count).ToList();
                 for (var i = 0; i < Pintegers.Count; i++)
                 {
                     for (var ind = 0; ind < source.Count; ind++)
@@ -54,7 +54,7 @@ namespace ChartAnalysis
                 }
                 // The oldest draw reached by any number's search marks the start of the issue
                 // range. An empty source throws here and returns the error text.
-                var first = source[Pintegers.Max()].LottIssue;
+                var first = source[Math.Min(Pintegers.Max(), source.Count - 1)].LottIssue;
                 var last = source[0].LottIssue;
                 var chartResult = new List<SChartResultData>();
                 for (var ind = 0; ind < Pintegers.Count; ind++)
