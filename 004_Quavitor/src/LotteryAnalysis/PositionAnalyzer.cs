@@ -306,7 +306,7 @@ namespace LotteryAnalysis
                     ( ( int[] ) misses )[ index ]++;
                 }
             }
-            return NumberChartBuilder.FillResultItem( misses, names, -1, out item );
+            return NumberChartBuilder.FillResultItem( misses, names, hit, out item );
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
