@@ -28,11 +28,12 @@ namespace LotteryAnalysis4
             positions = PublicExtendedFun.ToAnalyPosition((Enum)chart.Name);
             // The window skips the newest DelayDataCount draws and takes the SumDataCount draws
             // before them. For example, 1000 draws with Sum 100 and Delay 10 give startIndex 890,
-            // covering draws 890 to 989. If Sum plus Delay exceeds the draw count, GetRange throws
-            // ArgumentOutOfRangeException.
+            // covering draws 890 to 989. If Sum plus Delay exceeds the draw count, the refresh
+            // is skipped.
             startIndex = App.AppCoreProject.LotteryData.Count
                 - App.AllSeeProject.SumDataCount
                 - App.AllSeeProject.DelayDataCount;
+            if (startIndex < 0) return;
             recentData = App.AppCoreProject.LotteryData.GetRange(startIndex, App.AllSeeProject.SumDataCount);
             // Every analyzer below receives this position-projected list, not the raw draws.
             positionData = LottoAnalysis2.LottoAnalysisExtensions.ProjectNumbersByPosition(recentData, positions);
