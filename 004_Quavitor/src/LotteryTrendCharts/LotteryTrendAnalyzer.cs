@@ -23,8 +23,13 @@ namespace LotteryTrendCharts
 			// The window ends DelayDataCount draws before the newest draw. For example, with 100
 			// draws, SumDataCount 30 and DelayDataCount 5, start is 65 and draws 65–94 are used.
 			// If the two counts add up to more than the stored draws, start goes negative and
-			// GetRange throws.
+			// only an error is returned.
 			int start = LotteryTrendAnalyzer.GetLotteryDataCount(((AppCore)LotteryTrendAnalyzer.GetAppCore()).LotteryData) - (LotteryTrendAnalyzer.GetSumDataCount(LotteryTrendAnalyzer.GetIndexTrendProject()) + LotteryTrendAnalyzer.GetDelayDataCount(LotteryTrendAnalyzer.GetIndexTrendProject()));
+			if (start < 0)
+			{
+				result.Error = "开奖数据不足，请减少统计期数或延后期数。";
+				return result;
+			}
 			List<CLottDataItem> list2 = ((AppCore)LotteryTrendAnalyzer.GetAppCore()).LotteryData.GetRange(start, LotteryTrendAnalyzer.GetSumDataCount(LotteryTrendAnalyzer.GetIndexTrendProject()));
 			List<CLottDataItem> analysisData = LottoAnalysis2.LottoAnalysisExtensions.ProjectPositionsAndTrimIssue(list2, list, 7);
 			// First and Last throw if the projected list is empty, so SumDataCount must be at
