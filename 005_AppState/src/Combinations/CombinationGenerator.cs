@@ -17,9 +17,9 @@ namespace Combinations
             List<string> items = positions;
             items.RemoveAll(a => string.IsNullOrEmpty(a));
             List<string> combinations = new List<string>();
-            // More than five positions gives an empty list, because the nesting only goes five
+            // No positions, or more than five, give an empty list; the nesting only goes five
             // levels deep.
-            if (positions.Count <= 5)
+            if (positions.Count > 0 && positions.Count <= 5)
             {
                 int COUNT = positions.Count;
                 // Each position string is walked character by character, so {"ab","12"} gives
