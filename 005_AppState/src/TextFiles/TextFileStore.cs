@@ -44,7 +44,7 @@ namespace TextFiles
             try
             {
                 // File.WriteAllLines does not create folders, so the parent folder is made first.
-                if (!Directory.Exists(Path.GetDirectoryName((string)filePath)))
+                if (!string.IsNullOrEmpty(Path.GetDirectoryName((string)filePath)) && !Directory.Exists(Path.GetDirectoryName((string)filePath)))
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName((string)filePath));
                 }
