@@ -37,8 +37,13 @@ namespace AnalysisCharts
             // The window ends DelayDataCount draws before the newest. Example: 100 draws,
             // SumDataCount 30, DelayDataCount 5 gives start 65, so draws 65 to 94 are taken and
             // the last 5 are skipped. If SumDataCount plus DelayDataCount exceeds the total, the
-            // start is negative and GetRange throws ArgumentOutOfRangeException.
+            // start is negative and only an error is returned.
             var count = App.AppCoreProject.LotteryData.Count - (App.IndexSumProject.SumDataCount + App.IndexSumProject.DelayDataCount);
+            if (count < 0)
+            {
+                m.Error = "开奖数据不足，请减少统计期数或延后期数。";
+                return m;
+            }
             var cur = App.AppCoreProject.LotteryData.GetRange(count, App.IndexSumProject.SumDataCount);
             var lotteryData = LottoAnalysisExtensions.ProjectPositionsAndTrimIssue(cur, pos, 7);
             // First and Last throw InvalidOperationException if the projected list is empty, so
