@@ -4,7 +4,6 @@ namespace StringTable
 {
     internal static class StringTable
     {
-        internal static string fGBgUym88(int key) { return "s" + key; }
         internal static string GetString(int key) { return "s" + key; }
     }
 }

@@ -21,10 +21,10 @@ namespace AppCoreXml
         {
             // The same element keys (22, 52, 70) are read back in SyncAppCoreFromXml, so changing
             // one side alone leaves that setting unread.
-            XElement root = new XElement(StringTable.StringTable.fGBgUym88(0));
-            root.Add(new XElement(StringTable.StringTable.fGBgUym88(22), Quavitor.Safes.App.AppCoreProject.AutoUpLottery));
-            root.Add(new XElement(StringTable.StringTable.fGBgUym88(52), Quavitor.Safes.App.AppCoreProject.IsSound));
-            root.Add(new XElement(StringTable.StringTable.fGBgUym88(70), Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource));
+            XElement root = new XElement(StringTable.StringTable.GetString(0));
+            root.Add(new XElement(StringTable.StringTable.GetString(22), Quavitor.Safes.App.AppCoreProject.AutoUpLottery));
+            root.Add(new XElement(StringTable.StringTable.GetString(52), Quavitor.Safes.App.AppCoreProject.IsSound));
+            root.Add(new XElement(StringTable.StringTable.GetString(70), Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource));
             AttributeWriter.ElementAppender.EtI8YXAo7(root, Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
             // True whenever the write call returns; an exception from it reaches the caller rather
             // than becoming false.
@@ -44,7 +44,7 @@ namespace AppCoreXml
                 return false;
             }
 
-            bool? value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(22)));
+            bool? value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(22)));
             // When no value is parsed, the current setting is kept, so each setting falls back on
             // its own.
             if (value.HasValue)
@@ -52,13 +52,13 @@ namespace AppCoreXml
                 Quavitor.Safes.App.AppCoreProject.AutoUpLottery = value.Value;
             }
 
-            value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(52)));
+            value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(52)));
             if (value.HasValue)
             {
                 Quavitor.Safes.App.AppCoreProject.IsSound = value.Value;
             }
 
-            value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(70)));
+            value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(70)));
             if (value.HasValue)
             {
                 Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource = value.Value;

@@ -35,49 +35,49 @@ namespace PlanBetSetup
 
             // For every flag and number, a null parse result keeps the value already in the plan,
             // so a partial file updates only the entries it contains.
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1430)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1430)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendText = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1450)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1450)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendImg = (bool)boolValue;
             }
 
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1468)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1468)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsTitleLottery  = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1500)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1500)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsLastLottery = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1530)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1530)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsWinIndex = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(3264)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(3264)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsWinIssue = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1554)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1554)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsWinLottery = (bool)boolValue;
             }
 
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.fGBgUym88(1582)));
+            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1582)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsAllWinLottery = (bool)boolValue;
             }
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.fGBgUym88(3288)));
+            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(3288)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.PlanConut = (int)intValue;
@@ -85,28 +85,28 @@ namespace PlanBetSetup
 
             // Unlike the flags and numbers, these texts are assigned without a null check, so
             // whatever the parser returns, null included, replaces the current text.
-            App.PlanProject.QQSendPlanBetSetUp.PlanStartStr = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1734)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanStartStr = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1734)));
 
-            App.PlanProject.QQSendPlanBetSetUp.PlanRight = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1762)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanRight = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1762)));
 
-            App.PlanProject.QQSendPlanBetSetUp.PlanError = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1784)));
-            App.PlanProject.QQSendPlanBetSetUp.PlanWait = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1806)));
-            App.PlanProject.QQSendPlanBetSetUp.PlanSepar = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1826)));
-            App.PlanProject.QQSendPlanBetSetUp.TitleText = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1848)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanError = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1784)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanWait = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1806)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanSepar = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1826)));
+            App.PlanProject.QQSendPlanBetSetUp.TitleText = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1848)));
 
-            App.PlanProject.QQSendPlanBetSetUp.LastText = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.fGBgUym88(1870)));
+            App.PlanProject.QQSendPlanBetSetUp.LastText = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1870)));
 
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.fGBgUym88(1890)));
+            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(1890)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.ImgFontSize = (int)intValue;
             }
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.fGBgUym88(1916)));
+            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(1916)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.ImgWidth = (int)intValue;
             }
-            element = root.Element(StringTable.StringTable.fGBgUym88(1936));
+            element = root.Element(StringTable.StringTable.GetString(1936));
             // An absent or empty entry keeps the existing brush.
             if (element != null && !string.IsNullOrEmpty(element.Value))
             {
@@ -121,7 +121,7 @@ namespace PlanBetSetup
                 }
 
             }
-            element = root.Element(StringTable.StringTable.fGBgUym88(1966));
+            element = root.Element(StringTable.StringTable.GetString(1966));
             if (element != null && !string.IsNullOrEmpty(element.Value))
             {
                 foreground = System.Windows.Media.ColorConverter.ConvertFromString(element.Value);
@@ -131,13 +131,13 @@ namespace PlanBetSetup
                 }
             }
 
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.fGBgUym88(3310)));
+            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(3310)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendSpan = (int)intValue;
             }
 
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.fGBgUym88(3330)));
+            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(3330)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendSleep = (int)intValue;

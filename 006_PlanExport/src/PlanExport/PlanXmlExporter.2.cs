@@ -37,7 +37,7 @@ namespace PlanExport {
             // The root carries the selected plan's index as an attribute, and one child per plan
             // follows in tab order. With no tabs, only the attribute is written and the loop over
             // plans writes no per-plan files.
-            XElement listElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3230)), new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2620)), 
+            XElement listElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3230)), new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2620)), 
             GetNowPlanItemIndex(GetPlanProject())));
             System.Collections.Generic.List<Quavitor.Safes.PlanItem>.Enumerator listEnumerator = planItems.GetEnumerator();
             try 
@@ -68,14 +68,14 @@ namespace PlanExport {
                     // XAttribute turns the two enum values into their member names via ToString,
                     // and turns the two bools into lowercase "true"/"false".
                     XElement planElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3258)), new object[] {
-                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2648)), GetTitleName(planItem)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2648)), GetTitleName(planItem)), 
                                 new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(508)), GetChoiceItemName(planItem)), 
                                 new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(528)), GetChoiceItemGroupName(planItem)), 
-                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2670)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2670)), 
                             IsSureItem(planItem)), 
-                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2686)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2686)), 
                             IsQqSend(planItem)), 
-                                new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2706)), 
+                                new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2706)), 
                             GetFormulaIndex(planItem))});
                     System.Collections.Generic.IEnumerator<Quavitor.Safes.ClassTypes.CFormulaItem> formulaEnumerator = planItem.FormulaItems.GetEnumerator();
                     try 
@@ -85,17 +85,17 @@ namespace PlanExport {
                             Quavitor.Safes.ClassTypes.CFormulaItem formulaItem = formulaEnumerator.Current;
                             XElement formulaElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(1300)), 
                                 new object[] {
-                            new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2734)), GetGuid(formulaItem)), 
-                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2746)), GetFormulaName(formulaItem)), 
-                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2772)), 
+                            new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2734)), GetGuid(formulaItem)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2746)), GetFormulaName(formulaItem)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2772)), 
                                 GetFormulaCode(formulaItem)), 
-                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2798)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2798)), 
                                 GetStartIssue(formulaItem)), 
-                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2822)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2822)), 
                                 GetAnalyIssueCount(formulaItem)), 
-                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2856)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2856)), 
                                 GetCodeCount(formulaItem)), 
-                                    new XAttribute((XName)ToXName(StringTable.StringTable.fGBgUym88(2878)), 
+                                    new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2878)), 
                                 GetPlanCycle(formulaItem))});
                             AddChild(planElement, formulaElement);
                         }

@@ -33,7 +33,7 @@ namespace PlanItemImport
             List<PlanItem> result = new List<PlanItem>();
             int storedCount = 0;
             // A missing or unparsable count attribute leaves the stored count at 0.
-            int? number = ValueParser.NZCtA5mco(GetAttribute(root, ToXName(StringTable.StringTable.fGBgUym88(2620))));
+            int? number = ValueParser.NZCtA5mco(GetAttribute(root, ToXName(StringTable.StringTable.GetString(2620))));
             if (number.HasValue)
             {
                 storedCount = number.Value;
@@ -47,7 +47,7 @@ namespace PlanItemImport
                     XElement reference = references.Current;
                     // Each child of the list root holds, as its text, the file name of one plan
                     // inside the plan item folder.
-                    string itemFilePath = (string)FormatPath(StringTable.StringTable.fGBgUym88(484), GetPlanItemFolderPath(GetProjectPath()), GetElementValue(reference));
+                    string itemFilePath = (string)FormatPath(StringTable.StringTable.GetString(484), GetPlanItemFolderPath(GetProjectPath()), GetElementValue(reference));
                     XElement itemElement = (XElement)LoadXmlDocument(itemFilePath);
                     // A listed plan whose file cannot be loaded is skipped, so the result may hold
                     // fewer items than the list has entries.
@@ -59,12 +59,12 @@ namespace PlanItemImport
                     // Every attribute is optional. An absent or unreadable one leaves the PlanItem
                     // default in place rather than failing the plan.
                     PlanItem item = new PlanItem();
-                    string text = (string)ConvertToText(GetAttribute(itemElement, ToXName(StringTable.StringTable.fGBgUym88(2648))));
+                    string text = (string)ConvertToText(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2648))));
                     if (text != null)
                     {
                         SetTitleName(item, text);
                     }
-                    text = (string)ConvertToText(GetAttribute(itemElement, ToXName(StringTable.StringTable.fGBgUym88(508))));
+                    text = (string)ConvertToText(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(508))));
                     EChoiceItemList choiceItem;
                     // Enum.TryParse also accepts numeric text, including numbers no member
                     // defines. Unmatched text leaves the item's default choice unchanged.
@@ -72,23 +72,23 @@ namespace PlanItemImport
                     {
                         SetChoiceItemName(item, choiceItem);
                     }
-                    text = (string)ConvertToText(GetAttribute(itemElement, ToXName(StringTable.StringTable.fGBgUym88(528))));
+                    text = (string)ConvertToText(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(528))));
                     EChoiceItemList_Group choiceGroup;
                     if (text != null && System.Enum.TryParse<EChoiceItemList_Group>(text, out choiceGroup))
                     {
                         SetChoiceItemGroupName(item, choiceGroup);
                     }
-                    bool? flag = ValueParser.wZm1YoBSG(GetAttribute(itemElement, ToXName(StringTable.StringTable.fGBgUym88(2670))));
+                    bool? flag = ValueParser.wZm1YoBSG(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2670))));
                     if (flag.HasValue)
                     {
                         SetIsSure(item, flag.Value);
                     }
-                    flag = ValueParser.wZm1YoBSG(GetAttribute(itemElement, ToXName(StringTable.StringTable.fGBgUym88(2686))));
+                    flag = ValueParser.wZm1YoBSG(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2686))));
                     if (flag.HasValue)
                     {
                         SetIsQQSend(item, flag.Value);
                     }
-                    number = ValueParser.NZCtA5mco(GetAttribute(itemElement, ToXName(StringTable.StringTable.fGBgUym88(2706))));
+                    number = ValueParser.NZCtA5mco(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2706))));
                     if (number.HasValue)
                     {
                         SetFormulaIndex(item, number.Value);
@@ -104,37 +104,37 @@ namespace PlanItemImport
                             XElement formulaElement = (XElement)nodes.Current;
                             CFormulaItem formula = new CFormulaItem();
 
-                            text = (string)ConvertToText(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2734))));
+                            text = (string)ConvertToText(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2734))));
                             if (text != null)
                             {
                                 SetFormulaGuid(formula, text);
                             }
-                            text = (string)ConvertToText(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2746))));
+                            text = (string)ConvertToText(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2746))));
                             if (text != null)
                             {
                                 SetFormulaName(formula, text);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2772))));
+                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2772))));
                             if (number.HasValue)
                             {
                                 SetFormulaCode(formula, number.Value);
                             }
-                            text = (string)ConvertToText(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2798))));
+                            text = (string)ConvertToText(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2798))));
                             if (text != null)
                             {
                                 SetStartIssue(formula, text);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2822))));
+                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2822))));
                             if (number.HasValue)
                             {
                                 SetAnalyIssueCount(formula, number.Value);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2856))));
+                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2856))));
                             if (number.HasValue)
                             {
                                 SetCodeCount(formula, number.Value);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.fGBgUym88(2878))));
+                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2878))));
                             if (number.HasValue)
                             {
                                 SetPlanCycle(formula, number.Value);

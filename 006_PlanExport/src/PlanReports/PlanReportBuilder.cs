@@ -19,39 +19,39 @@ namespace PlanReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Boolean BuildPlanReport()
         {
-            XElement xe = new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(3352)));
+            XElement xe = new XElement((XName)ToXName(StringTable.StringTable.GetString(3352)));
             // The settings object is read once, so every child comes from the same instance. A
             // project that is not a MenuPlan throws InvalidCastException here, before any element
             // is written.
             object setUp = GetSendPlanBetSetUp(GetPlanProject());
             // LINQ to XML writes Boolean content as "true" or "false" whatever the current culture
             // is.
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1430)), GetSendText(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1450)), GetSendImg(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1468)), GetIsTitleLottery(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1500)), GetIsLastLottery(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1530)), GetIsWinIndex(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(3264)), GetIsWinIssue(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1554)), GetIsWinLottery(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1582)), GetIsAllWinLottery(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1430)), GetSendText(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1450)), GetSendImg(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1468)), GetIsTitleLottery(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1500)), GetIsLastLottery(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1530)), GetIsWinIndex(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(3264)), GetIsWinIssue(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1554)), GetIsWinLottery(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1582)), GetIsAllWinLottery(setUp)));
             // Int32 content is written with invariant formatting, so 1500 is saved as "1500" and
             // never with a group separator. The value comes from the PlanConut property.
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(3288)), GetPlanCount(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(3288)), GetPlanCount(setUp)));
             // A null string leaves an empty element such as <Name />. Read back, it gives an empty
             // string, not null.
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1734)), GetPlanStartStr(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1762)), GetPlanRight(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1784)), GetPlanError(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1806)), GetPlanWait(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1826)), GetPlanSepar(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1848)), GetTitleText(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1870)), GetLastText(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1890)), GetImgFontSize(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1916)), GetImgWidth(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1936)), GetImgBackground(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(1966)), GetImgForeground(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(3310)), GetSendSpan(setUp)));
-            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.fGBgUym88(3330)), GetSendSleep(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1734)), GetPlanStartStr(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1762)), GetPlanRight(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1784)), GetPlanError(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1806)), GetPlanWait(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1826)), GetPlanSepar(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1848)), GetTitleText(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1870)), GetLastText(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1890)), GetImgFontSize(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1916)), GetImgWidth(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1936)), GetImgBackground(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(1966)), GetImgForeground(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(3310)), GetSendSpan(setUp)));
+            AddChild(xe, new XElement((XName)ToXName(StringTable.StringTable.GetString(3330)), GetSendSleep(setUp)));
             // The result of SaveDocument is not checked, so this method returns true whatever that
             // call reports.
             SaveDocument(xe, GetSetPlanBetFilePath(GetQuavitorPathProject()));

@@ -29,7 +29,7 @@ namespace PlanTestCache
                     folderName = GetSubfolderName(testType);
                     // This path has no file id, unlike the one in WriteCacheFile, so the delete
                     // target depends only on the test type.
-                    filePath = string.Format(StringTable.StringTable.fGBgUym88(122), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName);
+                    filePath = string.Format(StringTable.StringTable.GetString(122), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName);
                     AttributeWriter.ElementAppender.HoKIOxkKZ(filePath);
                 }
                 finally
@@ -62,7 +62,7 @@ namespace PlanTestCache
                 {
                     System.Threading.Monitor.Enter(fileLock = (object)Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
                     folderName = GetSubfolderName(testType);
-                    filePath = string.Format(StringTable.StringTable.fGBgUym88(138), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName, fileId);
+                    filePath = string.Format(StringTable.StringTable.GetString(138), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName, fileId);
                     // WriteAllLines does not create folders, so the test type's subfolder is made on
                     // its first write.
                     if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(filePath)))
@@ -94,13 +94,13 @@ namespace PlanTestCache
             switch (testType)
             {
                 case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_ErMin:
-                    return StringTable.StringTable.fGBgUym88(238);
+                    return StringTable.StringTable.GetString(238);
                 case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_SanMin:
-                    return StringTable.StringTable.fGBgUym88(190);
+                    return StringTable.StringTable.GetString(190);
                 case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_WuMin:
-                    return StringTable.StringTable.fGBgUym88(170);
+                    return StringTable.StringTable.GetString(170);
                 case Quavitor.Safes.EnumTypes.EChoicePlanTestItem.ZhiXian_SiMin:
-                    return StringTable.StringTable.fGBgUym88(212);
+                    return StringTable.StringTable.GetString(212);
                 // Other test types get an empty folder name, so their path is built without a
                 // subfolder.
                 default:
