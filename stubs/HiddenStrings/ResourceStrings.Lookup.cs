@@ -4,7 +4,6 @@ namespace ResourceStrings
 {
     internal static class Lookup
     {
-        internal static string cC4ccGwID(int key) { return "s" + key; }
         internal static string GetString(int key) { return "s" + key; }
     }
 }

@@ -21,7 +21,7 @@ namespace LotteryVersionChecker
                 {
                     return null;
                 }
-                var eu = GetFileUpdate(xe.Element(ResourceStrings.Lookup.cC4ccGwID(364)));
+                var eu = GetFileUpdate(xe.Element(ResourceStrings.Lookup.GetString(364)));
                 string er = null;
                 if (string.IsNullOrEmpty(eu))
                 {
@@ -50,8 +50,8 @@ namespace LotteryVersionChecker
             {
                 return null;
             }
-            var xo = xe.Attribute(ResourceStrings.Lookup.cC4ccGwID(380));
-            var ea = xe.Attribute(ResourceStrings.Lookup.cC4ccGwID(218));
+            var xo = xe.Attribute(ResourceStrings.Lookup.GetString(380));
+            var ea = xe.Attribute(ResourceStrings.Lookup.GetString(218));
             if (xo == null || ea == null)
             {
                 return null;
@@ -73,14 +73,14 @@ namespace LotteryVersionChecker
             {
                 return null;
             }
-            var xo = xe.Attribute(ResourceStrings.Lookup.cC4ccGwID(380));
-            var ea = xe.Attribute(ResourceStrings.Lookup.cC4ccGwID(218));
+            var xo = xe.Attribute(ResourceStrings.Lookup.GetString(380));
+            var ea = xe.Attribute(ResourceStrings.Lookup.GetString(218));
             if (xo == null || ea == null)
             {
                 return null;
             }
 
-            var vfile = AppDomain.CurrentDomain.BaseDirectory + ResourceStrings.Lookup.cC4ccGwID(398);
+            var vfile = AppDomain.CurrentDomain.BaseDirectory + ResourceStrings.Lookup.GetString(398);
             if (!File.Exists(vfile))
             {
                 return ea.Value;

@@ -51,7 +51,7 @@ namespace Quavitor.Secu
                 window.Title = _lotteryName;
             }
             // The advert is shown only when both an image and a link exist.
-            if ((advImage = (imageBase = new Base()).GetImg(App.QuavitorPathProject._AdvFilePath, ResourceStrings.Lookup.cC4ccGwID(236))).Key != null
+            if ((advImage = (imageBase = new Base()).GetImg(App.QuavitorPathProject._AdvFilePath, ResourceStrings.Lookup.GetString(236))).Key != null
                 && !string.IsNullOrEmpty(advImage.Value))
             {
                 try
@@ -83,7 +83,7 @@ namespace Quavitor.Secu
         {
             Thread loadThread;
             BT_LoadWait.Visibility = Visibility.Visible;
-            LotteryLoader loader = new LotteryLoader(!_LoadValue.Contains(ResourceStrings.Lookup.cC4ccGwID(252)), _lotteryName);
+            LotteryLoader loader = new LotteryLoader(!_LoadValue.Contains(ResourceStrings.Lookup.GetString(252)), _lotteryName);
             loader.ujhnrgYub(new LotteryLoader.MessageHandler(OnLoadMessage));
             loader.wPfyWgwHg(new EventHandler(OnLoadCompleted));
             (loadThread = new Thread(new ParameterizedThreadStart(loader.Start))).IsBackground = true;
