@@ -4,7 +4,6 @@ namespace ResourceStrings
 {
     internal static class Strings
     {
-        internal static string r9DSeGXAwG(int key) { return "s" + key; }
 
         internal static string Get(int key) { return "s" + key; }
     }

@@ -84,10 +84,10 @@ namespace AutoUpdateTimers
         {
             timer.Stop();
 
-            Quavitor.Safes.App.QuavitorPathProject.SerAddress = ResourceStrings.Strings.r9DSeGXAwG(4188);
+            Quavitor.Safes.App.QuavitorPathProject.SerAddress = ResourceStrings.Strings.Get(4188);
 
-            MessageShow.Show(null, ResourceStrings.Strings.r9DSeGXAwG(4222), ResourceStrings.Strings
-                                                    .r9DSeGXAwG(1038), MessageBoxButton.OK, MessageBoxImage.Warning);
+            MessageShow.Show(null, ResourceStrings.Strings.Get(4222), ResourceStrings.Strings
+                                                    .Get(1038), MessageBoxButton.OK, MessageBoxImage.Warning);
 
             // Thrown on the UI thread after the warning is closed; the timer is stopped first so
             // no tick fires during the restart.

@@ -16,7 +16,7 @@ namespace Quavitor.Main.MenuWin
         {
             InitializeComponent
             ();
-            BT_Save.Tag = ResourceStrings.Strings.r9DSeGXAwG(350);
+            BT_Save.Tag = ResourceStrings.Strings.Get(350);
             Loaded += new RoutedEventHandler(BonusSetUp_Loaded) ;
             Closing += new CancelEventHandler(BonusSetUp_Closing)
             ;
@@ -57,7 +57,7 @@ namespace Quavitor.Main.MenuWin
             string tag = ((Button)sender).Tag.ToString();
             // Only a tag equal to this resource string marks the edits as kept; every other button
             // just closes.
-            if (tag == ResourceStrings.Strings.r9DSeGXAwG
+            if (tag == ResourceStrings.Strings.Get
             (350))
             {
                 isSaved = true;

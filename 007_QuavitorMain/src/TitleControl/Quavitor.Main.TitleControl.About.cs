@@ -23,14 +23,14 @@ namespace Quavitor.Main.TitleControl
             // Fields are filled on Loaded rather than in the constructor.
             this.Loaded += (a_, e_) =>
             {
-                Title = string.Format(ResourceStrings.Strings.r9DSeGXAwG(1046), ProductTitle);
+                Title = string.Format(ResourceStrings.Strings.Get(1046), ProductTitle);
                 TB_ProductName.Text = ProductTitle;
                 TB_ProductVersion.Text = ProductVersion;
-                TB_CompanyName.Text = ResourceStrings.Strings.r9DSeGXAwG(1062);
+                TB_CompanyName.Text = ResourceStrings.Strings.Get(1062);
                 // Takes the first app URI whose name matches; none matching falls back to a fixed
                 // resource string.
-                Quavitor.Bases.AppUserService.SAppUri site = ((Quavitor.Safes.AppCore)Quavitor.Safes.App.AppCoreProject).AppUris.FirstOrDefault(a => a.UriName == ResourceStrings.Strings.r9DSeGXAwG(1176));
-                TB_CompanySite.Text = site != null ? site.Uri : ResourceStrings.Strings.r9DSeGXAwG(204);
+                Quavitor.Bases.AppUserService.SAppUri site = ((Quavitor.Safes.AppCore)Quavitor.Safes.App.AppCoreProject).AppUris.FirstOrDefault(a => a.UriName == ResourceStrings.Strings.Get(1176));
+                TB_CompanySite.Text = site != null ? site.Uri : ResourceStrings.Strings.Get(204);
                 TB_CompanyAttribute.Text = CompanyAttribute;
             };
         }
@@ -47,7 +47,7 @@ namespace Quavitor.Main.TitleControl
                 // Reads the entry assembly's title attribute; with none declared a fixed resource
                 // string is shown instead.
                 object[] pp = Application.ResourceAssembly.GetCustomAttributes(typeof(AssemblyTitleAttribute), false);
-                if (pp.Length == 0) return ResourceStrings.Strings.r9DSeGXAwG(1443);
+                if (pp.Length == 0) return ResourceStrings.Strings.Get(1443);
                 return (pp[0] as AssemblyTitleAttribute).Title;
             }
         }
@@ -58,7 +58,7 @@ namespace Quavitor.Main.TitleControl
             get
             {
                 object[] pp = Application.ResourceAssembly.GetCustomAttributes(typeof(AssemblyCopyrightAttribute), false);
-                if (pp.Length == 0) return ResourceStrings.Strings.r9DSeGXAwG(1455);
+                if (pp.Length == 0) return ResourceStrings.Strings.Get(1455);
                 return (pp[0] as AssemblyCopyrightAttribute).Copyright;
             }
         }

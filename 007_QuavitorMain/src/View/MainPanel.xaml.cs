@@ -80,7 +80,7 @@ namespace Quavitor.Main.View
                             GroupName = item.Value,
                             IsOpenGroup = false
                         },
-                        IsKill = ResourceStrings.Strings.r9DSeGXAwG(8378)
+                        IsKill = ResourceStrings.Strings.Get(8378)
                     });
                 }
             }

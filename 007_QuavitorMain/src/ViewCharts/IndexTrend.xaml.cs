@@ -65,7 +65,7 @@ namespace Quavitor.Main.ViewCharts
             App.IndexTrendProject.DataChangle += IndexTrinendProjectDataChanged;
             App.AppCoreProject.LotteryDatacChanged += AppCoreProjectDataChanged;
 
-            AppServices.ImageLinkHandler.AttachImage(this.BT_AdvImg, ResourceStrings.Strings.r9DSeGXAwG(2706));
+            AppServices.ImageLinkHandler.AttachImage(this.BT_AdvImg, ResourceStrings.Strings.Get(2706));
         }
 
 
@@ -224,9 +224,9 @@ namespace Quavitor.Main.ViewCharts
                 oDataSeries.MarkerSize = 12;
                 oDataSeries.LineThickness = 2;
 
-                oDataSeries.DataMappings.Add(new DataMapping { MemberName = ResourceStrings.Strings.r9DSeGXAwG(2722), Path = ResourceStrings.Strings.r9DSeGXAwG(2722) });
-                oDataSeries.DataMappings.Add(new DataMapping { MemberName = ResourceStrings.Strings.r9DSeGXAwG(2738), Path = ResourceStrings.Strings.r9DSeGXAwG(2762) });
-                oDataSeries.DataMappings.Add(new DataMapping { MemberName = ResourceStrings.Strings.r9DSeGXAwG(2778), Path = ResourceStrings.Strings.r9DSeGXAwG(2800) });
+                oDataSeries.DataMappings.Add(new DataMapping { MemberName = ResourceStrings.Strings.Get(2722), Path = ResourceStrings.Strings.Get(2722) });
+                oDataSeries.DataMappings.Add(new DataMapping { MemberName = ResourceStrings.Strings.Get(2738), Path = ResourceStrings.Strings.Get(2762) });
+                oDataSeries.DataMappings.Add(new DataMapping { MemberName = ResourceStrings.Strings.Get(2778), Path = ResourceStrings.Strings.Get(2800) });
 
                 // The series stays bound to the one chartData collection; each page clears and
                 // refills it rather than replacing the source.

@@ -38,8 +38,8 @@ namespace Quavitor.Main.ViewPlan
 		{	
 			
 			InitializeComponent();
-			MI_CopyPlan.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(1298);
-			MI_CopyGroup.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(350);
+			MI_CopyPlan.Tag = global::ResourceStrings.Strings.Get(1298);
+			MI_CopyGroup.Tag = global::ResourceStrings.Strings.Get(350);
 		}
 		
 		
@@ -198,7 +198,7 @@ namespace Quavitor.Main.ViewPlan
 			try
 			{
 				string tag = (((MenuItem)sender).Tag).ToString();
-				if (tag == global::ResourceStrings.Strings.r9DSeGXAwG(1298))
+				if (tag == global::ResourceStrings.Strings.Get(1298))
 				{
 					ICore core = new CoreMeth();
 					copytext = core.FormatPlanBetItemsText(new List<PlanItem>() { currentplan });
@@ -206,12 +206,12 @@ namespace Quavitor.Main.ViewPlan
 					Clipboard.SetDataObject(copytext, true);
 					global::Diagnostics.TipPopup.DisplayTip("已复制到剪贴板。", DG_DisFormula);
 				}
-				else if (tag == global::ResourceStrings.Strings.r9DSeGXAwG(350))
+				else if (tag == global::ResourceStrings.Strings.Get(350))
 				{
 					gethis = (from x in currentplan.AutoGroupResultList
 							  select String.Join(",", x)).ToList();
 					separator = Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource
-						? global::ResourceStrings.Strings.r9DSeGXAwG(4896)
+						? global::ResourceStrings.Strings.Get(4896)
 						: Environment.NewLine;
 					/*数据框录入*/
 					Clipboard.SetDataObject(String.Join(separator, gethis), true);
@@ -222,7 +222,7 @@ namespace Quavitor.Main.ViewPlan
 					gethis = (from x in currentplan.AutoGroupResultList
 							  select String.Join(",", x)).ToList();
 					ICpApi api = new CpApi.CpApi();
-					api.SaveTextFile(global::ResourceStrings.Strings.r9DSeGXAwG(8144), gethis);
+					api.SaveTextFile(global::ResourceStrings.Strings.Get(8144), gethis);
 				}
 			}
 			
@@ -423,7 +423,7 @@ namespace Quavitor.Main.ViewPlan
 			// The sender is the changed property's name, not an object. One name copies formula
 			// into plan; any other name copies plan into formula.
 			propertyname = (string)sender;
-			if (propertyname.Equals(global::ResourceStrings.Strings.r9DSeGXAwG(8192)))
+			if (propertyname.Equals(global::ResourceStrings.Strings.Get(8192)))
 			{
 				currentplan.AnalyIssueCount = item.AnalyIssueCount;
 				currentplan.CodeCount = item.CodeCount;

@@ -31,7 +31,7 @@ namespace Quavitor.Main.ViewPlan
             CT_ListViewGroup.ItemsSource = itemplanList;
             CT_ListViewGroup.SelectionChanged += ListViewGroup_SelectionChanged;
 
-            AppServices.ImageLinkHandler.AttachImage(BT_AdvImg, ResourceStrings.Strings.r9DSeGXAwG(8324));
+            AppServices.ImageLinkHandler.AttachImage(BT_AdvImg, ResourceStrings.Strings.Get(8324));
 
             this.DataContext = App.PlanProject;
             TB_PlanList.ItemsSource = App.PlanProject.AllPlanItems;
@@ -54,7 +54,7 @@ namespace Quavitor.Main.ViewPlan
                 }
                 catch (Exception)
                 {
-                    TipPopup.DisplayTip(ResourceStrings.Strings.r9DSeGXAwG(3464), Application.Current.MainWindow);
+                    TipPopup.DisplayTip(ResourceStrings.Strings.Get(3464), Application.Current.MainWindow);
                 }
             };
             // New draw data reruns the search of every open tab, then sets FormulaUpComplete.
@@ -82,12 +82,12 @@ namespace Quavitor.Main.ViewPlan
             string message = (string)sender;
             if (!string.IsNullOrEmpty(message))
             {
-                message = string.Format(ResourceStrings.Strings.r9DSeGXAwG(3586), Environment.NewLine, message);
-                MessageShow.ShowSendErrorWin(null, message, ResourceStrings.Strings.r9DSeGXAwG(3644), MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                message = string.Format(ResourceStrings.Strings.Get(3586), Environment.NewLine, message);
+                MessageShow.ShowSendErrorWin(null, message, ResourceStrings.Strings.Get(3644), MessageBoxButton.OK, MessageBoxImage.Exclamation);
             }
             else if (Application.Current.MainWindow.IsVisible)
             {
-                TipPopup.DisplayTip(ResourceStrings.Strings.r9DSeGXAwG(8500), Application.Current.MainWindow);
+                TipPopup.DisplayTip(ResourceStrings.Strings.Get(8500), Application.Current.MainWindow);
             }
         }
 
@@ -145,7 +145,7 @@ namespace Quavitor.Main.ViewPlan
             }
             catch (Exception)
             {
-                TipPopup.DisplayTip(ResourceStrings.Strings.r9DSeGXAwG(7484), TB_PlanList);
+                TipPopup.DisplayTip(ResourceStrings.Strings.Get(7484), TB_PlanList);
             }
         }
 
@@ -177,7 +177,7 @@ namespace Quavitor.Main.ViewPlan
             TabItem item = (TabItem)null;
             // IsSure is false when IsKill contains the resource marker text. A plan type can
             // therefore hold two tabs, one for each IsSure value.
-            bool isSure = !itemSender.IsKill.Contains(ResourceStrings.Strings.r9DSeGXAwG(8378));
+            bool isSure = !itemSender.IsKill.Contains(ResourceStrings.Strings.Get(8378));
             foreach (var item2 in ((MenuPlan)App.PlanProject).AllPlanItems)
             {
                 PlanItem itempl = (PlanItem)((ItemTemplate)item2.Content).DataContext;

@@ -39,12 +39,12 @@ namespace Quavitor.Main.ViewTools {
         
         public LotterySplitPanel() {
             this.InitializeComponent();
-            this.BT_TextClear.Tag = this.BT_PositionAll.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(1298);
-            this.BT_TextPaste.Tag = this.BT_PositionNone.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(350);
-            this.BT_TextCopy.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(1574);
-            this.RB_Split2.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(9442) + 2;
-            this.RB_Split3.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(9442) + 3;
-            this.RB_Split5.Tag = global::ResourceStrings.Strings.r9DSeGXAwG(9442) + 5;
+            this.BT_TextClear.Tag = this.BT_PositionAll.Tag = global::ResourceStrings.Strings.Get(1298);
+            this.BT_TextPaste.Tag = this.BT_PositionNone.Tag = global::ResourceStrings.Strings.Get(350);
+            this.BT_TextCopy.Tag = global::ResourceStrings.Strings.Get(1574);
+            this.RB_Split2.Tag = global::ResourceStrings.Strings.Get(9442) + 2;
+            this.RB_Split3.Tag = global::ResourceStrings.Strings.Get(9442) + 3;
+            this.RB_Split5.Tag = global::ResourceStrings.Strings.Get(9442) + 5;
             this.Loaded += new System.Windows.RoutedEventHandler(this.OnLoaded);
         }
         
@@ -66,11 +66,11 @@ namespace Quavitor.Main.ViewTools {
             string eName;
             eName = (new string[] {
                         "",
-                        global::ResourceStrings.Strings.r9DSeGXAwG(7122),
-                        global::ResourceStrings.Strings.r9DSeGXAwG(9306),
-                        global::ResourceStrings.Strings.r9DSeGXAwG(9338),
-                        global::ResourceStrings.Strings.r9DSeGXAwG(9372),
-                        global::ResourceStrings.Strings.r9DSeGXAwG(9404)})[this.SplitType];
+                        global::ResourceStrings.Strings.Get(7122),
+                        global::ResourceStrings.Strings.Get(9306),
+                        global::ResourceStrings.Strings.Get(9338),
+                        global::ResourceStrings.Strings.Get(9372),
+                        global::ResourceStrings.Strings.Get(9404)})[this.SplitType];
             System.Collections.Generic.IEnumerable<System.String> enumNames;
             enumNames = System.Enum.GetNames(typeof(Quavitor.Safes.EnumTypes.ELotteryAnalyPosition)).Where<System.String>(delegate(string enumName) {
                         return enumName.Contains(eName);
@@ -118,11 +118,11 @@ namespace Quavitor.Main.ViewTools {
             if ((selectedRadio == null)) {
                 return;
             }
-            lPosi = selectedRadio.Tag.ToString().Contains(global::ResourceStrings.Strings.r9DSeGXAwG(9436));
-            splitNums = int.Parse(System.Text.RegularExpressions.Regex.Replace(selectedRadio.Tag.ToString(), global::ResourceStrings.Strings.r9DSeGXAwG(9442), ""));
+            lPosi = selectedRadio.Tag.ToString().Contains(global::ResourceStrings.Strings.Get(9436));
+            splitNums = int.Parse(System.Text.RegularExpressions.Regex.Replace(selectedRadio.Tag.ToString(), global::ResourceStrings.Strings.Get(9442), ""));
             if (((splitNums < 2) 
                         || (resultList.Count < splitNums))) {
-                global::Diagnostics.TipPopup.DisplayTip(global::ResourceStrings.Strings.r9DSeGXAwG(9450), this.TB_ResourceData);
+                global::Diagnostics.TipPopup.DisplayTip(global::ResourceStrings.Strings.Get(9450), this.TB_ResourceData);
                 return;
             }
             core = new Quavitor.Core.CoreMeth();
@@ -167,15 +167,15 @@ namespace Quavitor.Main.ViewTools {
         private void OnTextToolClick(object sender, System.Windows.RoutedEventArgs e) {
             string tag;
             tag = ((System.Windows.Controls.Button)(sender)).Tag.ToString();
-            if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(1298))) {
+            if ((tag == global::ResourceStrings.Strings.Get(1298))) {
                 this.TB_ResourceData.Text = null;
             }
             else {
-                if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(350))) {
+                if ((tag == global::ResourceStrings.Strings.Get(350))) {
                     this.TB_ResourceData.Text = System.Windows.Clipboard.GetText();
                 }
                 else {
-                    if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(1574))) {
+                    if ((tag == global::ResourceStrings.Strings.Get(1574))) {
                         System.Windows.Clipboard.SetDataObject(this.TB_ResourceData.Text, true);
                     }
                 }
@@ -192,11 +192,11 @@ namespace Quavitor.Main.ViewTools {
             }
             System.Collections.Generic.List<System.String> lines;
             lines = splitItem.NumberList.Select<System.String[], System.String>(delegate(string[] numbers) {
-                        return string.Join(global::ResourceStrings.Strings.r9DSeGXAwG(3398), numbers);
+                        return string.Join(global::ResourceStrings.Strings.Get(3398), numbers);
                     }).ToList();
             string outData;
             if ((Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource == true)) {
-                outData = global::ResourceStrings.Strings.r9DSeGXAwG(4896);
+                outData = global::ResourceStrings.Strings.Get(4896);
             }
             else {
                 outData = System.Environment.NewLine;
@@ -204,7 +204,7 @@ namespace Quavitor.Main.ViewTools {
             string copyString;
             copyString = string.Join(outData, lines);
             System.Windows.Clipboard.SetDataObject(copyString, true);
-            global::Diagnostics.TipPopup.DisplayTip(global::ResourceStrings.Strings.r9DSeGXAwG(3486), System.Windows.Application.Current.MainWindow);
+            global::Diagnostics.TipPopup.DisplayTip(global::ResourceStrings.Strings.Get(3486), System.Windows.Application.Current.MainWindow);
         }
         
         internal void RefreshChart() {
@@ -258,14 +258,14 @@ namespace Quavitor.Main.ViewTools {
                 xAxis.AxisLabels = new Visifire.Charts.AxisLabels();
                 xAxis.AxisLabels.Angle = -45;
                 this._chart.AxesX.Add(xAxis);
-                this._chart.Theme = global::ResourceStrings.Strings.r9DSeGXAwG(9464);
+                this._chart.Theme = global::ResourceStrings.Strings.Get(9464);
                 this._chart.View3D = false;
                 series = new Visifire.Charts.DataSeries();
                 series.MarkerSize = 12;
                 series.LineThickness = 2;
-                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.r9DSeGXAwG(2722), Path = global::ResourceStrings.Strings.r9DSeGXAwG(2722)});
-                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.r9DSeGXAwG(2738), Path = global::ResourceStrings.Strings.r9DSeGXAwG(2762)});
-                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.r9DSeGXAwG(2778), Path = global::ResourceStrings.Strings.r9DSeGXAwG(2800)});
+                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.Get(2722), Path = global::ResourceStrings.Strings.Get(2722)});
+                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.Get(2738), Path = global::ResourceStrings.Strings.Get(2762)});
+                series.DataMappings.Add(new Visifire.Charts.DataMapping(){MemberName = global::ResourceStrings.Strings.Get(2778), Path = global::ResourceStrings.Strings.Get(2800)});
                 series.DataSource = this._chartData;
                 series.LabelEnabled = true;
                 series.RenderAs = Visifire.Charts.RenderAs.Line;
@@ -281,11 +281,11 @@ namespace Quavitor.Main.ViewTools {
         private void OnPositionToolClick(object sender, System.Windows.RoutedEventArgs e) {
             string tag;
             tag = ((System.Windows.Controls.Button)(sender)).Tag.ToString();
-            if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(1298))) {
+            if ((tag == global::ResourceStrings.Strings.Get(1298))) {
                 this.LB_PositionList.SelectAll();
             }
             else {
-                if ((tag == global::ResourceStrings.Strings.r9DSeGXAwG(350))) {
+                if ((tag == global::ResourceStrings.Strings.Get(350))) {
                     this.LB_PositionList.SelectedIndex = -1;
                 }
             }

@@ -55,8 +55,8 @@ namespace FreeUserReporting
                     // process.
                     if (!e.Result.UserState)
                     {
-                        Quavitor.Safes.App.QuavitorPathProject.SerAddress = ResourceStrings.Strings.r9DSeGXAwG(4188);
-                        Quavitor.Main.MessageShow.Show(null, e.Result.StateMessage, ResourceStrings.Strings.r9DSeGXAwG(1038), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
+                        Quavitor.Safes.App.QuavitorPathProject.SerAddress = ResourceStrings.Strings.Get(4188);
+                        Quavitor.Main.MessageShow.Show(null, e.Result.StateMessage, ResourceStrings.Strings.Get(1038), System.Windows.MessageBoxButton.OK, System.Windows.MessageBoxImage.Asterisk);
                         Environment.Exit(0);
                     }
                 };

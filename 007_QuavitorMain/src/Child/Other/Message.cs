@@ -8,6 +8,6 @@ namespace Quavitor.Main.Child.Other
         /// <summary>
         /// The link shown when the server's pop-up brings no address of its own.
         /// </summary>
-        internal static readonly string CompanySite = global::ResourceStrings.Strings.r9DSeGXAwG(204);
+        internal static readonly string CompanySite = global::ResourceStrings.Strings.Get(204);
     }
 }
