@@ -4,8 +4,6 @@ namespace StringResources
 {
     internal static class ResourceStrings
     {
-        internal static string OL2jqdhgQ6(int key) { return "s" + key; }
         internal static string GetString(int key) { return "s" + key; }
-        internal static string Get(int key) { return "s" + key; }
     }
 }

@@ -296,9 +296,9 @@ namespace AutoGroups {
 			// If neither name test matches, the divisor stays int.MaxValue and the remainder of a
 			// non-negative number is the number itself.
 			int divisor = int.MaxValue;
-			if (planItem.ChoiceItemName.ToString().Contains(StringResources.ResourceStrings.OL2jqdhgQ6(74))) {
+			if (planItem.ChoiceItemName.ToString().Contains(StringResources.ResourceStrings.GetString(74))) {
 				divisor = 4;
-			} else if (planItem.ChoiceItemName.ToString().Contains(StringResources.ResourceStrings.OL2jqdhgQ6(86))) {
+			} else if (planItem.ChoiceItemName.ToString().Contains(StringResources.ResourceStrings.GetString(86))) {
 				divisor = 5;
 			}
 			List<string> numbers = new List<string> { };

@@ -60,7 +60,7 @@ namespace Calculations
             number.IsMerge = false;
             // Each number is padded to two digits (7 becomes "07"), and the results are joined
             // with resource string 110.
-            number.Nmuber = string.Join(StringResources.ResourceStrings.OL2jqdhgQ6(110), ((CLottDataItem)dataItem).LottNumb.Select(value => value.ToString().PadLeft(2, '0')));
+            number.Nmuber = string.Join(StringResources.ResourceStrings.GetString(110), ((CLottDataItem)dataItem).LottNumb.Select(value => value.ToString().PadLeft(2, '0')));
             return number;
         }
 
@@ -253,7 +253,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Ais = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Ais = StringResources.ResourceStrings.GetString(83);
                             item.A = ((int[])values)[0].ToString();
                         }
 
@@ -269,7 +269,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Bis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Bis = StringResources.ResourceStrings.GetString(83);
                             item.B = ((int[])values)[1].ToString();
                         }
 
@@ -285,7 +285,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Cis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Cis = StringResources.ResourceStrings.GetString(83);
                             item.C = ((int[])values)[2].ToString();
                         }
 
@@ -301,7 +301,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Dis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Dis = StringResources.ResourceStrings.GetString(83);
                             item.D = ((int[])values)[3].ToString();
                         }
 
@@ -317,7 +317,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Eis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Eis = StringResources.ResourceStrings.GetString(83);
                             item.E = ((int[])values)[4].ToString();
                         }
 
@@ -333,7 +333,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Fis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Fis = StringResources.ResourceStrings.GetString(83);
                             item.F = ((int[])values)[5].ToString();
                         }
 
@@ -349,7 +349,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Gis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Gis = StringResources.ResourceStrings.GetString(83);
                             item.G = ((int[])values)[6].ToString();
                         }
 
@@ -365,7 +365,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.His = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.His = StringResources.ResourceStrings.GetString(83);
                             item.H = ((int[])values)[7].ToString();
                         }
 
@@ -381,7 +381,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Iis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Iis = StringResources.ResourceStrings.GetString(83);
                             item.I = ((int[])values)[8].ToString();
                         }
 
@@ -397,7 +397,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Jis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Jis = StringResources.ResourceStrings.GetString(83);
                             item.J = ((int[])values)[9].ToString();
                         }
 
@@ -413,7 +413,7 @@ namespace Calculations
                         }
                         else
                         {
-                            item.Kis = StringResources.ResourceStrings.OL2jqdhgQ6(83);
+                            item.Kis = StringResources.ResourceStrings.GetString(83);
                             item.K = ((int[])values)[10].ToString();
                         }
 

@@ -24,7 +24,7 @@ namespace ChartAnalysis
         {
             // Without selected positions there is nothing to project, so this returns the error
             // text at index 0 without reading any draws.
-            if (App.MissingProject.AnalyPositionItems == null || App.MissingProject.AnalyPositionItems.Count <= 0) return new SChartAnalyResult { Error = StringResources.ResourceStrings.OL2jqdhgQ6(0) };
+            if (App.MissingProject.AnalyPositionItems == null || App.MissingProject.AnalyPositionItems.Count <= 0) return new SChartAnalyResult { Error = StringResources.ResourceStrings.GetString(0) };
             try
             {
                 var positionLists = App.MissingProject.AnalyPositionItems.Select(a => a.ToAnalyPosition());
@@ -71,7 +71,7 @@ namespace ChartAnalysis
                 var result = new SChartAnalyResult();
                 // The text at index 24 is removed wherever it occurs in the joined descriptions,
                 // then appended once at the end.
-                result.Title = string.Concat(string.Join(StringResources.ResourceStrings.OL2jqdhgQ6(18), App.MissingProject.AnalyPositionItems.Select(a => a.ToDescription())).Replace(StringResources.ResourceStrings.OL2jqdhgQ6(24), ""), StringResources.ResourceStrings.OL2jqdhgQ6(24));
+                result.Title = string.Concat(string.Join(StringResources.ResourceStrings.GetString(18), App.MissingProject.AnalyPositionItems.Select(a => a.ToDescription())).Replace(StringResources.ResourceStrings.GetString(24), ""), StringResources.ResourceStrings.GetString(24));
                 result.StartIssue = first;
                 result.LastIssue = last;
                 result.AnalyDataCount = source.Count;
@@ -83,7 +83,7 @@ namespace ChartAnalysis
             {
                 return new SChartAnalyResult()
                 {
-                    Error = StringResources.ResourceStrings.OL2jqdhgQ6(32)
+                    Error = StringResources.ResourceStrings.GetString(32)
                 };
             }
         }

@@ -114,7 +114,7 @@ namespace ChartBuilding
             //统计行：各列为 0 的次数
             fiveChart = new CFiveChart();
             fiveChart.LottNumb =
-                new CLottNumber { Nmuber = StringResources.ResourceStrings.OL2jqdhgQ6(164), IsMerge = true };
+                new CLottNumber { Nmuber = StringResources.ResourceStrings.GetString(164), IsMerge = true };
             // The summary rows are built from the marks lists with the seed row already removed,
             // so the seed's zeros never add to the counts.
             fiveChart.NumbersA = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.CountZerosPerColumn(marksA));
@@ -126,7 +126,7 @@ namespace ChartBuilding
             //统计行：各列最长连续 0
             fiveChart = new CFiveChart();
             fiveChart.LottNumb =
-                new CLottNumber { Nmuber = StringResources.ResourceStrings.OL2jqdhgQ6(180), IsMerge = true };
+                new CLottNumber { Nmuber = StringResources.ResourceStrings.GetString(180), IsMerge = true };
             fiveChart.NumbersA = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksA));
             fiveChart.NumbersB = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksB));
             fiveChart.NumbersC = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.LongestZeroRunPerColumn(marksC));
@@ -136,7 +136,7 @@ namespace ChartBuilding
             //统计行：各列最大正值
             fiveChart = new CFiveChart();
             fiveChart.LottNumb =
-                new CLottNumber { Nmuber = StringResources.ResourceStrings.OL2jqdhgQ6(196), IsMerge = true };
+                new CLottNumber { Nmuber = StringResources.ResourceStrings.GetString(196), IsMerge = true };
             fiveChart.NumbersA = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksA));
             fiveChart.NumbersB = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksB));
             fiveChart.NumbersC = Calculations.NumberChartBuilder.CreateValueItem(Calculations.NumberChartBuilder.MaxPositiveByColumn(marksC));

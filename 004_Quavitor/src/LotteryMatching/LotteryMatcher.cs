@@ -468,7 +468,7 @@ namespace LotteryMatching
         {
             return item.ValueList
                 .Where(v => v.IsSelect)
-                .Select(v => Regex.Replace(v.EName.ToString(), (string)StringResources.ResourceStrings.OL2jqdhgQ6(690), ""))
+                .Select(v => Regex.Replace(v.EName.ToString(), (string)StringResources.ResourceStrings.GetString(690), ""))
                 .ToList();
         }
     }

@@ -42,7 +42,7 @@ namespace LotteryMatching2
         static List<string> GetSelectedTexts(NarrowItem3D item)
         {
             return item.ValueList.Where(c => c.IsSelect)
-                .Select(c => Regex.Replace(c.EName.ToString(), StringResources.ResourceStrings.OL2jqdhgQ6(690), ""))
+                .Select(c => Regex.Replace(c.EName.ToString(), StringResources.ResourceStrings.GetString(690), ""))
                 .ToList();
         }
 

@@ -104,11 +104,11 @@ namespace LotteryPlanning
                         // If no text matches, the threshold can never be reached, so only the
                         // RL7V5JXhVU() comparison decides.
                         int q_grade = int.MaxValue;
-                        if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.OL2jqdhgQ6(328))) { q_grade = 1; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.OL2jqdhgQ6(334))) { q_grade = 2; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.OL2jqdhgQ6(340))) { q_grade = 3; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.OL2jqdhgQ6(346))) { q_grade = 4; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.OL2jqdhgQ6(352))) { q_grade = 5; }
+                        if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(328))) { q_grade = 1; }
+                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(334))) { q_grade = 2; }
+                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(340))) { q_grade = 3; }
+                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(346))) { q_grade = 4; }
+                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(352))) { q_grade = 5; }
 
                         // Comparing with RL7V5JXhVU() makes a miss count as a win when it is
                         // false.

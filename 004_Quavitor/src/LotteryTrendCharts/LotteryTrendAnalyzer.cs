@@ -16,7 +16,7 @@ namespace LotteryTrendCharts
 			// missing item returns only an error, with no title, issues or data.
 			if (LotteryTrendAnalyzer.GetAnalyPositionItem(LotteryTrendAnalyzer.GetIndexTrendProject()) == null)
 			{
-				result.Error = StringResources.ResourceStrings.OL2jqdhgQ6(0);
+				result.Error = StringResources.ResourceStrings.GetString(0);
 				return result;
 			}
 			List<int> list = PublicExtendedFun.ToAnalyPosition(LotteryTrendAnalyzer.GetPlanItemName(LotteryTrendAnalyzer.GetAnalyPositionItem(LotteryTrendAnalyzer.GetIndexTrendProject())));
@@ -103,7 +103,7 @@ namespace LotteryTrendCharts
 					{
 						XLabel = item.LottIssue,
 						YValue = value,
-						YLabel = ((value <= 0) ? StringResources.ResourceStrings.OL2jqdhgQ6(44) : StringResources.ResourceStrings.OL2jqdhgQ6(38))
+						YLabel = ((value <= 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38))
 					});
 				}
 			}
@@ -116,7 +116,7 @@ namespace LotteryTrendCharts
 					{
 						XLabel = item2.LottIssue,
 						YValue = value,
-						YLabel = ((value <= 0) ? StringResources.ResourceStrings.OL2jqdhgQ6(56) : StringResources.ResourceStrings.OL2jqdhgQ6(50))
+						YLabel = ((value <= 0) ? StringResources.ResourceStrings.GetString(56) : StringResources.ResourceStrings.GetString(50))
 					});
 				}
 			}
@@ -131,7 +131,7 @@ namespace LotteryTrendCharts
 					{
 						XLabel = item3.LottIssue,
 						YValue = value,
-						YLabel = ((value <= 0) ? StringResources.ResourceStrings.OL2jqdhgQ6(44) : StringResources.ResourceStrings.OL2jqdhgQ6(38))
+						YLabel = ((value <= 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38))
 					});
 				}
 			}
@@ -163,7 +163,7 @@ namespace LotteryTrendCharts
 				{
 					XLabel = item.LottIssue,
 					YValue = value,
-					YLabel = ((value <= 0) ? StringResources.ResourceStrings.OL2jqdhgQ6(44) : StringResources.ResourceStrings.OL2jqdhgQ6(38))
+					YLabel = ((value <= 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38))
 				});
 			}
 			return list;
@@ -181,7 +181,7 @@ namespace LotteryTrendCharts
 				{
 					XLabel = item.LottIssue,
 					YValue = value,
-					YLabel = ((value <= 0) ? StringResources.ResourceStrings.OL2jqdhgQ6(56) : StringResources.ResourceStrings.OL2jqdhgQ6(50))
+					YLabel = ((value <= 0) ? StringResources.ResourceStrings.GetString(56) : StringResources.ResourceStrings.GetString(50))
 				});
 			}
 			return list;
@@ -200,7 +200,7 @@ namespace LotteryTrendCharts
 				{
 					XLabel = item.LottIssue,
 					YValue = value,
-					YLabel = ((value <= 0) ? StringResources.ResourceStrings.OL2jqdhgQ6(68) : StringResources.ResourceStrings.OL2jqdhgQ6(62))
+					YLabel = ((value <= 0) ? StringResources.ResourceStrings.GetString(68) : StringResources.ResourceStrings.GetString(62))
 				});
 			}
 			return list;
@@ -231,11 +231,11 @@ namespace LotteryTrendCharts
 			// case it is 4. The second branch keeps it at 5.
 			int mod = 5;
 			string text = ((object)App.IndexTrendProject.AnalyPositionItem.Name).ToString();
-			if (text.Contains(StringResources.ResourceStrings.OL2jqdhgQ6(74)))
+			if (text.Contains(StringResources.ResourceStrings.GetString(74)))
 			{
 				mod = 4;
 			}
-			else if (text.Contains(StringResources.ResourceStrings.OL2jqdhgQ6(86)))
+			else if (text.Contains(StringResources.ResourceStrings.GetString(86)))
 			{
 				mod = 5;
 			}
@@ -311,12 +311,12 @@ namespace LotteryTrendCharts
 				if (num > num2)
 				{
 					num3 = 1;
-					YLabel = StringResources.ResourceStrings.OL2jqdhgQ6(104);
+					YLabel = StringResources.ResourceStrings.GetString(104);
 				}
 				else
 				{
 					num3 = 0;
-					YLabel = StringResources.ResourceStrings.OL2jqdhgQ6(98);
+					YLabel = StringResources.ResourceStrings.GetString(98);
 				}
 				list.Add(new SChartResultData
 				{

@@ -104,7 +104,7 @@ namespace LottoAnalysis2 {
 
             try {
 
-                value = RegexReplace ( value, StringResources.ResourceStrings.OL2jqdhgQ6 ( 690 ), "" );
+                value = RegexReplace ( value, StringResources.ResourceStrings.GetString ( 690 ), "" );
 
                 // Taken after the replacement, so length counts only the characters that survive
                 // it.

@@ -83,12 +83,12 @@ namespace PlanTestBetting
                         break;
                     }
 
-                    betItem.BettingTestInfo[i].OpenLottery = string.Join(StringResources.ResourceStrings.OL2jqdhgQ6(110), dataItem.LottNumb.Select(x => x.ToString().PadLeft(2, '0')));
+                    betItem.BettingTestInfo[i].OpenLottery = string.Join(StringResources.ResourceStrings.GetString(110), dataItem.LottNumb.Select(x => x.ToString().PadLeft(2, '0')));
                     // With fewer than two betting positions, only that position's numbers are
                     // shown; otherwise the whole draw is shown.
                     betItem.BettingTestInfo[i].PlanSendDisLottery = betItem.BettingPositions.Count < 2
-                        ? string.Join(StringResources.ResourceStrings.OL2jqdhgQ6(110), PublicExtendedFun.ToAnalyPosition(betItem.BettingPositions[0]).Select(x => dataItem.LottNumb[x].ToString().PadLeft(2, '0')))
-                        : string.Join(StringResources.ResourceStrings.OL2jqdhgQ6(110), dataItem.LottNumb.Select(x => x.ToString().PadLeft(2, '0')));
+                        ? string.Join(StringResources.ResourceStrings.GetString(110), PublicExtendedFun.ToAnalyPosition(betItem.BettingPositions[0]).Select(x => dataItem.LottNumb[x].ToString().PadLeft(2, '0')))
+                        : string.Join(StringResources.ResourceStrings.GetString(110), dataItem.LottNumb.Select(x => x.ToString().PadLeft(2, '0')));
 
                     var it = 0;
 
@@ -130,7 +130,7 @@ namespace PlanTestBetting
                                     break;
                                 }
 
-                                var numAr = Enum.GetNames(typeof(EPlanTestPosition)).Where(x => x.Contains(StringResources.ResourceStrings.OL2jqdhgQ6(1274)))
+                                var numAr = Enum.GetNames(typeof(EPlanTestPosition)).Where(x => x.Contains(StringResources.ResourceStrings.GetString(1274)))
                                       .Select(x => (EPlanTestPosition)Enum.Parse(typeof(EPlanTestPosition), x)).ToList();
 
                                 for (var c = 0; c < numAr.Count; c++)
@@ -155,7 +155,7 @@ namespace PlanTestBetting
                             // Other plays win only when the drawn numbers at the position, joined
                             // into one string, equal a whole cache entry.
                             var ar = PublicExtendedFun.ToAnalyPosition(p).Select(x => dataItem.LottNumb[x].ToString().PadLeft(2, '0')).ToArray();
-                            var arr = string.Join(StringResources.ResourceStrings.OL2jqdhgQ6(32), ar);
+                            var arr = string.Join(StringResources.ResourceStrings.GetString(32), ar);
 
                             if (!betData.Contains(arr))
                             {

@@ -37,13 +37,13 @@ namespace AppFiltering
             // The name items use keys into the string resources. The five-digit game reuses the
             // same keys (830, 850, 962, 984, 1002) for the filters with matching names, so
             // changing one key affects both games wherever it is shared.
-            SetNarrowFourHeWei(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(798), true));
-            SetNarrowFourKuaDu(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(814), true));
-            SetNarrowFourLianHao(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(830), true));
-            SetNarrowFourXinTai(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(850), true));
-            SetNarrowFourDaXiaoBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(962), true));
-            SetNarrowFourJiOuBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(984), true));
-            SetNarrowFourZhiHeBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.OL2jqdhgQ6(1002), true));
+            SetNarrowFourHeWei(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(798), true));
+            SetNarrowFourKuaDu(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(814), true));
+            SetNarrowFourLianHao(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(830), true));
+            SetNarrowFourXinTai(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(850), true));
+            SetNarrowFourDaXiaoBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(962), true));
+            SetNarrowFourJiOuBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(984), true));
+            SetNarrowFourZhiHeBi(GetNarrowFourProject(), BuildNameItem4D(StringResources.ResourceStrings.GetString(1002), true));
             SetNarrowFourZiDaHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
             SetNarrowFourZhongJianHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
             SetNarrowFourZiXinHaoMa(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
@@ -117,11 +117,11 @@ namespace AppFiltering
             // different item kinds per game.
             SetHeWei(GetNarrowFiveProject(), BuildNumericItem5D(0, 9, true));
             SetKuaDu(GetNarrowFiveProject(), BuildNumericItem5D(4, 10, true));
-            SetXinTai(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.OL2jqdhgQ6(850), true));
-            SetLianHao(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.OL2jqdhgQ6(830), true));
-            SetDaXiaoBi(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.OL2jqdhgQ6(962), true));
-            SetJiOuBi(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.OL2jqdhgQ6(984), true));
-            SetZhiHeBi(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.OL2jqdhgQ6(1002), true));
+            SetXinTai(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.GetString(850), true));
+            SetLianHao(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.GetString(830), true));
+            SetDaXiaoBi(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.GetString(962), true));
+            SetJiOuBi(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.GetString(984), true));
+            SetZhiHeBi(GetNarrowFiveProject(), BuildNameItem5D(StringResources.ResourceStrings.GetString(1002), true));
             SetZiDaHaoMa(GetNarrowFiveProject(), BuildNumericItem5D(1, 11, true));
             SetZhongJianHaoMa(GetNarrowFiveProject(), BuildNumericItem5D(1, 11, true));
             SetZiXinHaoMa(GetNarrowFiveProject(), BuildNumericItem5D(1, 11, true));

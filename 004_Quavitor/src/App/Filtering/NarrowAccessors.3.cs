@@ -225,7 +225,7 @@ namespace AppFiltering
             // Same pattern as ToCleanedPair and its copies: the second part is the text with every
             // match of the resource pattern removed. A non-string value fails the cast, and null
             // makes Regex.Replace throw.
-            return new StringPair<string, string>((string)value, Regex.Replace((string)value, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)value, Regex.Replace((string)value, StringResources.ResourceStrings.GetString(690), ""));
         }
         #endregion
 
@@ -311,7 +311,7 @@ namespace AppFiltering
         /// </summary>
         private static StringPair<string, string> CreateStrippedPairAlt(object value)
         {
-            return new StringPair<string, string>((string)value, Regex.Replace((string)value, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)value, Regex.Replace((string)value, StringResources.ResourceStrings.GetString(690), ""));
         }
         #endregion
 

@@ -46,7 +46,7 @@ namespace AppFiltering
             // text with every match of the resource pattern removed. The cast throws
             // InvalidCastException for a non-string, and a null text makes Regex.Replace throw
             // ArgumentNullException.
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
         //从字符串对解析ENarrow4D枚举值
@@ -74,7 +74,7 @@ namespace AppFiltering
         {
             // Same pattern and output as ToCleanedPair, so every copy gives an identical pair for
             // the same text.
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 
@@ -100,7 +100,7 @@ namespace AppFiltering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static StringPair<string, string> ToCleanedPairThird(object text)
         {
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 
@@ -130,7 +130,7 @@ namespace AppFiltering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static StringPair<string, string> ToCleanedPairFourth(object text)
         {
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 
@@ -146,7 +146,7 @@ namespace AppFiltering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static StringPair<string, string> ToCleanedPairFifth(object text)
         {
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 
@@ -184,7 +184,7 @@ namespace AppFiltering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static StringPair<string, string> ToCleanedPairSixth(object text)
         {
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 
@@ -210,7 +210,7 @@ namespace AppFiltering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static StringPair<string, string> ToCleanedPairSeventh(object text)
         {
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 
@@ -247,7 +247,7 @@ namespace AppFiltering
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         private static StringPair<string, string> ToCleanedPairEighth(object text)
         {
-            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.OL2jqdhgQ6(690), ""));
+            return new StringPair<string, string>((string)text, System.Text.RegularExpressions.Regex.Replace((string)text, StringResources.ResourceStrings.GetString(690), ""));
         }
 
 

@@ -457,7 +457,7 @@ namespace AppFiltering {
                 // OverflowException. Both bounds are inclusive: with minValue 1 and maxValue 5,
                 // "1" and "5" match while "0" and "6" do not. If minValue is above maxValue,
                 // nothing matches.
-                return pair.Key.Contains(StringResources.ResourceStrings.Get(2108)) && int.Parse(pair.nameSp) >= minValue && !(int.Parse(pair.nameSp) > maxValue);
+                return pair.Key.Contains(StringResources.ResourceStrings.GetString(2108)) && int.Parse(pair.nameSp) >= minValue && !(int.Parse(pair.nameSp) > maxValue);
             }
         }
     }

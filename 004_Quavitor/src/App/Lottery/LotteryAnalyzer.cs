@@ -110,14 +110,14 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberSize()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
             var text = string.Empty;
 
             foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
             {
                 if (item.AnalyLottNumb.First() <= 5)
-                    text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44);
-                else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38);
+                    text = StringResources.ResourceStrings.GetString(44);
+                else text = StringResources.ResourceStrings.GetString(38);
 
                 item.AnalyLottNumbTrans = new List<string>() { text };
             }
@@ -134,36 +134,36 @@ namespace AppLottery
             // 0. A choice other than these three leaves headers and labels untouched.
             if (choice == EChoiceItemList.ZongHe_HeDaXiao)
             {
-                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
+                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
 
                 foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
                 {
                     // Sums up to 29 take label 44, e.g. 29 takes 44 and 30 takes 38.
                     if (item.AnalyLottNumb.Sum() <= 29)
-                        text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44);
-                    else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38);
+                        text = StringResources.ResourceStrings.GetString(44);
+                    else text = StringResources.ResourceStrings.GetString(38);
 
                     item.AnalyLottNumbTrans = new List<string>() { text };
                 }
             }
             else if (choice == EChoiceItemList.ZongHe_HeDanShuang)
             {
-                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56)).ToList();
+                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(50) : StringResources.ResourceStrings.GetString(56)).ToList();
 
                 foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
                 {
                     // Even sums take 56 and odd sums 50, matching the header pattern where even
                     // indexes carry 56.
                     if (item.AnalyLottNumb.Sum() % 2 == 0)
-                        text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56);
-                    else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50);
+                        text = StringResources.ResourceStrings.GetString(56);
+                    else text = StringResources.ResourceStrings.GetString(50);
 
                     item.AnalyLottNumbTrans = new List<string>() { text };
                 }
             }
             else if (choice == EChoiceItemList.ZongHe_WeiDaXiao)
             {
-                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38)).ToList();
+                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
 
                 foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
                 {
@@ -173,8 +173,8 @@ namespace AppLottery
                     var lastDigit = sum.ToString().Last();
 
                     if (int.Parse(lastDigit.ToString()) <= 4)
-                        text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(44);
-                    else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(38);
+                        text = StringResources.ResourceStrings.GetString(44);
+                    else text = StringResources.ResourceStrings.GetString(38);
 
                     item.AnalyLottNumbTrans = new List<string>() { text };
                 }
@@ -239,14 +239,14 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberParity()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56)).ToList();
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(50) : StringResources.ResourceStrings.GetString(56)).ToList();
             var text = string.Empty;
 
             foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
             {
                 if (item.AnalyLottNumb.First() % 2 == 0)
-                    text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(56);
-                else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(50);
+                    text = StringResources.ResourceStrings.GetString(56);
+                else text = StringResources.ResourceStrings.GetString(50);
                 item.AnalyLottNumbTrans = new List<string>() { text };
             }
         }
@@ -258,14 +258,14 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberPrime()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(68) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(62)).ToList();
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(68) : StringResources.ResourceStrings.GetString(62)).ToList();
             var text = string.Empty;
 
             foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
             {
                 if (Quavitor.Core.NumberTheory.PrimeChecker.IsPrime(item.AnalyLottNumb.First()))
-                    text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(62);
-                else text = FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(68);
+                    text = StringResources.ResourceStrings.GetString(62);
+                else text = StringResources.ResourceStrings.GetString(68);
                 item.AnalyLottNumbTrans = new List<string>() { text };
             }
         }
@@ -301,11 +301,11 @@ namespace AppLottery
             // int.MaxValue, so a non-negative first number is its own remainder: 17 gives "17".
             var divisor = int.MaxValue;
 
-            if (choiceName.Contains(FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(74)))
+            if (choiceName.Contains(StringResources.ResourceStrings.GetString(74)))
             {
                 divisor = 4;
             }
-            else if (choiceName.Contains(FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(86)))
+            else if (choiceName.Contains(StringResources.ResourceStrings.GetString(86)))
             {
                 divisor = 5;
             }
@@ -404,13 +404,13 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstLastOrder()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(98) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(104)).ToList();
+            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(98) : StringResources.ResourceStrings.GetString(104)).ToList();
             var text = string.Empty;
 
             foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
             {
                 item.AnalyLottNumbTrans = new List<string>() { (text
-                = item.AnalyLottNumb.First() > item.AnalyLottNumb.Last() ? FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(104) : FBZgOfdp4v3Y01MmAsr.ResourceStrings.OL2jqdhgQ6(98))
+                = item.AnalyLottNumb.First() > item.AnalyLottNumb.Last() ? StringResources.ResourceStrings.GetString(104) : StringResources.ResourceStrings.GetString(98))
                 };
             }
         }
