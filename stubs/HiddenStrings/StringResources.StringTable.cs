@@ -4,6 +4,6 @@ namespace StringResources
 {
     internal static class StringTable
     {
-        internal static string nMaW10NYNK(int key) { return "s" + key; }
+        internal static string GetString(int key) { return "s" + key; }
     }
 }

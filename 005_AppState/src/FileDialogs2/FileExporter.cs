@@ -33,9 +33,9 @@ namespace FileDialogs2
                 SetDialogInitialDirectory(dialog, SharedState.LastDirectory);
             }
 
-            SetDialogFilter(dialog, StringTable.nMaW10NYNK(82));
+            SetDialogFilter(dialog, StringTable.GetString(82));
             SetAddExtension(dialog, true);
-            SetDialogFileName(dialog, StringTable.nMaW10NYNK(150));
+            SetDialogFileName(dialog, StringTable.GetString(150));
             // Lets the user type a name that does not exist yet. AddExtension appends the filter's
             // extension when the typed name has none.
             SetCheckFileExists(dialog, false);
@@ -65,7 +65,7 @@ namespace FileDialogs2
                 RenderVisual(bitmap, element);
                 // The caption joins two table strings with a newline. It is drawn in 12-unit text
                 // with the system message font, in an opaque colour (alpha 255, RGB 255,155,55).
-                FormattedText text = new FormattedText((string)FormatText(StringTable.nMaW10NYNK(174), GetNewLine(), StringTable.nMaW10NYNK(206)), (CultureInfo)GetCurrentCulture(), FlowDirection.LeftToRight, new Typeface((FontFamily)GetMessageFontFamily(), GetNormalFontStyle(), GetNormalFontWeight(), GetNormalFontStretch()), 12, (System.Windows.Media.Brush)new System.Windows.Media.SolidColorBrush(MakeColor(255, 255, 155, 55)));
+                FormattedText text = new FormattedText((string)FormatText(StringTable.GetString(174), GetNewLine(), StringTable.GetString(206)), (CultureInfo)GetCurrentCulture(), FlowDirection.LeftToRight, new Typeface((FontFamily)GetMessageFontFamily(), GetNormalFontStyle(), GetNormalFontWeight(), GetNormalFontStretch()), 12, (System.Windows.Media.Brush)new System.Windows.Media.SolidColorBrush(MakeColor(255, 255, 155, 55)));
                 DrawingVisual visual = new DrawingVisual();
                 DrawingContext context = (DrawingContext)OpenDrawingContext(visual);
                 // The drawing context must be closed before the visual is rendered, because its
@@ -130,7 +130,7 @@ namespace FileDialogs2
                 for (int index = 0; index < files.Count; ++index)
                 {
                     path =
-                        string.Format(StringTable.nMaW10NYNK(238), dialog.SelectedPath, files[index].Key);
+                        string.Format(StringTable.GetString(238), dialog.SelectedPath, files[index].Key);
                     System.IO.File.WriteAllText(path, files[index].Value, Encoding.UTF8);
                 }
 
@@ -153,10 +153,10 @@ namespace FileDialogs2
                 b.InitialDirectory = (string)SharedState.LastDirectory;
             }
 
-            b.Filter = StringTable.nMaW10NYNK(16);
+            b.Filter = StringTable.GetString(16);
             b.AddExtension = true;
-            fileName = string.IsNullOrEmpty((string)fileName) ? StringTable.nMaW10NYNK(264) : fileName;
-            b.FileName = string.Format(StringTable.nMaW10NYNK(280), fileName);
+            fileName = string.IsNullOrEmpty((string)fileName) ? StringTable.GetString(264) : fileName;
+            b.FileName = string.Format(StringTable.GetString(280), fileName);
             b.CheckFileExists = false;
             if (!b.ShowDialog().Value)
             {
