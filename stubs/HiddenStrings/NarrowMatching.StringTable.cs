@@ -4,6 +4,6 @@ namespace NarrowMatching
 {
     internal static class StringTable
     {
-        internal static string CJyNCKS7Zn(int key) { return "s" + key; }
+        internal static string GetString(int key) { return "s" + key; }
     }
 }

@@ -213,13 +213,13 @@ namespace NarrowMatching
 			if (string.IsNullOrEmpty(model.Numbers)) return;
 
 			// The characters left after the replace become the split separators, each kept once.
-			char[] fenGe = Regex.Replace(model.Numbers, StringTable.CJyNCKS7Zn(1050), "").Distinct().ToArray();
+			char[] fenGe = Regex.Replace(model.Numbers, StringTable.GetString(1050), "").Distinct().ToArray();
 
 			List<int> xuanEd2 = model.Numbers.Split(fenGe).Where(u => u.Length == 2).Select(int.Parse).Distinct().ToList();  // 可选择的号码
 			xuanEd2 = xuanEd2.Where(u => u >= 1 && u <= 10).ToList();
 
 			// Numbers is rewritten before the empty checks, zero-padded, so 3 becomes "03".
-			model.Numbers = string.Join(StringTable.CJyNCKS7Zn(32), xuanEd2.Select(u => u.ToString().PadLeft(2, '0')));
+			model.Numbers = string.Join(StringTable.GetString(32), xuanEd2.Select(u => u.ToString().PadLeft(2, '0')));
 
 			var namedObject = model.ValueList
 				.Where(u => u.IsSelect)
