@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Quavitor.Bases;
 using Quavitor.Safes.EnumTypes;
 using System.ComponentModel;
-using uUpgZb8ngtEUmSkEl6;
+using SafesStrings;
 
 namespace Quavitor.Safes
 {
@@ -51,7 +51,7 @@ namespace Quavitor.Safes
             get { return this.bettingTestInfo; }
             set { 
                 this.bettingTestInfo = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2642));
+                this.OnPropertyChanged(Lookup.GetString(2642));
             }
         }
         /// <summary>
@@ -69,7 +69,7 @@ namespace Quavitor.Safes
                 this.winOrLossMoney = value;
                 // Uses the same lookup number as CPlanTestItem.WinOrLossMoney, so both report the
                 // same property name.
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2610));
+                this.OnPropertyChanged(Lookup.GetString(2610));
             }
         }
         /// <summary>
@@ -81,7 +81,7 @@ namespace Quavitor.Safes
             set
             {
                 this.winOrLossMoneySum = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2676));
+                this.OnPropertyChanged(Lookup.GetString(2676));
             }
         }
         #endregion

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using Quavitor.Bases;
 using Quavitor.Safes.EnumTypes;
-using uUpgZb8ngtEUmSkEl6;
+using SafesStrings;
 
 
 namespace Quavitor.Safes
@@ -55,7 +55,7 @@ namespace Quavitor.Safes
                 // The name string comes from a numbered lookup rather than a literal, so renaming
                 // the property won't update it; the lookup number must stay paired with this
                 // property.
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2408));
+                this.OnPropertyChanged(Lookup.GetString(2408));
             }
         }
         /// <summary>
@@ -67,7 +67,7 @@ namespace Quavitor.Safes
             set
             {
                 this.planMultiple = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2430));
+                this.OnPropertyChanged(Lookup.GetString(2430));
             }
         }
         /// <summary>
@@ -79,7 +79,7 @@ namespace Quavitor.Safes
             set
             {
                 this.money = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2458));
+                this.OnPropertyChanged(Lookup.GetString(2458));
             }
         }
         /// <summary>
@@ -91,7 +91,7 @@ namespace Quavitor.Safes
             set
             {
                 this.moneySum = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2472));
+                this.OnPropertyChanged(Lookup.GetString(2472));
             }
         }
         /// <summary>
@@ -103,7 +103,7 @@ namespace Quavitor.Safes
             set
             {
                 this.planState = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2492));
+                this.OnPropertyChanged(Lookup.GetString(2492));
             }
         }
         /// <summary>
@@ -115,7 +115,7 @@ namespace Quavitor.Safes
             set
             {
                 this.openLottery = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2514));
+                this.OnPropertyChanged(Lookup.GetString(2514));
             }
         }
         /// <summary>
@@ -150,7 +150,7 @@ namespace Quavitor.Safes
             set
             {
                 this.winLength = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2540));
+                this.OnPropertyChanged(Lookup.GetString(2540));
             }
         }
         /// <summary>
@@ -162,7 +162,7 @@ namespace Quavitor.Safes
             set
             {
                 this.winPositions = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2562));
+                this.OnPropertyChanged(Lookup.GetString(2562));
             }
         }
         /// <summary>
@@ -174,7 +174,7 @@ namespace Quavitor.Safes
             set
             {
                 this.winMoney = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2590));
+                this.OnPropertyChanged(Lookup.GetString(2590));
             }
         }
         /// <summary>
@@ -186,7 +186,7 @@ namespace Quavitor.Safes
             set
             {
                 this.winOrLossMoney = value;
-                this.OnPropertyChanged(GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2610));
+                this.OnPropertyChanged(Lookup.GetString(2610));
             }
         }
         #endregion
@@ -200,7 +200,7 @@ namespace Quavitor.Safes
         {
             this.planIssue = string.Empty;
             // Starts from a lookup value rather than string.Empty, unlike the other strings.
-            this.openLottery = GOBd1Q2a5a0fmp055B.K2KXLXD1EI(2402);
+            this.openLottery = Lookup.GetString(2402);
             this.planSendDisIssue = string.Empty;
             this.planSendDisLottery = string.Empty;
             // Assigned through the property, so it raises PropertyChanged, but no handler can be

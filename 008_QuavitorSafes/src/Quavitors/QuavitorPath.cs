@@ -23,11 +23,11 @@ namespace Quavitor.Safes.Quavitors
         //指定配置地址
         public string SerAddress { get; set; }
         //指定设置地址
-        public string UpSettingAddress { get { return uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(0); } }
+        public string UpSettingAddress { get { return SafesStrings.Lookup.GetString(0); } }
         /// <summary>
         /// 系统说明数据地址，指到图片存储路径
         /// </summary>
-        public string ImgSettingAddress { get { return uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(122); } }
+        public string ImgSettingAddress { get { return SafesStrings.Lookup.GetString(122); } }
 
 
         /// <summary>
@@ -45,7 +45,7 @@ namespace Quavitor.Safes.Quavitors
                 string t2 = App.AppCoreProject.LotteryType.ToString();
                 // GetFullPath normalises the joined path. It throws if the formatted result has
                 // invalid characters or is empty.
-                return Path.GetFullPath(string.Format(uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(244), t1, t2));
+                return Path.GetFullPath(string.Format(SafesStrings.Lookup.GetString(244), t1, t2));
             }
         }
         /// <summary>
@@ -59,74 +59,74 @@ namespace Quavitor.Safes.Quavitors
                 // folder. It holds the shared data.
                 string t1 = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 string t2 = App.AppCoreProject.LotteryType.ToString();
-                return Path.GetFullPath(string.Format(uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(244), t1, t2));
+                return Path.GetFullPath(string.Format(SafesStrings.Lookup.GetString(244), t1, t2));
             }
         }
 
         /// <summary>
         /// 存储更新压缩包的路径
         /// </summary>
-        public string _UpZipPath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(288); } }
+        public string _UpZipPath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(288); } }
         /// <summary>
         /// 广告文件保存路径
         /// </summary>
-        public string _AdvFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(324); } }
+        public string _AdvFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(324); } }
         /// <summary>
         /// 应用程序文件数据路径，非共用
         /// </summary>
-        public string _AppFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(364); } }
+        public string _AppFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(364); } }
         /// <summary>
         /// 窗口设置数据，非共用
         /// </summary>
-        public string _WindowRectPath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(388); } }
+        public string _WindowRectPath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(388); } }
         /// <summary>
         /// 菜单文件所处路径
         /// </summary>
-        public string _MenuFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(414); } }
+        public string _MenuFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(414); } }
         /// <summary>
         /// 下注显示界面显示的排序，以及是否显示的数据
         /// </summary>
-        public string _QQWinListFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(440); } }
+        public string _QQWinListFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(440); } }
         /// <summary>
         /// 【重庆时时彩】计算器保存路径
         /// </summary>
-        public string _LotteryCalcFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(484); } }
+        public string _LotteryCalcFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(484); } }
         /// <summary>
         /// QQ方案设置下注文件路径
         /// </summary>
-        public string _QQSendSetPlanBetFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(530); } }
+        public string _QQSendSetPlanBetFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(530); } }
         /// <summary>
         /// 排队投注通讯信息的路径
         /// </summary>
-        public string _PlanBetListFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(578); } }
+        public string _PlanBetListFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(578); } }
         /// <summary>
         /// 剩余金额追号保存地址
         /// </summary>
-        public string _PlanSearchFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(628); } }
+        public string _PlanSearchFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(628); } }
         /// <summary>
         /// QQ方案设置测试文件路径
         /// </summary>
-        public string _QQSendSetPlanTestFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(676); } }
+        public string _QQSendSetPlanTestFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(676); } }
         /// <summary>
         /// 时时彩智能投测试文件路径
         /// </summary>
-        public string _BonusPlanTestFilePath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(728); } }
+        public string _BonusPlanTestFilePath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(728); } }
         /// <summary>
         /// 下注项目缓存文件夹路径
         /// </summary>
-        public string _PlanBetItemFolderPath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(782); } }
+        public string _PlanBetItemFolderPath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(782); } }
         /// <summary>
         /// 测试项目缓存文件夹路径
         /// </summary>
-        public string _PlanTestItemFolderPath { get { return this._ApplicationData + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(820); } }
+        public string _PlanTestItemFolderPath { get { return this._ApplicationData + @SafesStrings.Lookup.GetString(820); } }
         /// <summary>
         /// 方案测试缓存存储目录
         /// </summary>
-        public string _PlanTestCacheFolderPath { get { return this._MyDocuments + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(862); } }
+        public string _PlanTestCacheFolderPath { get { return this._MyDocuments + @SafesStrings.Lookup.GetString(862); } }
         /// <summary>
         /// 拆分投注的记录保存地址
         /// </summary>
-        public string _LottSplitCacheFolderPath { get { return this._MyDocuments + @uUpgZb8ngtEUmSkEl6.GOBd1Q2a5a0fmp055B.K2KXLXD1EI(884); } }
+        public string _LottSplitCacheFolderPath { get { return this._MyDocuments + @SafesStrings.Lookup.GetString(884); } }
         /// <summary>
         /// 计划搜索设置文件的 XML 名称（根、元素、属性）
         /// </summary>

@@ -1,9 +1,9 @@
 // Stand-in for the program's hidden-string lookup (the table is not in the sources).
 // It holds no table and no text: it returns a token made from the key alone.
-namespace uUpgZb8ngtEUmSkEl6
+namespace SafesStrings
 {
-    internal static class GOBd1Q2a5a0fmp055B
+    internal static class Lookup
     {
-        internal static string K2KXLXD1EI(int key) { return "s" + key; }
+        internal static string GetString(int key) { return "s" + key; }
     }
 }
