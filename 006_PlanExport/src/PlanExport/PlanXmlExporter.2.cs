@@ -37,7 +37,7 @@ namespace PlanExport {
             // The root carries the selected plan's index as an attribute, and one child per plan
             // follows in tab order. With no tabs, only the attribute is written and the loop over
             // plans writes no per-plan files.
-            XElement listElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3230)), new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2620)), 
+            XElement listElement = new XElement((XName)ToXName(NameTable.Lookup.GetString(3230)), new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2620)), 
             GetNowPlanItemIndex(GetPlanProject())));
             System.Collections.Generic.List<Quavitor.Safes.PlanItem>.Enumerator listEnumerator = planItems.GetEnumerator();
             try 
@@ -47,7 +47,7 @@ namespace PlanExport {
                     Quavitor.Safes.PlanItem planItem = listEnumerator.Current;
                     // The same name key is used for these title entries and for the formula
                     // entries of a plan file.
-                    AddChild(listElement, new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(1300)), GetTitleName(planItem)));
+                    AddChild(listElement, new XElement((XName)ToXName(NameTable.Lookup.GetString(1300)), GetTitleName(planItem)));
                 }
             }
             finally
@@ -67,10 +67,10 @@ namespace PlanExport {
                     Quavitor.Safes.PlanItem planItem = itemEnumerator.Current;
                     // XAttribute turns the two enum values into their member names via ToString,
                     // and turns the two bools into lowercase "true"/"false".
-                    XElement planElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(3258)), new object[] {
+                    XElement planElement = new XElement((XName)ToXName(NameTable.Lookup.GetString(3258)), new object[] {
                                 new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2648)), GetTitleName(planItem)), 
-                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(508)), GetChoiceItemName(planItem)), 
-                                new XAttribute((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(528)), GetChoiceItemGroupName(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.Lookup.GetString(508)), GetChoiceItemName(planItem)), 
+                                new XAttribute((XName)ToXName(NameTable.Lookup.GetString(528)), GetChoiceItemGroupName(planItem)), 
                                 new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2670)), 
                             IsSureItem(planItem)), 
                                 new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2686)), 
@@ -83,7 +83,7 @@ namespace PlanExport {
                         while (AdvanceEnumerator(formulaEnumerator)) 
                         {
                             Quavitor.Safes.ClassTypes.CFormulaItem formulaItem = formulaEnumerator.Current;
-                            XElement formulaElement = new XElement((XName)ToXName(NameTable.uackqURuOdQXbvegla.rSOueCKno(1300)), 
+                            XElement formulaElement = new XElement((XName)ToXName(NameTable.Lookup.GetString(1300)), 
                                 new object[] {
                             new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2734)), GetGuid(formulaItem)), 
                                     new XAttribute((XName)ToXName(StringTable.StringTable.GetString(2746)), GetFormulaName(formulaItem)), 
@@ -112,7 +112,7 @@ namespace PlanExport {
                     // The folder is argument 0 and the plan title is argument 1 of the format. Two
                     // plans with the same title produce the same path, so both are handed to the
                     // same file.
-                    planFilePath = (string)FormatString(NameTable.uackqURuOdQXbvegla.rSOueCKno(
+                    planFilePath = (string)FormatString(NameTable.Lookup.GetString(
                         484), GetPlanBetItemFolderPath(GetQuavitorPathProject()), GetTitleName(planItem));
                     // The helper's bool result is not checked here, so the method still reaches
                     // the final return either way.

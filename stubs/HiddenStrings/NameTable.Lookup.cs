@@ -2,8 +2,8 @@
 // It holds no table and no text: it returns a token made from the key alone.
 namespace NameTable
 {
-    internal static class uackqURuOdQXbvegla
+    internal static class Lookup
     {
-        internal static string rSOueCKno(int key) { return "s" + key; }
+        internal static string GetString(int key) { return "s" + key; }
     }
 }
