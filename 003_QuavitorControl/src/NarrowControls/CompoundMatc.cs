@@ -132,9 +132,9 @@ namespace Quavitor.Control.NarrowControls
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyListCommand(Button button, ListBox list) {
             string j = ((string)(button.Tag.ToString()));
-            if ((j == Sj2e1Jbx3nHlKkhOGl.wrcj0McwAAbsIwD2KX.LWR76kEZIu(112))) {
+            if ((j == ControlStrings.Lookup.GetString(112))) {
                 list.SelectAll();
-            } else if ((j == Sj2e1Jbx3nHlKkhOGl.wrcj0McwAAbsIwD2KX.LWR76kEZIu(118))) {
+            } else if ((j == ControlStrings.Lookup.GetString(118))) {
                 list.SelectedIndex = -1;
             }
         }
@@ -152,7 +152,7 @@ namespace Quavitor.Control.NarrowControls
                 return;
             }
             this.contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri(Sj2e1Jbx3nHlKkhOGl.wrcj0McwAAbsIwD2KX.LWR76kEZIu(124), System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri(ControlStrings.Lookup.GetString(124), System.UriKind.Relative);
             Application.LoadComponent(this, resourceLocater);
         }
         

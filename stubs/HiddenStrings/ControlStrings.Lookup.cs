@@ -1,9 +1,9 @@
 // Stand-in for the program's hidden-string lookup (the table is not in the sources).
 // It holds no table and no text: it returns a token made from the key alone.
-namespace Sj2e1Jbx3nHlKkhOGl
+namespace ControlStrings
 {
-    internal static class wrcj0McwAAbsIwD2KX
+    internal static class Lookup
     {
-        internal static string LWR76kEZIu(int key) { return "s" + key; }
+        internal static string GetString(int key) { return "s" + key; }
     }
 }
