@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using AppLottery;
 using AutoGroups;
-using CVeTvEJasb2rKHuQbAu;
+using PlanAnalysis;
 using Quavitor.Safes;
 using Quavitor.Safes.ClassTypes;
 using LotteryPlanning;
@@ -43,7 +43,7 @@ namespace FormulaPlanning {
             draw.AddFormulaCode(choiceItem.FormulaCode);
             draw.AddCodeCount(planItem.CodeCount);
             draw.AddPlanCycle(planItem.PlanCycle);
-            draw.SetAnalysisEnabled(planItem.IsSure);
+            draw.SetIsSure(planItem.IsSure);
 
             var analyzer = new LotteryAnalyzer();
             LotteryDraw analyzedDraw = analyzer.AnalyzeDraw(draw);

@@ -6,7 +6,7 @@ namespace LotteryPlanning
 
     using Quavitor.Safes.ClassTypes;
     using Quavitor.Safes.EnumTypes;
-    using CVeTvEJasb2rKHuQbAu;
+    using PlanAnalysis;
     using Lottery2;
     using LottoAnalysis2;
     using PlanSearch2;
@@ -52,7 +52,7 @@ namespace LotteryPlanning
             CPlanData o_PlanData = null;
 
             /* 指定起始期 */
-            for (var n = 0; n <= draw.pjdVefr8gH().Count; n++)
+            for (var n = 0; n <= draw.GetAnalysisRecords().Count; n++)
             {
                 /* 新的1個方案 */
                 if (o_PlanData == null)
@@ -62,83 +62,83 @@ namespace LotteryPlanning
                     o_PlanData = new CPlanData() { PlanIssues = new List<string>(), ForecastValue = new List<string>(), IsWin = null, Index = 0, LastNumb = null, LastNumb_Analy = null };
 
                     /* 取得指定起始期開始的"預測期" */
-                    for (var p = n; p < n + draw.tKVVqaBye1(); p++)
+                    for (var p = n; p < n + draw.GetPlanCycle(); p++)
                     {
-                        if (p < draw.pjdVefr8gH().Count)
+                        if (p < draw.GetAnalysisRecords().Count)
                         {
-                            o_PlanData.PlanIssues.Add(draw.pjdVefr8gH()[p].SourceLottIssue);
+                            o_PlanData.PlanIssues.Add(draw.GetAnalysisRecords()[p].SourceLottIssue);
                         }
                         else
                         {
-                            n_LastIssue = o_PlanData.PlanIssues.Count >= 1 ? o_PlanData.PlanIssues.Last() : draw.pjdVefr8gH().Last().SourceLottIssue;
+                            n_LastIssue = o_PlanData.PlanIssues.Count >= 1 ? o_PlanData.PlanIssues.Last() : draw.GetAnalysisRecords().Last().SourceLottIssue;
                             // Past the known draws, the remaining issues are built on from the
                             // last collected issue, or from the last draw when none was collected.
-                            o_PlanData.PlanIssues = o_PlanData.PlanIssues.Concat(DrawHistoryBuilder.BuildDrawList(draw.k8NVJTxk4X(), n_LastIssue, 0, draw.tKVVqaBye1() - o_PlanData.PlanIssues.Count)).ToList();
+                            o_PlanData.PlanIssues = o_PlanData.PlanIssues.Concat(DrawHistoryBuilder.BuildDrawList(draw.GetLotteryType(), n_LastIssue, 0, draw.GetPlanCycle() - o_PlanData.PlanIssues.Count)).ToList();
                             break;
                         }
                     }
 
                     /* 隨機選號 */
-                    var o_Seed = StreakCalculator.MultiplyClamped(draw.MIIVVArwjT(), LottoAnalysisExtensions.ParseTrailingInt(o_PlanData.PlanIssues.First(), 3));
+                    var o_Seed = StreakCalculator.MultiplyClamped(draw.GetFormulaCode(), LottoAnalysisExtensions.ParseTrailingInt(o_PlanData.PlanIssues.First(), 3));
                     // The seed comes from the plan's first issue, so the same start issue and
                     // settings give the same pick.
                     o_Random = new Random(o_Seed);
-                    o_PlanData.ForecastValue = ShuffleAndSelect(draw.c5xVPvmH56, o_Random, draw.GtkVj3bivp());
+                    o_PlanData.ForecastValue = ShuffleAndSelect(draw.CandidateValues, o_Random, draw.GetCodeCount());
                 }
 
                 /* 索引+1 */
                 o_PlanData.Index += 1;
 
                 /* 對照開獎號碼 */
-                if (n < draw.pjdVefr8gH().Count)
+                if (n < draw.GetAnalysisRecords().Count)
                 {
                     var o_IsWin = false;
-                    if (draw.aptVkCLCwU() == EChoiceItemList_Group.RenXian)
+                    if (draw.GetChoiceItemGroup() == EChoiceItemList_Group.RenXian)
                     {
                         var t_sumGroup = 0;
                         foreach (var item in o_PlanData.ForecastValue)
                         {
-                            t_sumGroup += draw.pjdVefr8gH()[n].AnalyLottNumbTrans.FindAll(x => x == item).Count;
+                            t_sumGroup += draw.GetAnalysisRecords()[n].AnalyLottNumbTrans.FindAll(x => x == item).Count;
                         }
 
                         // If no text matches, the threshold can never be reached, so only the
-                        // RL7V5JXhVU() comparison decides.
+                        // GetIsSure() comparison decides.
                         int q_grade = int.MaxValue;
-                        if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(328))) { q_grade = 1; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(334))) { q_grade = 2; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(340))) { q_grade = 3; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(346))) { q_grade = 4; }
-                        else if (draw.hKkVIle6j9().ToString().Contains(ResourceStrings.GetString(352))) { q_grade = 5; }
+                        if (draw.GetChoiceItem().ToString().Contains(ResourceStrings.GetString(328))) { q_grade = 1; }
+                        else if (draw.GetChoiceItem().ToString().Contains(ResourceStrings.GetString(334))) { q_grade = 2; }
+                        else if (draw.GetChoiceItem().ToString().Contains(ResourceStrings.GetString(340))) { q_grade = 3; }
+                        else if (draw.GetChoiceItem().ToString().Contains(ResourceStrings.GetString(346))) { q_grade = 4; }
+                        else if (draw.GetChoiceItem().ToString().Contains(ResourceStrings.GetString(352))) { q_grade = 5; }
 
-                        // Comparing with RL7V5JXhVU() makes a miss count as a win when it is
+                        // Comparing with GetIsSure() makes a miss count as a win when it is
                         // false.
-                        o_IsWin = (t_sumGroup >= q_grade) == draw.RL7V5JXhVU();
+                        o_IsWin = (t_sumGroup >= q_grade) == draw.GetIsSure();
                     }
-                    else if (draw.aptVkCLCwU() == EChoiceItemList_Group.DinZouZhiXian)
+                    else if (draw.GetChoiceItemGroup() == EChoiceItemList_Group.DinZouZhiXian)
                     {
                         // The threshold is the draw's entry count, so every entry must be matched,
                         // counting repeats.
-                        var q_grade = draw.pjdVefr8gH()[n].AnalyLottNumbTrans.Count;
+                        var q_grade = draw.GetAnalysisRecords()[n].AnalyLottNumbTrans.Count;
                         var t_sumGroup1 = 0;
                         foreach (var item in o_PlanData.ForecastValue)
                         {
-                            t_sumGroup1 += draw.pjdVefr8gH()[n].AnalyLottNumbTrans.FindAll(x => x == item).Count;
+                            t_sumGroup1 += draw.GetAnalysisRecords()[n].AnalyLottNumbTrans.FindAll(x => x == item).Count;
                         }
 
-                        o_IsWin = (t_sumGroup1 >= q_grade) == draw.RL7V5JXhVU();
+                        o_IsWin = (t_sumGroup1 >= q_grade) == draw.GetIsSure();
                     }
                     else
                     {
-                        o_IsWin = (o_PlanData.ForecastValue.Intersect(draw.pjdVefr8gH()[n].AnalyLottNumbTrans).Count() >= 1) == draw.RL7V5JXhVU();
+                        o_IsWin = (o_PlanData.ForecastValue.Intersect(draw.GetAnalysisRecords()[n].AnalyLottNumbTrans).Count() >= 1) == draw.GetIsSure();
                     }
 
                     /* 中獎 */
                     if (o_IsWin)
                     {
                         o_PlanData.IsWin = true;
-                        o_PlanData.LastIssue = draw.pjdVefr8gH()[n].LottIssue;
-                        o_PlanData.LastNumb = draw.pjdVefr8gH()[n].SourceLottNumb;
-                        o_PlanData.LastNumb_Analy = draw.pjdVefr8gH()[n].AnalyLottNumb;
+                        o_PlanData.LastIssue = draw.GetAnalysisRecords()[n].LottIssue;
+                        o_PlanData.LastNumb = draw.GetAnalysisRecords()[n].SourceLottNumb;
+                        o_PlanData.LastNumb_Analy = draw.GetAnalysisRecords()[n].AnalyLottNumb;
                         // A win is checked before the length limit, so it wins on the plan's last
                         // issue. Clearing the plan makes the next draw start a new one.
                         o_Plans.Add((CPlanData)o_PlanData.Clone());
@@ -147,12 +147,12 @@ namespace LotteryPlanning
                     }
 
                     /* 不中 */
-                    else if (o_PlanData.Index >= draw.tKVVqaBye1())
+                    else if (o_PlanData.Index >= draw.GetPlanCycle())
                     {
                         o_PlanData.IsWin = false;
-                        o_PlanData.LastIssue = draw.pjdVefr8gH()[n].LottIssue;
-                        o_PlanData.LastNumb = draw.pjdVefr8gH()[n].SourceLottNumb;
-                        o_PlanData.LastNumb_Analy = draw.pjdVefr8gH()[n].AnalyLottNumb;
+                        o_PlanData.LastIssue = draw.GetAnalysisRecords()[n].LottIssue;
+                        o_PlanData.LastNumb = draw.GetAnalysisRecords()[n].SourceLottNumb;
+                        o_PlanData.LastNumb_Analy = draw.GetAnalysisRecords()[n].AnalyLottNumb;
                         o_Plans.Add((CPlanData)o_PlanData.Clone());
                         o_PlanData = null;
                         continue;

@@ -8,7 +8,7 @@ using Quavitor.Safes;
 using Quavitor.Safes.ClassTypes;
 using LotteryPlanning;
 using LottoAnalysis2;
-using CVeTvEJasb2rKHuQbAu;
+using PlanAnalysis;
 using AppLottery;
 using PlanSearch2;
 
@@ -89,7 +89,7 @@ namespace PlanSearchAnalysis
             newDraw.AddFormulaCode(new Random((int)DateTime.Now.Ticks).Next(52092, 2095431595));
             newDraw.AddCodeCount(a.CodeCount);
             newDraw.AddPlanCycle(a.PlanCycle);
-            newDraw.SetAnalysisEnabled(a.IsSure);
+            newDraw.SetIsSure(a.IsSure);
             this.draw = newDraw;
 
             //生成方案
@@ -130,7 +130,7 @@ namespace PlanSearchAnalysis
                 LotteryDraw current = (LotteryDraw)this.draw;
                 // The value read back as FormulaCode goes up by one per attempt, so each pass
                 // simulates the next code.
-                current.AddFormulaCode(current.MIIVVArwjT() + 1);
+                current.AddFormulaCode(current.GetFormulaCode() + 1);
 
                 // Both stop checks run after an attempt, so at least one attempt is always made,
                 // even when SearchFormulaCount is 0.
@@ -153,8 +153,8 @@ namespace PlanSearchAnalysis
             result = new SSearchResultItem()
             {
                 Guid = Guid.NewGuid().ToString("N"),
-                FormulaCode = ((LotteryDraw)draw).MIIVVArwjT(),
-                StartIssue = ((LotteryDraw)draw).pjdVefr8gH().First().SourceLottIssue,
+                FormulaCode = ((LotteryDraw)draw).GetFormulaCode(),
+                StartIssue = ((LotteryDraw)draw).GetAnalysisRecords().First().SourceLottIssue,
                 CompleteCycle = completeCycle,
                 YesRate = yesRate > 0 ? yesRate : 0,
                 ExcessIssue = plans.Last().PlanIssues.Count - plans.Last().Index + 1,

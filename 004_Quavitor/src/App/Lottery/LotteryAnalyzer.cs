@@ -25,13 +25,13 @@ namespace AppLottery
         /// passed in is returned.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal CVeTvEJasb2rKHuQbAu.LotteryDraw AnalyzeDraw(CVeTvEJasb2rKHuQbAu.LotteryDraw draw)
+        internal PlanAnalysis.LotteryDraw AnalyzeDraw(PlanAnalysis.LotteryDraw draw)
         {
             currentDraw = draw;
-            SAnalyTypeDefaultSetUp setUp = LottoAnalysis2.LottoAnalysisExtensions.GetDefaultSetUp(((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9());
+            SAnalyTypeDefaultSetUp setUp = LottoAnalysis2.LottoAnalysisExtensions.GetDefaultSetUp(((PlanAnalysis.LotteryDraw)currentDraw).GetChoiceItem());
             maxCount = setUp.MaxCount;
 
-            switch (draw.aptVkCLCwU())
+            switch (draw.GetChoiceItemGroup())
             {
                 case EChoiceItemList_Group.DinWeiDan /*0*/:
                     {
@@ -99,7 +99,7 @@ namespace AppLottery
                         break;
                     }
             }
-            return (CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw;
+            return (PlanAnalysis.LotteryDraw)currentDraw;
         }
 
         /// <summary>
@@ -110,10 +110,10 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberSize()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
             var text = string.Empty;
 
-            foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (CLottAnalyData item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 if (item.AnalyLottNumb.First() <= 5)
                     text = StringResources.ResourceStrings.GetString(44);
@@ -126,7 +126,7 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeCombination()
         {
-            var choice = ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9();
+            var choice = ((PlanAnalysis.LotteryDraw)currentDraw).GetChoiceItem();
             string text;
 
             // Each branch first sets 100 headers that alternate two labels by index parity, then
@@ -134,9 +134,9 @@ namespace AppLottery
             // 0. A choice other than these three leaves headers and labels untouched.
             if (choice == EChoiceItemList.ZongHe_HeDaXiao)
             {
-                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
+                ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
 
-                foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+                foreach (CLottAnalyData item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
                 {
                     // Sums up to 29 take label 44, e.g. 29 takes 44 and 30 takes 38.
                     if (item.AnalyLottNumb.Sum() <= 29)
@@ -148,9 +148,9 @@ namespace AppLottery
             }
             else if (choice == EChoiceItemList.ZongHe_HeDanShuang)
             {
-                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(50) : StringResources.ResourceStrings.GetString(56)).ToList();
+                ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(50) : StringResources.ResourceStrings.GetString(56)).ToList();
 
-                foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+                foreach (CLottAnalyData item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
                 {
                     // Even sums take 56 and odd sums 50, matching the header pattern where even
                     // indexes carry 56.
@@ -163,9 +163,9 @@ namespace AppLottery
             }
             else if (choice == EChoiceItemList.ZongHe_WeiDaXiao)
             {
-                ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
+                ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(44) : StringResources.ResourceStrings.GetString(38)).ToList();
 
-                foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+                foreach (CLottAnalyData item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
                 {
                     var sum = item.AnalyLottNumb.Sum();
                     // The last character of the decimal string is the sum's last digit. For
@@ -184,9 +184,9 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzePeriodNumbers()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
 
-            foreach (CLottAnalyData item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (CLottAnalyData item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString().PadLeft(2, '0')).ToList();
             }
@@ -195,9 +195,9 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeStarNumbers()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString().PadLeft(2, '0')).ToList();
             }
@@ -210,9 +210,9 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumber()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 item.AnalyLottNumbTrans = new List<string>() { item.AnalyLottNumb.First().ToString().PadLeft(2, '0') };
             }
@@ -224,9 +224,9 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeNumbers()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(1, 11).Select(number => number.ToString().PadLeft(2, '0')).ToList();
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 item.AnalyLottNumbTrans = item.AnalyLottNumb.Select(number => number.ToString().PadLeft(2, '0')).ToList();
             }
@@ -239,10 +239,10 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberParity()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(50) : StringResources.ResourceStrings.GetString(56)).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(50) : StringResources.ResourceStrings.GetString(56)).ToList();
             var text = string.Empty;
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 if (item.AnalyLottNumb.First() % 2 == 0)
                     text = StringResources.ResourceStrings.GetString(56);
@@ -258,10 +258,10 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberPrime()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(68) : StringResources.ResourceStrings.GetString(62)).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(68) : StringResources.ResourceStrings.GetString(62)).ToList();
             var text = string.Empty;
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 if (Quavitor.Core.NumberTheory.PrimeChecker.IsPrime(item.AnalyLottNumb.First()))
                     text = StringResources.ResourceStrings.GetString(62);
@@ -277,12 +277,12 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberModThree()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
 
             var divisor = 3;
             var text = string.Empty;
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 var remainder = item.AnalyLottNumb.First() % divisor;
                 text = remainder.ToString();
@@ -294,9 +294,9 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstNumberRemainder()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
 
-            var choiceName = ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9().ToString();
+            var choiceName = ((PlanAnalysis.LotteryDraw)currentDraw).GetChoiceItem().ToString();
             // If the choice name contains neither resource string 74 nor 86, divisor stays
             // int.MaxValue, so a non-negative first number is its own remainder: 17 gives "17".
             var divisor = int.MaxValue;
@@ -312,7 +312,7 @@ namespace AppLottery
 
             var text = string.Empty;
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 var remainder = item.AnalyLottNumb.First() % divisor;
                 text = remainder.ToString();
@@ -335,7 +335,7 @@ namespace AppLottery
             // headers.
             var start = 0;
 
-            switch (((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).hKkVIle6j9())
+            switch (((PlanAnalysis.LotteryDraw)currentDraw).GetChoiceItem())
             {
                 case EChoiceItemList.HeZhi_12:
                 case EChoiceItemList.HeZhi_45:
@@ -368,9 +368,9 @@ namespace AppLottery
                     }
             }
 
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(start, maxCount + 1).Where(number => number <= maxCount).Select(number => number.ToString().PadLeft(2, '0')).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(start, maxCount + 1).Where(number => number <= maxCount).Select(number => number.ToString().PadLeft(2, '0')).ToList();
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 item.AnalyLottNumbTrans = new List<string>() { item.AnalyLottNumb.Sum().ToString().PadLeft(2, '0') };
             }
@@ -386,10 +386,10 @@ namespace AppLottery
         {
             string text = null;
 
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, maxCount).Select(number => number.ToString()).ToList();
             text = string.Empty;
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 var sum = item.AnalyLottNumb.Sum();
                 item.AnalyLottNumbTrans = new List<string>() { (text
@@ -404,10 +404,10 @@ namespace AppLottery
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void AnalyzeFirstLastOrder()
         {
-            ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).c5xVPvmH56 = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(98) : StringResources.ResourceStrings.GetString(104)).ToList();
+            ((PlanAnalysis.LotteryDraw)currentDraw).CandidateValues = Enumerable.Range(0, 100).Select(number => (number % 2 != 0) ? StringResources.ResourceStrings.GetString(98) : StringResources.ResourceStrings.GetString(104)).ToList();
             var text = string.Empty;
 
-            foreach (var item in ((CVeTvEJasb2rKHuQbAu.LotteryDraw)currentDraw).pjdVefr8gH())
+            foreach (var item in ((PlanAnalysis.LotteryDraw)currentDraw).GetAnalysisRecords())
             {
                 item.AnalyLottNumbTrans = new List<string>() { (text
                 = item.AnalyLottNumb.First() > item.AnalyLottNumb.Last() ? StringResources.ResourceStrings.GetString(104) : StringResources.ResourceStrings.GetString(98))

@@ -3,7 +3,7 @@ using Quavitor.Safes.ClassTypes;
 using Quavitor.Safes.EnumTypes;
 using Quavitor.Safes.Quavitors;
 
-namespace CVeTvEJasb2rKHuQbAu
+namespace PlanAnalysis
 {
     /// <summary>
     /// 一次方案分析的输入: 彩种, 分析项, 分析记录与公式参数; LotteryAnalyzer 写入表头, PlanSimulator 读取
@@ -17,12 +17,12 @@ namespace CVeTvEJasb2rKHuQbAu
         private int formulaCode;
         private int codeCount;
         private int planCycle;
-        private bool analysisEnabled;
+        private bool isSure;
 
         /// <summary>
         /// 表头 (可选的预测值)
         /// </summary>
-        internal List<string> c5xVPvmH56;
+        internal List<string> CandidateValues;
 
         internal void SetLotteryType(ELotteryType type) { lotteryType = type; }
         internal void SetChoiceItemGroup(EChoiceItemList_Group group) { choiceItemGroup = group; }
@@ -31,23 +31,23 @@ namespace CVeTvEJasb2rKHuQbAu
         internal void AddFormulaCode(int code) { formulaCode = code; }
         internal void AddCodeCount(int count) { codeCount = count; }
         internal void AddPlanCycle(int cycle) { planCycle = cycle; }
-        internal void SetAnalysisEnabled(bool isSure) { analysisEnabled = isSure; }
+        internal void SetIsSure(bool isSure) { this.isSure = isSure; }
 
         //彩种
-        internal ELotteryType k8NVJTxk4X() { return lotteryType; }
+        internal ELotteryType GetLotteryType() { return lotteryType; }
         //分析组
-        internal EChoiceItemList_Group aptVkCLCwU() { return choiceItemGroup; }
+        internal EChoiceItemList_Group GetChoiceItemGroup() { return choiceItemGroup; }
         //分析项
-        internal EChoiceItemList hKkVIle6j9() { return choiceItem; }
+        internal EChoiceItemList GetChoiceItem() { return choiceItem; }
         //分析记录
-        internal List<CLottAnalyData> pjdVefr8gH() { return analysisRecords; }
+        internal List<CLottAnalyData> GetAnalysisRecords() { return analysisRecords; }
         //公式码
-        internal int MIIVVArwjT() { return formulaCode; }
+        internal int GetFormulaCode() { return formulaCode; }
         //码数
-        internal int GtkVj3bivp() { return codeCount; }
+        internal int GetCodeCount() { return codeCount; }
         //计划周期
-        internal int tKVVqaBye1() { return planCycle; }
+        internal int GetPlanCycle() { return planCycle; }
         //定码 (true) 或杀码 (false)
-        internal bool RL7V5JXhVU() { return analysisEnabled; }
+        internal bool GetIsSure() { return isSure; }
     }
 }
