@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
-namespace fHqIdMqtfYA7ps0uDt2
+namespace IssueNumbers
 {
     class IssueNumberGenerator
     {
