@@ -21,9 +21,9 @@ internal static class XmlExtendedFun
         return bool.TryParse(text, out value) ? value : (bool?)null;
     }
 
-    internal static bool Save(this string path, XElement root) { return ElementAppender.EtI8YXAo7(root, path); }
+    internal static bool Save(this string path, XElement root) { return ElementAppender.SaveElement(root, path); }
 
-    internal static XElement ReadToXElement(this string path) { return ElementAppender.yIfMRXY5U(path); }
+    internal static XElement ReadToXElement(this string path) { return ElementAppender.ReadElement(path); }
 
     internal static string SValue(this XAttribute attribute) { return ValueParser.ToText(attribute); }
 

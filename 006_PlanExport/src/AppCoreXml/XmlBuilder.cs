@@ -25,7 +25,7 @@ namespace AppCoreXml
             root.Add(new XElement(StringTable.StringTable.GetString(22), Quavitor.Safes.App.AppCoreProject.AutoUpLottery));
             root.Add(new XElement(StringTable.StringTable.GetString(52), Quavitor.Safes.App.AppCoreProject.IsSound));
             root.Add(new XElement(StringTable.StringTable.GetString(70), Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource));
-            AttributeWriter.ElementAppender.EtI8YXAo7(root, Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
+            AttributeWriter.ElementAppender.SaveElement(root, Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
             // True whenever the write call returns; an exception from it reaches the caller rather
             // than becoming false.
             return true;
@@ -37,14 +37,14 @@ namespace AppCoreXml
         /// <returns>配置文件是否读取成功</returns>
         internal static bool SyncAppCoreFromXml()
         {
-            XElement root = (XElement)AttributeWriter.ElementAppender.yIfMRXY5U(Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
+            XElement root = (XElement)AttributeWriter.ElementAppender.ReadElement(Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
             // Nothing could be loaded, so every current setting is kept as it is.
             if (root == null)
             {
                 return false;
             }
 
-            bool? value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(22)));
+            bool? value = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(22)));
             // When no value is parsed, the current setting is kept, so each setting falls back on
             // its own.
             if (value.HasValue)
@@ -52,13 +52,13 @@ namespace AppCoreXml
                 Quavitor.Safes.App.AppCoreProject.AutoUpLottery = value.Value;
             }
 
-            value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(52)));
+            value = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(52)));
             if (value.HasValue)
             {
                 Quavitor.Safes.App.AppCoreProject.IsSound = value.Value;
             }
 
-            value = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(70)));
+            value = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(70)));
             if (value.HasValue)
             {
                 Quavitor.Safes.App.AppCoreProject.IsSemicolonSpiltResource = value.Value;

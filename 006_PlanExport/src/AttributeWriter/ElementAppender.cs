@@ -5,27 +5,27 @@ using System.Xml.Linq;
 namespace AttributeWriter
 {
     /// <summary>
-    /// 设置文件的保存、读取与清空. Three operations, each known under several names (the
-    /// obfuscated and readable names are aliases): save an element to a path, creating its folder;
-    /// load an element, or null when the file is missing or unreadable; empty a folder.
+    /// 设置文件的保存、读取与清空. Three operations, each known under several names (aliases):
+    /// save an element to a path, creating its folder; load an element, or null when the file is
+    /// missing or unreadable; empty a folder.
     /// </summary>
     internal static class ElementAppender
     {
         /// <summary>
         /// Returns true once written; a failed write throws to the caller.
         /// </summary>
-        internal static bool EtI8YXAo7(object element, object path)
+        internal static bool SaveElement(object element, object path)
         {
             Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath((string)path)));
             ((XElement)element).Save((string)path);
             return true;
         }
 
-        internal static bool SaveToFile(XElement element, string path) { return EtI8YXAo7(element, path); }
-        internal static bool Save(XElement element, string path) { return EtI8YXAo7(element, path); }
-        internal static bool XMLWriteSave(XElement element, string path) { return EtI8YXAo7(element, path); }
+        internal static bool SaveToFile(XElement element, string path) { return SaveElement(element, path); }
+        internal static bool Save(XElement element, string path) { return SaveElement(element, path); }
+        internal static bool XMLWriteSave(XElement element, string path) { return SaveElement(element, path); }
 
-        internal static XElement yIfMRXY5U(object path)
+        internal static XElement ReadElement(object path)
         {
             try
             {
@@ -37,16 +37,16 @@ namespace AttributeWriter
             }
         }
 
-        internal static XElement LoadElement(string path) { return yIfMRXY5U(path); }
-        internal static XElement LoadFromFile(string path) { return yIfMRXY5U(path); }
-        internal static XElement Load(string path) { return yIfMRXY5U(path); }
-        internal static XElement LoadXml(string path) { return yIfMRXY5U(path); }
-        internal static XElement XmlReadLoad(string path) { return yIfMRXY5U(path); }
+        internal static XElement LoadElement(string path) { return ReadElement(path); }
+        internal static XElement LoadFromFile(string path) { return ReadElement(path); }
+        internal static XElement Load(string path) { return ReadElement(path); }
+        internal static XElement LoadXml(string path) { return ReadElement(path); }
+        internal static XElement XmlReadLoad(string path) { return ReadElement(path); }
 
         /// <summary>
         /// Removes the folder with everything in it; the next save creates it again.
         /// </summary>
-        internal static bool HoKIOxkKZ(object folder)
+        internal static bool DeleteFolder(object folder)
         {
             return FolderCleanup.FolderCleaner.CleanFolder(folder);
         }

@@ -5,8 +5,8 @@ namespace CacheNamespace
 {
     /// <summary>
     /// 设置值的解析. Reads the text of an XElement or XAttribute (null when it is absent) as a
-    /// nullable value in the invariant culture; text that does not parse gives null. The obfuscated
-    /// and readable names are aliases.
+    /// nullable value in the invariant culture; text that does not parse gives null. The names
+    /// after the first four are aliases.
     /// </summary>
     internal static class ValueParser
     {
@@ -31,21 +31,15 @@ namespace CacheNamespace
             return double.TryParse(ToText(node), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : (double?)null;
         }
 
-        internal static bool? zBJDcq7cX(object node) { return ToNullableBool(node); }
-        internal static bool? wZm1YoBSG(object node) { return ToNullableBool(node); }
         internal static bool? GetBool(object node) { return ToNullableBool(node); }
         internal static bool? ToNullableBoolean(object node) { return ToNullableBool(node); }
         internal static bool? ParseBool(object node) { return ToNullableBool(node); }
 
-        internal static int? SLLLFK6vi(object node) { return ToNullableInt(node); }
-        internal static int? NZCtA5mco(object node) { return ToNullableInt(node); }
         internal static int? GetInt(object node) { return ToNullableInt(node); }
         internal static int? ParseInt(object node) { return ToNullableInt(node); }
 
         internal static double? ParseDouble(object node) { return ToNullableDouble(node); }
 
-        internal static string lDdaApcj7(object node) { return ToText(node); }
-        internal static string ffS7MigHh(object node) { return ToText(node); }
         internal static string GetString(object node) { return ToText(node); }
         internal static string ParseString(object node) { return ToText(node); }
     }

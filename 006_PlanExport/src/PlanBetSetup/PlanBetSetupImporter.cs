@@ -27,7 +27,7 @@ namespace PlanBetSetup
 
             // A null root means the file could not be read, so the method exits before any setting
             // is touched.
-            root = (XElement)AttributeWriter.ElementAppender.yIfMRXY5U(App.QuavitorPathProject._QQSendSetPlanBetFilePath);
+            root = (XElement)AttributeWriter.ElementAppender.ReadElement(App.QuavitorPathProject._QQSendSetPlanBetFilePath);
             if (root == null)
             {
                 return false;
@@ -35,49 +35,49 @@ namespace PlanBetSetup
 
             // For every flag and number, a null parse result keeps the value already in the plan,
             // so a partial file updates only the entries it contains.
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1430)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1430)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendText = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1450)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1450)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendImg = (bool)boolValue;
             }
 
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1468)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1468)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsTitleLottery  = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1500)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1500)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsLastLottery = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1530)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1530)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsWinIndex = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(3264)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(3264)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsWinIssue = (bool)boolValue;
             }
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1554)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1554)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsWinLottery = (bool)boolValue;
             }
 
-            boolValue = CacheNamespace.ValueParser.zBJDcq7cX(root.Element(StringTable.StringTable.GetString(1582)));
+            boolValue = CacheNamespace.ValueParser.ToNullableBool(root.Element(StringTable.StringTable.GetString(1582)));
             if ((boolValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.IsAllWinLottery = (bool)boolValue;
             }
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(3288)));
+            intValue = CacheNamespace.ValueParser.ToNullableInt(root.Element(StringTable.StringTable.GetString(3288)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.PlanConut = (int)intValue;
@@ -85,23 +85,23 @@ namespace PlanBetSetup
 
             // Unlike the flags and numbers, these texts are assigned without a null check, so
             // whatever the parser returns, null included, replaces the current text.
-            App.PlanProject.QQSendPlanBetSetUp.PlanStartStr = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1734)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanStartStr = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1734)));
 
-            App.PlanProject.QQSendPlanBetSetUp.PlanRight = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1762)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanRight = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1762)));
 
-            App.PlanProject.QQSendPlanBetSetUp.PlanError = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1784)));
-            App.PlanProject.QQSendPlanBetSetUp.PlanWait = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1806)));
-            App.PlanProject.QQSendPlanBetSetUp.PlanSepar = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1826)));
-            App.PlanProject.QQSendPlanBetSetUp.TitleText = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1848)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanError = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1784)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanWait = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1806)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanSepar = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1826)));
+            App.PlanProject.QQSendPlanBetSetUp.TitleText = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1848)));
 
-            App.PlanProject.QQSendPlanBetSetUp.LastText = (string)CacheNamespace.ValueParser.lDdaApcj7(root.Element(StringTable.StringTable.GetString(1870)));
+            App.PlanProject.QQSendPlanBetSetUp.LastText = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1870)));
 
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(1890)));
+            intValue = CacheNamespace.ValueParser.ToNullableInt(root.Element(StringTable.StringTable.GetString(1890)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.ImgFontSize = (int)intValue;
             }
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(1916)));
+            intValue = CacheNamespace.ValueParser.ToNullableInt(root.Element(StringTable.StringTable.GetString(1916)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.ImgWidth = (int)intValue;
@@ -131,13 +131,13 @@ namespace PlanBetSetup
                 }
             }
 
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(3310)));
+            intValue = CacheNamespace.ValueParser.ToNullableInt(root.Element(StringTable.StringTable.GetString(3310)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendSpan = (int)intValue;
             }
 
-            intValue = CacheNamespace.ValueParser.SLLLFK6vi(root.Element(StringTable.StringTable.GetString(3330)));
+            intValue = CacheNamespace.ValueParser.ToNullableInt(root.Element(StringTable.StringTable.GetString(3330)));
             if ((intValue != null))
             {
                 App.PlanProject.QQSendPlanBetSetUp.SendSleep = (int)intValue;

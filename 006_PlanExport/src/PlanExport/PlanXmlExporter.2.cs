@@ -197,7 +197,7 @@ namespace PlanExport {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool SetXmlValue(object element, object filePath) {
-            return AttributeWriter.ElementAppender.EtI8YXAo7(element, filePath);
+            return AttributeWriter.ElementAppender.SaveElement(element, filePath);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -207,7 +207,7 @@ namespace PlanExport {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void EnsureFolderExists(object folderPath) {
-            AttributeWriter.ElementAppender.HoKIOxkKZ(folderPath);
+            AttributeWriter.ElementAppender.DeleteFolder(folderPath);
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

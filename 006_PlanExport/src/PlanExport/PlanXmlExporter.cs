@@ -23,10 +23,10 @@ namespace PlanExport
             {
                 content.Add(new XElement("Item", item2.TitleName));
             }
-            AttributeWriter.ElementAppender.EtI8YXAo7(content, ((QuavitorPath)App.QuavitorPathProject)._PlanBetListFilePath);
+            AttributeWriter.ElementAppender.SaveElement(content, ((QuavitorPath)App.QuavitorPathProject)._PlanBetListFilePath);
             // Empty the plan folder only after the list file is written, so files of plans no
             // longer listed are gone before each plan is rewritten.
-            AttributeWriter.ElementAppender.HoKIOxkKZ(((QuavitorPath)App.QuavitorPathProject)._PlanBetItemFolderPath);
+            AttributeWriter.ElementAppender.DeleteFolder(((QuavitorPath)App.QuavitorPathProject)._PlanBetItemFolderPath);
             foreach (PlanItem planItem in list)
             {
                 XElement xelement = new XElement("Item", new object[]
@@ -71,7 +71,7 @@ namespace PlanExport
                 // Files are named by title, so plans sharing a title write one file and the later
                 // plan's file remains.
                 string arg = string.Format("{0}\\{1}", ((QuavitorPath)App.QuavitorPathProject)._PlanBetItemFolderPath, planItem.TitleName);
-                AttributeWriter.ElementAppender.EtI8YXAo7(xelement, arg);
+                AttributeWriter.ElementAppender.SaveElement(xelement, arg);
             }
             return true;
         }

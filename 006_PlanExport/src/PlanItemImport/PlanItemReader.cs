@@ -33,7 +33,7 @@ namespace PlanItemImport
             List<PlanItem> result = new List<PlanItem>();
             int storedCount = 0;
             // A missing or unparsable count attribute leaves the stored count at 0.
-            int? number = ValueParser.NZCtA5mco(GetAttribute(root, ToXName(StringTable.StringTable.GetString(2620))));
+            int? number = ValueParser.ToNullableInt(GetAttribute(root, ToXName(StringTable.StringTable.GetString(2620))));
             if (number.HasValue)
             {
                 storedCount = number.Value;
@@ -78,17 +78,17 @@ namespace PlanItemImport
                     {
                         SetChoiceItemGroupName(item, choiceGroup);
                     }
-                    bool? flag = ValueParser.wZm1YoBSG(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2670))));
+                    bool? flag = ValueParser.ToNullableBool(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2670))));
                     if (flag.HasValue)
                     {
                         SetIsSure(item, flag.Value);
                     }
-                    flag = ValueParser.wZm1YoBSG(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2686))));
+                    flag = ValueParser.ToNullableBool(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2686))));
                     if (flag.HasValue)
                     {
                         SetIsQQSend(item, flag.Value);
                     }
-                    number = ValueParser.NZCtA5mco(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2706))));
+                    number = ValueParser.ToNullableInt(GetAttribute(itemElement, ToXName(StringTable.StringTable.GetString(2706))));
                     if (number.HasValue)
                     {
                         SetFormulaIndex(item, number.Value);
@@ -114,7 +114,7 @@ namespace PlanItemImport
                             {
                                 SetFormulaName(formula, text);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2772))));
+                            number = ValueParser.ToNullableInt(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2772))));
                             if (number.HasValue)
                             {
                                 SetFormulaCode(formula, number.Value);
@@ -124,17 +124,17 @@ namespace PlanItemImport
                             {
                                 SetStartIssue(formula, text);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2822))));
+                            number = ValueParser.ToNullableInt(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2822))));
                             if (number.HasValue)
                             {
                                 SetAnalyIssueCount(formula, number.Value);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2856))));
+                            number = ValueParser.ToNullableInt(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2856))));
                             if (number.HasValue)
                             {
                                 SetCodeCount(formula, number.Value);
                             }
-                            number = ValueParser.NZCtA5mco(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2878))));
+                            number = ValueParser.ToNullableInt(GetAttribute(formulaElement, ToXName(StringTable.StringTable.GetString(2878))));
                             if (number.HasValue)
                             {
                                 SetPlanCycle(formula, number.Value);
@@ -183,7 +183,7 @@ namespace PlanItemImport
 
         internal static object LoadXmlDocument(object path)
         {
-            return AttributeWriter.ElementAppender.yIfMRXY5U(path);
+            return AttributeWriter.ElementAppender.ReadElement(path);
         }
 
         /// <summary>
@@ -219,7 +219,7 @@ namespace PlanItemImport
 
         internal static object ConvertToText(object value)
         {
-            return ValueParser.ffS7MigHh(value);
+            return ValueParser.ToText(value);
         }
 
         internal static void SetTitleName(object item, object value)

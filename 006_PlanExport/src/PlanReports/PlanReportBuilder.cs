@@ -232,7 +232,7 @@ namespace PlanReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Boolean SaveDocument(Object a, Object o)
         {
-            return ElementAppender.EtI8YXAo7(a, o);
+            return ElementAppender.SaveElement(a, o);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()

@@ -30,7 +30,7 @@ namespace PlanTestCache
                     // This path has no file id, unlike the one in WriteCacheFile, so the delete
                     // target depends only on the test type.
                     filePath = string.Format(StringTable.StringTable.GetString(122), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName);
-                    AttributeWriter.ElementAppender.HoKIOxkKZ(filePath);
+                    AttributeWriter.ElementAppender.DeleteFolder(filePath);
                 }
                 finally
                 {

@@ -95,7 +95,7 @@ namespace PlanTestExport
 
             // The same file name PlanTestXmlLoader reads: one file per test type.
             string d = string.Format("{0}\\{1}.xml", Quavitor.Safes.App.QuavitorPathProject._PlanTestItemFolderPath, testItem.ChoiceTestItem);
-            AttributeWriter.ElementAppender.EtI8YXAo7(pt, d);
+            AttributeWriter.ElementAppender.SaveElement(pt, d);
             // The only return is true; any failure while building or writing surfaces as an
             // exception.
             return true;

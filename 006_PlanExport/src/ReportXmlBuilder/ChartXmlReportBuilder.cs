@@ -73,7 +73,7 @@ namespace ReportXmlBuilder
             rElement.Add(CodeRecordM);
 
             // This runs only after every section is attached, so the call gets the whole tree.
-            AttributeWriter.ElementAppender.EtI8YXAo7(rElement, App.QuavitorPathProject._MenuFilePath);
+            AttributeWriter.ElementAppender.SaveElement(rElement, App.QuavitorPathProject._MenuFilePath);
             // This is true whenever the call above returns without throwing, so the result carries
             // no other outcome.
             return true;
