@@ -95,7 +95,7 @@ namespace Quavitor.Main.ViewPlan
         /// <summary>
         /// 开始搜索
         /// </summary>
-        private void PYqN8K4iSv(object sender, RoutedEventArgs e)
+        private void BT_StartSearch_Click(object sender, RoutedEventArgs e)
         {
             TB_ForecastSum.Text = null;
 
@@ -147,17 +147,17 @@ namespace Quavitor.Main.ViewPlan
         /// Stop only clears the shared SearchState flag; the search thread is expected to notice it
         /// and finish, which still runs SearchCompleted.
         /// </summary>
-        private void fDmN3MyEFT(object sender, RoutedEventArgs e)
+        private void BT_StopSearch_Click(object sender, RoutedEventArgs e)
         {
             (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchState = false;
         }
 
-        private void ErfN9Nh2fk(object sender, RoutedEventArgs e)
+        private void BT_AddFormula_Click(object sender, RoutedEventArgs e)
         {
             AddFormulaItems(GetResultItems(false));
         }
 
-        private void CCeN25phQG(object sender, RoutedEventArgs e)
+        private void AddFormula_Click(object sender, RoutedEventArgs e)
         {
             string tag;
             if ((tag = ((MenuItem)sender).Tag.ToString()) == "Selected")
@@ -231,7 +231,7 @@ namespace Quavitor.Main.ViewPlan
             }
         }
 
-        private void l66Nf7obje(object sender, RoutedEventArgs e)
+        private void CopyValue_Click(object sender, RoutedEventArgs e)
         {
             try
             {
@@ -333,7 +333,7 @@ namespace Quavitor.Main.ViewPlan
         /// <summary>
         /// 表格行右键菜单打开后
         /// </summary>
-        private void g1kNQeYh5T(object sender, ContextMenuEventArgs e)
+        private void DG_SearchResult_ContextMenuOpening(object sender, ContextMenuEventArgs e)
         {
             // With no rows the menu is suppressed, but the menu items are still updated below.
             if (DG_SearchResult.Items.Count <= 0)
@@ -369,7 +369,7 @@ namespace Quavitor.Main.ViewPlan
         /// <summary>
         /// 表格行双击后
         /// </summary>
-        private void CM7NBKN1SJ(object sender, MouseButtonEventArgs e)
+        private void DG_SearchResult_MouseDoubleClick(object sender, MouseButtonEventArgs e)
         {
             ICpApi cpApi = new Quavitor.CpApi.CpApi();
             DataGridRow dataGridRow = cpApi.FindVisualParent<DataGridRow>(Mouse.DirectlyOver as UIElement);
