@@ -56,8 +56,8 @@ namespace Quavitor.Tests
             App.AppCoreProject.LotteryType = ELotteryType.gd11x5;
             var done = new TaskCompletionSource<bool>();
             var loader = new LotteryLoader(false, "");
-            loader.ujhnrgYub((tip, serError) => { if (serError) done.TrySetResult(false); });
-            loader.wPfyWgwHg((sender, e) => done.TrySetResult(true));
+            loader.SetMessageHandler((tip, serError) => { if (serError) done.TrySetResult(false); });
+            loader.SetLoadCompleted((sender, e) => done.TrySetResult(true));
             new Thread(loader.Start) { IsBackground = true }.Start();
 
             Assert.True(done.Task.Wait(30000) && done.Task.Result);
@@ -91,8 +91,8 @@ namespace Quavitor.Tests
             var tips = new List<KeyValuePair<string, bool>>();
             var done = new TaskCompletionSource<bool>();
             var loader = new LotteryLoader(false, "");
-            loader.ujhnrgYub((tip, serError) => { tips.Add(new KeyValuePair<string, bool>(tip, serError)); if (serError) done.TrySetResult(true); });
-            loader.wPfyWgwHg((sender, e) => done.TrySetResult(false));
+            loader.SetMessageHandler((tip, serError) => { tips.Add(new KeyValuePair<string, bool>(tip, serError)); if (serError) done.TrySetResult(true); });
+            loader.SetLoadCompleted((sender, e) => done.TrySetResult(false));
             new Thread(loader.Start) { IsBackground = true }.Start();
 
             Assert.True(done.Task.Wait(60000) && done.Task.Result);

@@ -25,12 +25,12 @@ namespace LotteryLoading
             launchArgument = argument;
         }
 
-        internal void ujhnrgYub(MessageHandler handler)
+        internal void SetMessageHandler(MessageHandler handler)
         {
             messageHandler = handler;
         }
 
-        internal void wPfyWgwHg(EventHandler handler)
+        internal void SetLoadCompleted(EventHandler handler)
         {
             loadCompleted = handler;
         }

@@ -84,8 +84,8 @@ namespace Quavitor.Secu
             Thread loadThread;
             BT_LoadWait.Visibility = Visibility.Visible;
             LotteryLoader loader = new LotteryLoader(!_LoadValue.Contains(ResourceStrings.Lookup.GetString(252)), _lotteryName);
-            loader.ujhnrgYub(new LotteryLoader.MessageHandler(OnLoadMessage));
-            loader.wPfyWgwHg(new EventHandler(OnLoadCompleted));
+            loader.SetMessageHandler(new LotteryLoader.MessageHandler(OnLoadMessage));
+            loader.SetLoadCompleted(new EventHandler(OnLoadCompleted));
             (loadThread = new Thread(new ParameterizedThreadStart(loader.Start))).IsBackground = true;
             loadThread.Start();
         }
