@@ -23,10 +23,10 @@ namespace AppFiltering
 					BindNarrowThreeResources();
 					break;
 				case ENarrowToolType.Narrow4D:
-					RunSequence();
+					BindNarrowFourResources();
 					break;
 				case ENarrowToolType.Narrow5D:
-					RunAlternateSequence();
+					BindNarrowFiveResources();
 					break;
 			}
 		}

@@ -15,7 +15,7 @@ namespace AppFiltering
         /// item. The result container is assigned last.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RunSequence()
+        private void BindNarrowFourResources()
         {
             // Every position and chosen-number filter starts from the game's full range, 1..11.
             SetNarrowFourDinWei1(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
@@ -27,7 +27,7 @@ namespace AppFiltering
             SetNarrowFourDanMa3(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
             SetNarrowFourDanMa4(GetNarrowFourProject(), BuildNumericItem4D(1, 11, true));
             // The argument, 4, matches the digit count of this game. Every matcher and resource
-            // item in this method passes 4, and every one in RunAlternateSequence passes 5.
+            // item in this method passes 4, and every one in BindNarrowFiveResources passes 5.
             SetNarrowFourDanZou1(GetNarrowFourProject(), BuildNumbersMatcItem(4));
             SetNarrowFourDanZou2(GetNarrowFourProject(), BuildNumbersMatcItem(4));
             SetNarrowFourDanZou3(GetNarrowFourProject(), BuildNumbersMatcItem(4));
@@ -91,11 +91,11 @@ namespace AppFiltering
         }
 
         /// <summary>
-        /// This is the five-digit counterpart of RunSequence. It has one more position and one more
+        /// This is the five-digit counterpart of BindNarrowFourResources. It has one more position and one more
         /// chosen-number filter, and it adds four-position links.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        private void RunAlternateSequence()
+        private void BindNarrowFiveResources()
         {
             SetNarrowFiveDinWei1(GetNarrowFiveProject(), BuildNumericItem5D(1, 11, true));
             SetNarrowFiveDinWei2(GetNarrowFiveProject(), BuildNumericItem5D(1, 11, true));
