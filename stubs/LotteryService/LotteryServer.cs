@@ -1,7 +1,7 @@
-// Stand-in for the lottery data service that part 002's WCF client (FreeUserSerClient, contract
+// Stand-in for the lottery data service that Quavitor.Bases's WCF client (FreeUserSerClient, contract
 // IFreeUserSer) calls: SOAP 1.1 text over basic HTTP, on 127.0.0.1 and the port given on the command
 // line. Every operation of the contract is answered from the request and a draws file (one draw a
-// line: issue;n,n,n,n,n;yyyy-MM-dd HH:mm), serialized with DataContractSerializer from part 002's own
+// line: issue;n,n,n,n,n;yyyy-MM-dd HH:mm), serialized with DataContractSerializer from Quavitor.Bases's own
 // data contracts. GET on any path gives a small page, for the links and pop-ups it hands out.
 // Start: dotnet run --project stubs/LotteryService -- <port> stubs/LotteryService/draws-11x5.txt
 using System;

@@ -1,5 +1,5 @@
 // Stand-in for the Visifire charting library (namespaces Visifire.Charts and Visifire.Commons) that
-// the chart views of part 007 use. It holds only the members those views call and keeps what they
+// the chart views of Quavitor.Main use. It holds only the members those views call and keeps what they
 // set; the chart draws nothing.
 using System.Collections;
 using System.Collections.ObjectModel;
