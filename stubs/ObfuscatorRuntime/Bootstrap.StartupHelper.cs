@@ -4,6 +4,5 @@ namespace Bootstrap
     internal static class StartupHelper
     {
         internal static void Run() { }
-        internal static void to6qvJmzckOtj() { }
     }
 }

@@ -4,6 +4,6 @@ namespace Bootstrap
 {
     internal static class StartupInitializer
     {
-        internal static void gaTmgFBzDBW86() { }
+        internal static void Run() { }
     }
 }

@@ -4,6 +4,6 @@ namespace Diagnostics
 {
     internal static class AppBootstrapper
     {
-        internal static void kLjw4iIsCLsZtxc4lksN0j() { }
+        internal static void Run() { }
     }
 }

@@ -4,6 +4,5 @@ namespace ModuleLoader
     internal static class Bootstrapper
     {
         internal static void Run() { }
-        internal static void kLjw4iIsCLsZtxc4lksN0j() { }
     }
 }

@@ -156,7 +156,7 @@ namespace ChartAnalysis
 
         internal static void InitializeComponents()
         {
-            Bootstrap.StartupHelper.to6qvJmzckOtj();
+            Bootstrap.StartupHelper.Run();
         }
 
         internal static System.Object GetEnumDescription(System.Enum en)
@@ -166,7 +166,7 @@ namespace ChartAnalysis
 
         internal static void InitializeStatics()
         {
-            ModuleLoader.Bootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            ModuleLoader.Bootstrapper.Run();
         }
     }
 }

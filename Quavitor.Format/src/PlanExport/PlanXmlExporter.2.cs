@@ -287,7 +287,7 @@ namespace PlanExport {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeSettings() {
-            Bootstrapper.QLepBuuE4whgC2xwLQ.aR1Sbf5zaRFTr();
+            Bootstrapper.Startup.Run();
         }
     }
 }

@@ -237,12 +237,12 @@ namespace PlanReports
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            StartupInitializer.gaTmgFBzDBW86();
+            StartupInitializer.Run();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeStatics()
         {
-            AppBootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            AppBootstrapper.Run();
         }
     }
 }

@@ -73,17 +73,17 @@ namespace ReflectionHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeRuntime()
         {
-            Bootstrap.StartupInitializer.gaTmgFBzDBW86();
+            Bootstrap.StartupInitializer.Run();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void InitializeHost()
         {
-            Diagnostics.AppBootstrapper.kLjw4iIsCLsZtxc4lksN0j();
+            Diagnostics.AppBootstrapper.Run();
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static RuntimeTypeHandle GetTypeHandle(Int32 token)
         {
-            return TypeHandleResolver.a80sOm0ADmdvKKLkw5.BPYmgF7WHlgI7(token);
+            return TypeHandleHost.TypeTokenResolver.Resolve(token);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type ToType(RuntimeTypeHandle a)

@@ -2,8 +2,8 @@
 // for the program.
 namespace Bootstrapper
 {
-    internal static class QLepBuuE4whgC2xwLQ
+    internal static class Startup
     {
-        internal static void aR1Sbf5zaRFTr() { }
+        internal static void Run() { }
     }
 }
