@@ -11,7 +11,7 @@ namespace PlanTestXml
         /// and saves it to the configured path. It returns true on every path that reaches the end;
         /// an exception from any step goes to the caller.
         /// </summary>
-        internal static bool PiYHQp34b()
+        internal static bool ExportSendPlanTestSetUp()
         {
         
             XElement xElement = null;

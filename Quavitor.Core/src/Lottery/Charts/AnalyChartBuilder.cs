@@ -26,7 +26,7 @@ namespace Lottery.Charts
             // SumDataCount + DelayDataCount items.
             startIndex = ((Quavitor.Safes.AppCore)Quavitor.Safes.App.AppCoreProject).LotteryData.Count - ((Quavitor.Safes.MenuAllSee)Quavitor.Safes.App.AllSeeProject).SumDataCount - ((Quavitor.Safes.MenuAllSee)Quavitor.Safes.App.AllSeeProject).DelayDataCount;
             results = ((Quavitor.Safes.AppCore)Quavitor.Safes.App.AppCoreProject).LotteryData.GetRange(startIndex, ((Quavitor.Safes.MenuAllSee)Quavitor.Safes.App.AllSeeProject).SumDataCount);
-            filteredResults = v0OCcbqh5yi04oBZF0X.yFNnQqqgDQiMTODhOsi.VOCA0cvHyU(results, positions);
+            filteredResults = LottoAnalysis2.LottoAnalysisExtensions.ProjectNumbersByPosition(results, positions);
             Quavitor.Safes.ClassTypes.SChoiceAnalyChartGroup group = chart.GroupItem;
             // Groups without a case here are ignored.
             switch (group.GroupName)

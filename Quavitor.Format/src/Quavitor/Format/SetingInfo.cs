@@ -33,7 +33,7 @@ namespace Quavitor.Format
 
         public bool GetQqSendPlanTest() { return PlanTestSetup.PlanTestSetupLoader.TryLoadSetUp(); }
 
-        public bool SetQqSendPlanTest() { return PlanTestXml.PlanTestXmlWriter.PiYHQp34b(); }
+        public bool SetQqSendPlanTest() { return PlanTestXml.PlanTestXmlWriter.ExportSendPlanTestSetUp(); }
 
         public bool GetBonusPlanTest() { return PlanTestBonusXml.PlanTestBonusXml2.ImportBonusSetUps(); }
 
