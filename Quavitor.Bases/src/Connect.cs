@@ -41,11 +41,10 @@ namespace Quavitor.Bases
                  _appUserSerClient = new FreeUserSerClient(bind, wcfadd);
 
                 // ReSharper disable once PossibleNullReferenceException
-                foreach (OperationDescription op in ((System.ServiceModel.Description.ContractDescription)_appUserSerClient.Endpoint.Contract).Operations)
+                foreach (OperationDescription op in _appUserSerClient.Endpoint.Contract.Operations)
                 {
                     var dataContractBehavior =
-                       op.Behaviors.Find<DataContractSerializerOperationBehavior>() 
-                                as DataContractSerializerOperationBehavior;
+                       op.Behaviors.Find<DataContractSerializerOperationBehavior>();
                     if (dataContractBehavior != null)
                         dataContractBehavior.MaxItemsInObjectGraph = int.MaxValue;
                 }

@@ -10,34 +10,34 @@ internal class ChartAnalyzer
 	internal static object GetColdHeatMenu() => Quavitor.Safes.App.ColdHeatProject;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static int CountPositionItems(object a) => (int)((global::System.Collections.Generic.List<global::Quavitor.Safes.EnumTypes.EChoiceItemPositionAnaly>)a).Count;
+	internal static int CountPositionItems(object a) => ((List<Quavitor.Safes.EnumTypes.EChoiceItemPositionAnaly>)a).Count;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static object GetAppCore() => Quavitor.Safes.App.AppCoreProject;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static int CountLotteryData(object a) => (int)((global::System.Collections.Generic.List<global::Quavitor.Safes.CLottDataItem>)a).Count;
+	internal static int CountLotteryData(object a) => ((List<Quavitor.Safes.CLottDataItem>)a).Count;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static int GetSumDataCount(object a) => (int)((global::Quavitor.Safes.MenuColdHeat)a).SumDataCount;
+	internal static int GetSumDataCount(object a) => ((Quavitor.Safes.MenuColdHeat)a).SumDataCount;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static int GetDelayDataCount(object a) => (int)((global::Quavitor.Safes.MenuColdHeat)a).DelayDataCount;
+	internal static int GetDelayDataCount(object a) => ((Quavitor.Safes.MenuColdHeat)a).DelayDataCount;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object GetLottIssue(object a) => (object)((global::Quavitor.Safes.CLottDataItem)a).LottIssue;
+	internal static object GetLottIssue(object a) => ((Quavitor.Safes.CLottDataItem)a).LottIssue;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static int CountNumbers(object a) => (int)((global::System.Collections.Generic.List<int>)a).Count;
+	internal static int CountNumbers(object a) => ((List<int>)a).Count;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static global::Quavitor.Safes.EnumTypes.EDataSost GetDataSort(object a) => (global::Quavitor.Safes.EnumTypes.EDataSost)((global::Quavitor.Safes.MenuColdHeat)a).DataSort;
+	internal static global::Quavitor.Safes.EnumTypes.EDataSost GetDataSort(object a) => ((Quavitor.Safes.MenuColdHeat)a).DataSort;
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object ReplaceText(object a, object i, object o) => (object)((string)a).Replace((string)i, (string)o);
+	internal static object ReplaceText(object a, object i, object o) => ((string)a).Replace((string)i, (string)o);
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object ConcatText(object a, object i) => (object)(((string)a + (string)i));
+	internal static object ConcatText(object a, object i) => ((string)a + (string)i);
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
 	internal static global::Quavitor.Safes.ClassTypes.SChartAnalyResult BuildAnalysis()
@@ -64,7 +64,7 @@ internal class ChartAnalyzer
 		}
 		try
 		{
-			SumDatas = ((global::Quavitor.Safes.MenuColdHeat)GetColdHeatMenu()).AnalyPositionItems.Select(o => PublicExtendedFun.ToAnalyPosition(o)).SelectMany(o => (IEnumerable<int>)o).ToList();
+			SumDatas = ((global::Quavitor.Safes.MenuColdHeat)GetColdHeatMenu()).AnalyPositionItems.Select(o => PublicExtendedFun.ToAnalyPosition(o)).SelectMany(o => o).ToList();
 			// Counts back from the newest draw. It skips the latest DelayDataCount draws, then
 			// takes SumDataCount draws. For example, 100 draws with sum 30 and delay 10 gives a
 			// start of 60, so draws 60 to 89 are used. A negative start or a range past the end
@@ -128,5 +128,5 @@ internal class ChartAnalyzer
 	}
 
 	[MethodImpl(MethodImplOptions.NoInlining)]
-	internal static object GetEnumDescription(global::System.Enum en) => (object)PublicExtendedFun.ToDescription(en);
+	internal static object GetEnumDescription(global::System.Enum en) => en.ToDescription();
 }

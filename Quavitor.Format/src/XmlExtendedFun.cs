@@ -12,13 +12,13 @@ internal static class XmlExtendedFun
     internal static int? SafeInt32(this string text)
     {
         int value;
-        return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : (int?)null;
+        return int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out value) ? value : null;
     }
 
     internal static bool? SafeBool(this string text)
     {
         bool value;
-        return bool.TryParse(text, out value) ? value : (bool?)null;
+        return bool.TryParse(text, out value) ? value : null;
     }
 
     internal static bool Save(this string path, XElement root) { return ElementAppender.SaveElement(root, path); }

@@ -58,7 +58,7 @@ namespace Quavitor.Main
             if (target == null)
             {
                 // With no target element, the application's main window owns the box.
-                mainWindow = (Window)Application.Current.MainWindow;
+                mainWindow = Application.Current.MainWindow;
             }
             else
             {
@@ -70,7 +70,7 @@ namespace Quavitor.Main
 
             // An owner that is null or not yet loaded falls back to the main window.
             if (mainWindow == null || !mainWindow.IsLoaded)
-                mainWindow = (Window)Application.Current.MainWindow;
+                mainWindow = Application.Current.MainWindow;
             // A minimized owner is restored first, since a box centred on a minimized owner would
             // not be seen.
             if (mainWindow.WindowState == WindowState.Minimized)

@@ -49,7 +49,7 @@ namespace Quavitor.Bases.Method
                     try
                     {
                         ImageSource imgSource =
-                            (ImageSource) Imaging.CreateBitmapSourceFromHBitmap(intPtr, IntPtr.Zero, Int32Rect.Empty,
+                            Imaging.CreateBitmapSourceFromHBitmap(intPtr, IntPtr.Zero, Int32Rect.Empty,
                                 BitmapSizeOptions.FromEmptyOptions());
                         return imgSource;
                     }
@@ -70,7 +70,7 @@ namespace Quavitor.Bases.Method
         private static ImageSource BitmapToImageSource(object bmtmp)
         {
             IntPtr intPtr = ((System.Drawing.Bitmap)bmtmp).GetHbitmap();
-            ImageSource imgSource = (ImageSource)Imaging.CreateBitmapSourceFromHBitmap(intPtr, IntPtr.Zero,
+            ImageSource imgSource = Imaging.CreateBitmapSourceFromHBitmap(intPtr, IntPtr.Zero,
                 Int32Rect.Empty, BitmapSizeOptions.FromEmptyOptions());
             return imgSource;
         }

@@ -16,11 +16,10 @@ namespace Quavitor.Bases.Method
             string strBaseDir;
             try
             {
-                list = (ArrayList)
-                DownHelper.HttpDownFile(downUri);
+                list = DownHelper.HttpDownFile(downUri);
                 if (list.Count >= 1)
                 {
-                    strBaseDir = (string)AppDomain.CurrentDomain.BaseDirectory;
+                    strBaseDir = AppDomain.CurrentDomain.BaseDirectory;
                     foreach (ZipFileInfo fileInfo in list)
                     {
                         if (IsUsed(ResolveInBase(strBaseDir, fileInfo.FileName)))
@@ -30,7 +29,7 @@ namespace Quavitor.Bases.Method
                     }
                     foreach (ZipFileInfo fileInfo in list)
                     {
-                        using (MemoryStream ms = new MemoryStream((byte[])fileInfo.FileBuffer))
+                        using (MemoryStream ms = new MemoryStream(fileInfo.FileBuffer))
                         {
                             using (FileStream fs = new FileStream(ResolveInBase(strBaseDir, fileInfo.FileName), FileMode.Create))
                             {

@@ -131,7 +131,7 @@ namespace Quavitor.Control.NarrowControls
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void ApplyListCommand(Button button, ListBox list) {
-            string j = ((string)(button.Tag.ToString()));
+            string j = button.Tag.ToString();
             if ((j == ControlStrings.Lookup.GetString(112))) {
                 list.SelectAll();
             } else if ((j == ControlStrings.Lookup.GetString(118))) {

@@ -181,7 +181,7 @@ namespace Quavitor.Control.NarrowControls
             // Each row becomes one line with its entries joined by commas. For example, {"1","2"}
             // and {"3"} give "1,2" and "3" on two lines. Setting Text raises TextChanged, so the
             // bound item and count are refreshed as well.
-            TB_ResourceText.Text = string.Join(Environment.NewLine, list.Select(r=>(String)String.Join(",", r)));
+            TB_ResourceText.Text = string.Join(Environment.NewLine, list.Select(r=> String.Join(",", r)));
         }
 
         /// <summary>

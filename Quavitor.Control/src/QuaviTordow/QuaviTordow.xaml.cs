@@ -37,7 +37,7 @@ namespace Quavitor.Control.QuaviTordow
         /// </summary>
         public QuaviTordow()
         {
-            (Application.Current.Resources as ResourceDictionary).MergedDictionaries.Add(Application.LoadComponent(new Uri("/Quavitor.Control;component/resource/style/help.xaml", UriKind.Relative)) as ResourceDictionary);
+            Application.Current.Resources.MergedDictionaries.Add(Application.LoadComponent(new Uri("/Quavitor.Control;component/resource/style/help.xaml", UriKind.Relative)) as ResourceDictionary);
             Style = (Style)Application.Current.Resources["QuaviTordowStyle"];
             Loaded += new RoutedEventHandler(MainWindow_Loaded);
             // The minimum size keeps the title bar and its buttons usable.
@@ -473,9 +473,9 @@ namespace Quavitor.Control.QuaviTordow
             // The colour is read as ARGB. On a little-endian machine, bytes 2, 1 and 0 are red,
             // green and blue, and alpha is dropped.
             byte[] rgb = BitConverter.GetBytes(pcrColorization);
-            (Application.Current.Resources as ResourceDictionary).Remove("cp_Colorization");
+            Application.Current.Resources.Remove("cp_Colorization");
             var color = Color.FromRgb(rgb[2], rgb[1], rgb[0]);
-            (Application.Current.Resources as ResourceDictionary).Add("cp_Colorization", new SolidColorBrush(color));
+            Application.Current.Resources.Add("cp_Colorization", new SolidColorBrush(color));
         }
         /// <summary>
         /// Updates the shared colour brush only when state is 2, btnClose exists, and the system
@@ -500,8 +500,8 @@ namespace Quavitor.Control.QuaviTordow
             }
             byte[] rgb = BitConverter.GetBytes(pcrColorization);
             var color = Color.FromRgb(rgb[2], rgb[1], rgb[0]);
-            (Application.Current.Resources as ResourceDictionary).Remove("cp_Colorization");
-            (Application.Current.Resources as ResourceDictionary).Add("cp_Colorization", new SolidColorBrush(color));
+            Application.Current.Resources.Remove("cp_Colorization");
+            Application.Current.Resources.Add("cp_Colorization", new SolidColorBrush(color));
         }
 
         [DllImport("user32.dll", EntryPoint = "GetCursorPos", CharSet = CharSet.Auto)]

@@ -11,7 +11,7 @@ namespace Audio
         internal static void PlayEffect(EPlaySound sound)
         {
             // Nothing plays while sound is switched off.
-            if (!((AppCore)Quavitor.Safes.App.AppCoreProject).IsSound)
+            if (!App.AppCoreProject.IsSound)
             {
                 return;
             }

@@ -56,7 +56,7 @@ namespace Calculations
             var number = new CLottNumber();
             // Keeps the last six characters of LottIssue. A shorter issue string throws
             // ArgumentOutOfRangeException.
-            number.Issue = ((string)((CLottDataItem)dataItem).LottIssue).Substring(((string)((CLottDataItem)dataItem).LottIssue).Length - 6, 6);
+            number.Issue = ((CLottDataItem)dataItem).LottIssue.Substring(((CLottDataItem)dataItem).LottIssue.Length - 6, 6);
             number.IsMerge = false;
             // Each number is padded to two digits (7 becomes "07"), and the results are joined
             // with resource string 110.

@@ -15,7 +15,7 @@ namespace FormulaPlanning {
     internal class FormulaPlanProcessor {
         internal void BuildPlanResults(PlanItem planItem) {
             var choiceItem = planItem.FormulaItems[planItem.FormulaIndex];
-            var appCore = (AppCore) Quavitor.Safes.App.AppCoreProject;
+            var appCore = App.AppCoreProject;
             List<CLottDataItem> lottItems = new List<CLottDataItem>();
             int startIssue = appCore.LotteryData.FindIndex(x => x.LottIssue == choiceItem.StartIssue);
             if(startIssue >= 0)

@@ -30,7 +30,7 @@ namespace IssueNumbers
                 var num = int.Parse((string)issue) + 1;
                 // For example, "000123" gives "000124", which is trimmed to "124" when length is
                 // 3.
-                issue = ((string)num.ToString()).PadLeft(6, '0');
+                issue = num.ToString().PadLeft(6, '0');
 
                 return length > 0 ? ((string)issue).Substring(((string)issue).Length - length, length) : (string)issue;
             }

@@ -209,8 +209,8 @@ namespace LotteryAnalysis
                         // Cells are 21 units wide, and x = (value + 1) * 21 - 11 is the cell's
                         // centre. For example, value 3 gives 73. The upper line runs from the
                         // previous row's value at y 9 to this row's value at y 31.
-                        current.TopX1 = ( double ) ( ( previous.DispalyNumb + 1 ) * 21 - 10 - 1 );
-                        current.TopX2 = ( double ) ( ( current.DispalyNumb + 1 ) * 21 - 10 - 1 );
+                        current.TopX1 = (previous.DispalyNumb + 1) * 21 - 10 - 1;
+                        current.TopX2 = (current.DispalyNumb + 1) * 21 - 10 - 1;
                         current.TopY1 = 9.0;
                         current.TopY2 = 31.0;
                     }
@@ -218,8 +218,8 @@ namespace LotteryAnalysis
                     {
                         // The lower line runs from this row's value at y 31 to the next row's
                         // value at y 51, continuing where the upper line stops.
-                        current.BottomX1 = ( double ) ( ( current.DispalyNumb + 1 ) * 21 - 10 - 1 );
-                        current.BottomX2 = ( double ) ( ( next.DispalyNumb + 1 ) * 21 - 10 - 1 );
+                        current.BottomX1 = (current.DispalyNumb + 1) * 21 - 10 - 1;
+                        current.BottomX2 = (next.DispalyNumb + 1) * 21 - 10 - 1;
                         current.BottomY1 = 31.0;
                         current.BottomY2 = 51.0;
                     }

@@ -25,7 +25,7 @@ namespace LotteryAnalysis4
             EChoiceAnalyChart chartName;
             // A chart with no name stops here, before any draw data is read or sliced.
             if (chart.Name == EChoiceAnalyChart.Null) return;
-            positions = PublicExtendedFun.ToAnalyPosition((Enum)chart.Name);
+            positions = PublicExtendedFun.ToAnalyPosition(chart.Name);
             // The window skips the newest DelayDataCount draws and takes the SumDataCount draws
             // before them. For example, 1000 draws with Sum 100 and Delay 10 give startIndex 890,
             // covering draws 890 to 989. If Sum plus Delay exceeds the draw count, the refresh

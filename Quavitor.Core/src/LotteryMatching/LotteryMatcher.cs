@@ -29,7 +29,7 @@ namespace LotteryMatching
 
         internal void CalculateMatches()
         {
-            project = (NarrowTwo)Quavitor.Safes.App.NarrowTwoProject;
+            project = App.NarrowTwoProject;
             ICpApi api = new Quavitor.CpApi.CpApi();
             rows = api.GetAllIntLottery(2);
             lotteryTexts = api.GetAllLottery(2);
@@ -39,14 +39,14 @@ namespace LotteryMatching
             // the final filter.
             matchCounts = new int[rows.Count];
 
-            MatchPosition((NarrowItem2D)project.DinWei1, 0);
-            MatchPosition((NarrowItem2D)project.DinWei2, 1);
-            MatchAnyNumber((NarrowItem2D)project.DanMa1);
-            MatchAnyNumber((NarrowItem2D)project.DanMa2);
-            MatchNumberCount((NumbersMatcItem)project.DanZou1);
-            MatchNumberCount((NumbersMatcItem)project.DanZou2);
+            MatchPosition(project.DinWei1, 0);
+            MatchPosition(project.DinWei2, 1);
+            MatchAnyNumber(project.DanMa1);
+            MatchAnyNumber(project.DanMa2);
+            MatchNumberCount(project.DanZou1);
+            MatchNumberCount(project.DanZou2);
 
-            NarrowItem2D heZhi = (NarrowItem2D)project.HeZhi;
+            NarrowItem2D heZhi = project.HeZhi;
             List<int> sums = SelectedNumbers(heZhi);
             if (sums.Count >= 1)
             {
@@ -61,10 +61,10 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D heWei = (NarrowItem2D)project.HeWei;
+            NarrowItem2D heWei = project.HeWei;
             List<char> tails = heWei.ValueList
                 .Where(v => v.IsSelect)
-                .Select(v => ((string)PublicExtendedFun.ToDescription(v.EName)).First())
+                .Select(v => v.EName.ToDescription().First())
                 .ToList();
             if (tails.Count >= 1)
             {
@@ -79,7 +79,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D kuaDu = (NarrowItem2D)project.KuaDu;
+            NarrowItem2D kuaDu = project.KuaDu;
             List<int> spans = SelectedNumbers(kuaDu);
             if (spans.Count >= 1)
             {
@@ -92,7 +92,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D lianHao = (NarrowItem2D)project.LianHao;
+            NarrowItem2D lianHao = project.LianHao;
             List<ENarrow2D> lianHaoNames = SelectedNames(lianHao);
             if (lianHaoNames.Count >= 1)
             {
@@ -119,7 +119,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D xinTai = (NarrowItem2D)project.XinTai;
+            NarrowItem2D xinTai = project.XinTai;
             List<ENarrow2D> xinTaiNames = SelectedNames(xinTai);
             if (xinTaiNames.Count >= 1)
             {
@@ -146,7 +146,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D daXiao = (NarrowItem2D)project.DaXiao;
+            NarrowItem2D daXiao = project.DaXiao;
             List<string> patterns = SelectedPatterns(daXiao);
             if (patterns.Count >= 1)
             {
@@ -160,7 +160,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D jiOu = (NarrowItem2D)project.JiOu;
+            NarrowItem2D jiOu = project.JiOu;
             patterns = SelectedPatterns(jiOu);
             if (patterns.Count >= 1)
             {
@@ -173,7 +173,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D zhiHe = (NarrowItem2D)project.ZhiHe;
+            NarrowItem2D zhiHe = project.ZhiHe;
             patterns = SelectedPatterns(zhiHe);
             if (patterns.Count >= 1)
             {
@@ -186,7 +186,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D louSou = (NarrowItem2D)project.LouSou;
+            NarrowItem2D louSou = project.LouSou;
             patterns = SelectedPatterns(louSou);
             // Selections that become empty after the pattern stripping are dropped. If none
             // remain, the condition is not counted at all.
@@ -204,7 +204,7 @@ namespace LotteryMatching
                 }
             }
 
-            NarrowItem2D daZhongXiao = (NarrowItem2D)project.DaZhongXiao;
+            NarrowItem2D daZhongXiao = project.DaZhongXiao;
             patterns = SelectedPatterns(daZhongXiao);
             if (patterns.Count >= 1)
                 patterns.RemoveAll(string.IsNullOrEmpty);
@@ -232,20 +232,20 @@ namespace LotteryMatching
                 }
             }
 
-            MatchCompound((NumberCompoundMatcItem)project.FuShiPiPen1);
-            MatchCompound((NumberCompoundMatcItem)project.FuShiPiPen2);
+            MatchCompound(project.FuShiPiPen1);
+            MatchCompound(project.FuShiPiPen2);
 
-            NarrowPublicResourceBind binds = (NarrowPublicResourceBind)project.ResourceBindBinds;
-            MatchResource((NarrowResourceNumItem)binds.DaDiHaoMa1);
-            MatchResource((NarrowResourceNumItem)binds.DaDiHaoMa2);
-            MatchResource((NarrowResourceNumItem)binds.DaDiHaoMa3);
-            MatchResource((NarrowResourceNumItem)binds.DaDiHaoMa4);
-            MatchResource((NarrowResourceNumItem)binds.DaDiHaoMa5);
-            MatchResource((NarrowResourceNumItem)binds.DaDiHaoMa6);
+            NarrowPublicResourceBind binds = project.ResourceBindBinds;
+            MatchResource(binds.DaDiHaoMa1);
+            MatchResource(binds.DaDiHaoMa2);
+            MatchResource(binds.DaDiHaoMa3);
+            MatchResource(binds.DaDiHaoMa4);
+            MatchResource(binds.DaDiHaoMa5);
+            MatchResource(binds.DaDiHaoMa6);
 
             // Must run after every condition, because the hit window depends on the final
             // conditionCount.
-            NarrowResults results = (NarrowResults)((NarrowTwo)Quavitor.Safes.App.NarrowTwoProject).NarrowResult;
+            NarrowResults results = App.NarrowTwoProject.NarrowResult;
             List<int> errorIndexes = new List<int>();
             errorIndexes.Add(results.ErrorIndexA);
             errorIndexes.Add(results.ErrorIndexB);
@@ -444,7 +444,7 @@ namespace LotteryMatching
             // Every selected description must parse as an integer, or int.Parse throws.
             return item.ValueList
                 .Where(v => v.IsSelect)
-                .Select(v => int.Parse((string)PublicExtendedFun.ToDescription(v.EName)))
+                .Select(v => int.Parse(v.EName.ToDescription()))
                 .ToList();
         }
 
@@ -452,7 +452,7 @@ namespace LotteryMatching
         {
             return items
                 .Where(n => n.IsSelect)
-                .Select(n => int.Parse((string)PublicExtendedFun.ToDescription(n.EName)))
+                .Select(n => int.Parse(n.EName.ToDescription()))
                 .ToList();
         }
 
@@ -468,7 +468,7 @@ namespace LotteryMatching
         {
             return item.ValueList
                 .Where(v => v.IsSelect)
-                .Select(v => Regex.Replace(v.EName.ToString(), (string)StringResources.ResourceStrings.GetString(690), ""))
+                .Select(v => Regex.Replace(v.EName.ToString(), StringResources.ResourceStrings.GetString(690), ""))
                 .ToList();
         }
     }

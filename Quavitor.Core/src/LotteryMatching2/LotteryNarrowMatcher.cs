@@ -466,7 +466,7 @@ namespace LotteryMatching2
             MatchResourceNumbers(narrowThree1.ResourceBindBinds.DaDiHaoMa5);
             MatchResourceNumbers(narrowThree1.ResourceBindBinds.DaDiHaoMa6);
 
-            var narrowResult = (NarrowResults)((NarrowThree)App.NarrowThreeProject).NarrowResult;
+            var narrowResult = App.NarrowThreeProject.NarrowResult;
 
             // 容错范围：满足的规则数在 总规则数-容错 之间
             List<int> errorIndexes = new List<int>();

@@ -79,7 +79,7 @@ namespace LotteryTrendCharts
 			result.StartIssue = startIssue;
 			result.LastIssue = lastIssue;
 			result.ResultData = resultData;
-			result.Error = (string)null;
+			result.Error = null;
 			return result;
 		}
 
@@ -230,7 +230,7 @@ namespace LotteryTrendCharts
 			// The modulus is 5 unless the item name contains the first marker string, in which
 			// case it is 4. The second branch keeps it at 5.
 			int mod = 5;
-			string text = ((object)App.IndexTrendProject.AnalyPositionItem.Name).ToString();
+			string text = App.IndexTrendProject.AnalyPositionItem.Name.ToString();
 			if (text.Contains(StringResources.ResourceStrings.GetString(74)))
 			{
 				mod = 4;

@@ -72,7 +72,7 @@ namespace PlanSearchAnalysis
             List<int> positions = a.ChoiceItemName.ToAnalyPosition();
 
             //加载数据
-            AppCore appCore = (AppCore)Quavitor.Safes.App.AppCoreProject;
+            AppCore appCore = App.AppCoreProject;
             // Keeps the last AnalyIssueCount draws. If AnalyIssueCount exceeds the history, the
             // negative skip count takes everything.
             List<CLottDataItem> lotteryData = appCore.LotteryData.Skip(appCore.LotteryData.Count - a.AnalyIssueCount).ToList();
@@ -80,7 +80,7 @@ namespace PlanSearchAnalysis
 
             //获得周期
             LotteryDraw newDraw = new LotteryDraw();
-            newDraw.SetLotteryType(((AppCore)Quavitor.Safes.App.AppCoreProject).LotteryType);
+            newDraw.SetLotteryType(App.AppCoreProject.LotteryType);
             newDraw.SetChoiceItemGroup(a.ChoiceItemGroupName);
             newDraw.AddChoiceItem(a.ChoiceItemName);
             newDraw.SetAnalysisRecords(records);

@@ -16,7 +16,7 @@ namespace PlanTestBetting
         /// </summary>
         internal void BuildPlanTestList(PlanTestItem planTest, int count)
         {
-            var appCore = (Quavitor.Safes.App.AppCoreProject as Quavitor.Safes.AppCore);
+            var appCore = App.AppCoreProject;
             // Needs at least one draw; Last throws on an empty list.
             var lastIssue = appCore.LotteryData.Last().LottIssue;
             var data = Lottery2.DrawHistoryBuilder.BuildDrawList(appCore.LotteryType, lastIssue, 0, count);
@@ -73,7 +73,7 @@ namespace PlanTestBetting
                         continue;
                     }
 
-                    var analyData = Quavitor.Safes.App.AppCoreProject as Quavitor.Safes.AppCore;
+                    var analyData = App.AppCoreProject;
                     var dataItem = analyData.LotteryData.LastOrDefault(x => x.LottIssue == betItem.BettingTestInfo[i].PlanIssue);
 
                     if (dataItem == null)
@@ -290,7 +290,7 @@ namespace PlanTestBetting
 
             // With no matching setup or an unlisted bonus type, the result is 0. A hit then still
             // counts toward WinLength but adds no money.
-            var tempBonusClass = (Quavitor.Safes.App.PlanTestProject as Quavitor.Safes.MenuPlanTest).BonusSetUps.FirstOrDefault(x => x.PlanTestBonusType == testBonusType);
+            var tempBonusClass = App.PlanTestProject.BonusSetUps.FirstOrDefault(x => x.PlanTestBonusType == testBonusType);
 
             if (tempBonusClass != null)
             {

@@ -65,7 +65,7 @@ namespace FileDialogs2
                 RenderVisual(bitmap, element);
                 // The caption joins two table strings with a newline. It is drawn in 12-unit text
                 // with the system message font, in an opaque colour (alpha 255, RGB 255,155,55).
-                FormattedText text = new FormattedText((string)FormatText(StringTable.GetString(174), GetNewLine(), StringTable.GetString(206)), (CultureInfo)GetCurrentCulture(), FlowDirection.LeftToRight, new Typeface((FontFamily)GetMessageFontFamily(), GetNormalFontStyle(), GetNormalFontWeight(), GetNormalFontStretch()), 12, (System.Windows.Media.Brush)new System.Windows.Media.SolidColorBrush(MakeColor(255, 255, 155, 55)));
+                FormattedText text = new FormattedText((string)FormatText(StringTable.GetString(174), GetNewLine(), StringTable.GetString(206)), (CultureInfo)GetCurrentCulture(), FlowDirection.LeftToRight, new Typeface((FontFamily)GetMessageFontFamily(), GetNormalFontStyle(), GetNormalFontWeight(), GetNormalFontStretch()), 12, new System.Windows.Media.SolidColorBrush(MakeColor(255, 255, 155, 55)));
                 DrawingVisual visual = new DrawingVisual();
                 DrawingContext context = (DrawingContext)OpenDrawingContext(visual);
                 // The drawing context must be closed before the visual is rendered, because its

@@ -13,7 +13,7 @@ namespace VisualTreeTools
             for (System.Windows.UIElement b = (System.Windows.UIElement)a;
                  b != null;
                  b =
-                     System.Windows.Media.VisualTreeHelper.GetParent((System.Windows.DependencyObject)b) as
+                     System.Windows.Media.VisualTreeHelper.GetParent(b) as
                          System.Windows.UIElement)
             {
                 T windows = b as T;

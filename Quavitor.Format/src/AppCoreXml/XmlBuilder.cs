@@ -37,7 +37,7 @@ namespace AppCoreXml
         /// <returns>配置文件是否读取成功</returns>
         internal static bool SyncAppCoreFromXml()
         {
-            XElement root = (XElement)AttributeWriter.ElementAppender.ReadElement(Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
+            XElement root = AttributeWriter.ElementAppender.ReadElement(Quavitor.Safes.App.QuavitorPathProject._AppFilePath);
             // Nothing could be loaded, so every current setting is kept as it is.
             if (root == null)
             {

@@ -28,7 +28,7 @@ namespace CacheNamespace
         internal static double? ToNullableDouble(object node)
         {
             double value;
-            return double.TryParse(ToText(node), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : (double?)null;
+            return double.TryParse(ToText(node), NumberStyles.Float, CultureInfo.InvariantCulture, out value) ? value : null;
         }
 
         internal static bool? GetBool(object node) { return ToNullableBool(node); }

@@ -35,7 +35,7 @@ namespace CacheReading
                     lockTaken = false;
                     try
                     {
-                        System.Threading.Monitor.Enter(fileLock = (object)Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
+                        System.Threading.Monitor.Enter(fileLock = App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
                         reader = File.OpenText((string)fileFullName);
                         try
                         {

@@ -48,7 +48,7 @@ namespace LotteryPlanXml
         internal static bool ReadPlanXml()
         {
             XElement xe = null;
-            xe = (XElement)ElementAppender.LoadFromFile(Quavitor.Safes.App.QuavitorPathProject._LotteryCalcFilePath);
+            xe = ElementAppender.LoadFromFile(Quavitor.Safes.App.QuavitorPathProject._LotteryCalcFilePath);
             if (xe == null)
             {
                 return false;

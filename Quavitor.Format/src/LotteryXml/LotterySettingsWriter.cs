@@ -45,7 +45,7 @@ namespace LotteryXml
         {
             #region xml
 
-            XElement root = (XElement)ElementAppender.Load(App.QuavitorPathProject._LotteryCalcFilePath);
+            XElement root = ElementAppender.Load(App.QuavitorPathProject._LotteryCalcFilePath);
 
             if (root != null)
             {

@@ -27,7 +27,7 @@ namespace PlanBetSetup
 
             // A null root means the file could not be read, so the method exits before any setting
             // is touched.
-            root = (XElement)AttributeWriter.ElementAppender.ReadElement(App.QuavitorPathProject._QQSendSetPlanBetFilePath);
+            root = AttributeWriter.ElementAppender.ReadElement(App.QuavitorPathProject._QQSendSetPlanBetFilePath);
             if (root == null)
             {
                 return false;
@@ -85,16 +85,16 @@ namespace PlanBetSetup
 
             // Unlike the flags and numbers, these texts are assigned without a null check, so
             // whatever the parser returns, null included, replaces the current text.
-            App.PlanProject.QQSendPlanBetSetUp.PlanStartStr = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1734)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanStartStr = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1734)));
 
-            App.PlanProject.QQSendPlanBetSetUp.PlanRight = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1762)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanRight = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1762)));
 
-            App.PlanProject.QQSendPlanBetSetUp.PlanError = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1784)));
-            App.PlanProject.QQSendPlanBetSetUp.PlanWait = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1806)));
-            App.PlanProject.QQSendPlanBetSetUp.PlanSepar = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1826)));
-            App.PlanProject.QQSendPlanBetSetUp.TitleText = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1848)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanError = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1784)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanWait = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1806)));
+            App.PlanProject.QQSendPlanBetSetUp.PlanSepar = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1826)));
+            App.PlanProject.QQSendPlanBetSetUp.TitleText = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1848)));
 
-            App.PlanProject.QQSendPlanBetSetUp.LastText = (string)CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1870)));
+            App.PlanProject.QQSendPlanBetSetUp.LastText = CacheNamespace.ValueParser.ToText(root.Element(StringTable.StringTable.GetString(1870)));
 
             intValue = CacheNamespace.ValueParser.ToNullableInt(root.Element(StringTable.StringTable.GetString(1890)));
             if ((intValue != null))

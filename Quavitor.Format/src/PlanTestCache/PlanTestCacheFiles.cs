@@ -25,11 +25,11 @@ namespace PlanTestCache
                 {
                     // lockTaken turns true only if the lock was really acquired, so the finally
                     // block releases only a lock that is held.
-                    System.Threading.Monitor.Enter(fileLock = (object)Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
+                    System.Threading.Monitor.Enter(fileLock = Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
                     folderName = GetSubfolderName(testType);
                     // This path has no file id, unlike the one in WriteCacheFile, so the delete
                     // target depends only on the test type.
-                    filePath = string.Format(StringTable.StringTable.GetString(122), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName);
+                    filePath = string.Format(StringTable.StringTable.GetString(122), Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, folderName);
                     AttributeWriter.ElementAppender.DeleteFolder(filePath);
                 }
                 finally
@@ -60,9 +60,9 @@ namespace PlanTestCache
                 lockTaken = false;
                 try
                 {
-                    System.Threading.Monitor.Enter(fileLock = (object)Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
+                    System.Threading.Monitor.Enter(fileLock = Quavitor.Safes.App.QuavitorPathProject._QuavitorFileLock, ref lockTaken);
                     folderName = GetSubfolderName(testType);
-                    filePath = string.Format(StringTable.StringTable.GetString(138), (object)Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, (object)folderName, fileId);
+                    filePath = string.Format(StringTable.StringTable.GetString(138), Quavitor.Safes.App.QuavitorPathProject._PlanTestCacheFolderPath, folderName, fileId);
                     // WriteAllLines does not create folders, so the test type's subfolder is made on
                     // its first write.
                     if (!System.IO.Directory.Exists(System.IO.Path.GetDirectoryName(filePath)))

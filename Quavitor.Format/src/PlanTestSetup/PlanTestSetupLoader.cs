@@ -13,7 +13,7 @@ namespace PlanTestSetup
         [MethodImpl(MethodImplOptions.NoInlining)]
         static internal bool TryLoadSetUp()
         {
-            XElement xe = (XElement)AttributeWriter.ElementAppender.LoadElement(App.QuavitorPathProject._QQSendSetPlanTestFilePath);
+            XElement xe = AttributeWriter.ElementAppender.LoadElement(App.QuavitorPathProject._QQSendSetPlanTestFilePath);
             if (xe == null)
             {
                 return false;
@@ -83,13 +83,13 @@ namespace PlanTestSetup
 
             // Unlike the flags and numbers, these texts are assigned even when their element is
             // absent, so whatever ToText yields for a missing element replaces the previous text.
-            App.PlanTestProject.QQSendPlanTestSetUp.PlanStartStr = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1734)));
-            App.PlanTestProject.QQSendPlanTestSetUp.PlanRight = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1762)));
-            App.PlanTestProject.QQSendPlanTestSetUp.PlanError = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1784)));
-            App.PlanTestProject.QQSendPlanTestSetUp.PlanWait = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1806)));
-            App.PlanTestProject.QQSendPlanTestSetUp.PlanSepar = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1826)));
-            App.PlanTestProject.QQSendPlanTestSetUp.TitleText = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1848)));
-            App.PlanTestProject.QQSendPlanTestSetUp.LastText = (string)CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1870)));
+            App.PlanTestProject.QQSendPlanTestSetUp.PlanStartStr = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1734)));
+            App.PlanTestProject.QQSendPlanTestSetUp.PlanRight = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1762)));
+            App.PlanTestProject.QQSendPlanTestSetUp.PlanError = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1784)));
+            App.PlanTestProject.QQSendPlanTestSetUp.PlanWait = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1806)));
+            App.PlanTestProject.QQSendPlanTestSetUp.PlanSepar = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1826)));
+            App.PlanTestProject.QQSendPlanTestSetUp.TitleText = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1848)));
+            App.PlanTestProject.QQSendPlanTestSetUp.LastText = CacheNamespace.ValueParser.ToText(xe.Element(StringTable.StringTable.GetString(1870)));
 
             // As with the flags, the font size and width keep their current values unless the
             // element holds an integer.

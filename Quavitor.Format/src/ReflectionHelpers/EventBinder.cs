@@ -48,12 +48,12 @@ namespace ReflectionHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type ResolveModuleType(Object a, Int32 o)
         {
-            return (Type)((Module)a).ResolveType(o);
+            return ((Module)a).ResolveType(o);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Int32 GetMetadataToken(Object a)
         {
-            return (Int32)((MemberInfo)a).MetadataToken;
+            return ((MemberInfo)a).MetadataToken;
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Object ResolveMethodHandle(Object a, Int32 o)
@@ -63,7 +63,7 @@ namespace ReflectionHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Object CreateDelegate(Type a, Object o)
         {
-            return Delegate.CreateDelegate((Type)a, (MethodInfo)o);
+            return Delegate.CreateDelegate(a, (MethodInfo)o);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static void SetFieldValue(Object a, Object o, Object x)
@@ -88,7 +88,7 @@ namespace ReflectionHelpers
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Type ToType(RuntimeTypeHandle a)
         {
-            return Type.GetTypeFromHandle((RuntimeTypeHandle)a);
+            return Type.GetTypeFromHandle(a);
         }
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static Object GetManifestModule(Object a)

@@ -28,7 +28,7 @@ namespace Quavitor.Main.MenuWin
             // the clones back in as the project's settings list.
             if (!isSaved)
             {
-                ((MenuPlanTest)Quavitor.Safes.App.PlanTestProject).BonusSetUps
+                App.PlanTestProject.BonusSetUps
 =originalBonusSetUps;
             }
         }
@@ -36,11 +36,11 @@ namespace Quavitor.Main.MenuWin
         void BonusSetUp_Loaded(object sender, RoutedEventArgs e)
         {
             DG_BonusSetList.ItemsSource =
-                ((MenuPlanTest)Quavitor.Safes.App.PlanTestProject).BonusSetUps
+                App.PlanTestProject.BonusSetUps
                     ;
             // Deep copies are taken after the grid is bound to the live list, so edits in the grid
             // change the project's objects directly and only these clones keep the opening values.
-            originalBonusSetUps = ((MenuPlanTest)Quavitor.Safes.App.PlanTestProject).BonusSetUps.Select
+            originalBonusSetUps = App.PlanTestProject.BonusSetUps.Select
       (a => (CBonusSetUp)a.Clone()).ToList()
             ;
             DG_BonusSetList.LoadingRow +=

@@ -33,11 +33,11 @@ namespace Quavitor.Main.MenuWin
             switch (bindDataType)
             {
                 case 0:
-                    mDGList_Sends_Data = ((MenuPlan)App.PlanProject).PlanBetQQSendsList;
+                    mDGList_Sends_Data = App.PlanProject.PlanBetQQSendsList;
                     this.Title = Format.DATA_TYPE_NAME[bindDataType] + this.Title;
                     break;
                 case 1:
-                    mDGList_Sends_Data = ((MenuPlanTest)App.PlanTestProject).PlanTestQQSendsList;
+                    mDGList_Sends_Data = App.PlanTestProject.PlanTestQQSendsList;
                     this.Title = Format.DATA_TYPE_NAME[bindDataType] + this.Title;
                     break;
                 default:

@@ -118,7 +118,7 @@ namespace Quavitor.Main.MenuWin
 
             c = new ControlsMeth();
 
-            o = (SolidColorBrush)c.BackColorDialog((SolidColorBrush)(((Button)a).Background));
+            o = c.BackColorDialog((SolidColorBrush)(((Button)a).Background));
 
              
             // A null result leaves the colour unchanged.
@@ -136,7 +136,7 @@ namespace Quavitor.Main.MenuWin
 
             c = new ControlsMeth();
 
-            o = (SolidColorBrush)c.BackColorDialog((SolidColorBrush)((TextBlock)a).Background);
+            o = c.BackColorDialog((SolidColorBrush)((TextBlock)a).Background);
 
              
             if (o != null)

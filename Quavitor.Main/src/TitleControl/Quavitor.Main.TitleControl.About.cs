@@ -29,7 +29,7 @@ namespace Quavitor.Main.TitleControl
                 TB_CompanyName.Text = ResourceStrings.Strings.Get(1062);
                 // Takes the first app URI whose name matches; none matching falls back to a fixed
                 // resource string.
-                Quavitor.Bases.AppUserService.SAppUri site = ((Quavitor.Safes.AppCore)Quavitor.Safes.App.AppCoreProject).AppUris.FirstOrDefault(a => a.UriName == ResourceStrings.Strings.Get(1176));
+                Quavitor.Bases.AppUserService.SAppUri site = Safes.App.AppCoreProject.AppUris.FirstOrDefault(a => a.UriName == ResourceStrings.Strings.Get(1176));
                 TB_CompanySite.Text = site != null ? site.Uri : ResourceStrings.Strings.Get(204);
                 TB_CompanyAttribute.Text = CompanyAttribute;
             };
@@ -69,8 +69,8 @@ namespace Quavitor.Main.TitleControl
             {
                 // A new core object is created on every read; the version depends on the app's
                 // current lottery type.
-                Quavitor.Core.ICore c = new Quavitor.Core.CoreMeth() as Quavitor.Core.ICore;
-                return c.GetLotteryVersion(((Quavitor.Safes.AppCore)Quavitor.Safes.App.AppCoreProject).LotteryType);
+                Quavitor.Core.ICore c = new Quavitor.Core.CoreMeth();
+                return c.GetLotteryVersion(Safes.App.AppCoreProject.LotteryType);
 
             }
         }

@@ -124,7 +124,7 @@ namespace Quavitor.Main.TitleControl
         {
             // Links are looked up by matching the menu item's Tag against UriName, so the XAML
             // Tags must match the configured names exactly.
-            var sAppUri = ((AppCore) (Safes.App.AppCoreProject)).AppUris.FirstOrDefault(a => a.UriName == ((MenuItem) sender).Tag.ToString());
+            var sAppUri = App.AppCoreProject.AppUris.FirstOrDefault(a => a.UriName == ((MenuItem) sender).Tag.ToString());
             // When no configured link matches the Tag, an empty string is passed on instead of
             // null.
             string str = sAppUri != null ? sAppUri.Uri : "";

@@ -27,7 +27,7 @@ namespace Quavitor.Main.View
             {
                 // Only the first entry named "SiteUrl" is used; a missing entry or an empty Uri
                 // falls back to the default page.
-                SAppUri site = ((AppCore)App.AppCoreProject).AppUris.FirstOrDefault(a => a.UriName == "SiteUrl");
+                SAppUri site = App.AppCoreProject.AppUris.FirstOrDefault(a => a.UriName == "SiteUrl");
                 string uri = site != null ? site.Uri : "";
                 if (String.IsNullOrEmpty(uri))
                 {

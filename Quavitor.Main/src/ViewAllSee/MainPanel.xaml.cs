@@ -59,22 +59,22 @@ namespace Quavitor.Main.ViewAllSee
                 return;
             }
             // 页面使用中，释放数量过大
-            int removeCount = ((MenuAllSee)App.AllSeeProject).AnalyDataDic[
-                ((MenuAllSee)App.AllSeeProject).NowChoiceAnalyType.Name].Count - 8;
+            int removeCount = App.AllSeeProject.AnalyDataDic[
+                App.AllSeeProject.NowChoiceAnalyType.Name].Count - 8;
             // Keeps only the newest 8 entries of the outgoing view's history, dropping from index
             // 0, so earlier entries go first. With 11 stored, removeCount is 3 and 3 are removed.
             // With 8 or fewer the count is zero or negative and nothing is removed.
             for (int i = 0; i < removeCount; i++)
             {
-                ((MenuAllSee)App.AllSeeProject).AnalyDataDic[
-                ((MenuAllSee)App.AllSeeProject).NowChoiceAnalyType.Name].RemoveAt(0);
+                App.AllSeeProject.AnalyDataDic[
+                App.AllSeeProject.NowChoiceAnalyType.Name].RemoveAt(0);
             }
-            ((MenuAllSee)App.AllSeeProject).NowChoiceAnalyType =
+            App.AllSeeProject.NowChoiceAnalyType =
             (SChoiceAnalyChart)this.CT_ListViewGroup.SelectedItem;
             // The trim above runs while NowChoiceAnalyType still names the old view.
             // NowChoiceAnalyType is then switched, so the new view is built from the new
             // selection.
-            this.SetAnalyData(((MenuAllSee)App.AllSeeProject).NowChoiceAnalyType);
+            this.SetAnalyData(App.AllSeeProject.NowChoiceAnalyType);
             GC.Collect();
         }
 

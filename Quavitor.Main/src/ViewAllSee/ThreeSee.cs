@@ -18,7 +18,7 @@ namespace Quavitor.Main.ViewAllSee
 
             this.DG_DisChart.Loaded += new RoutedEventHandler(UserControl_Loaded);
 
-            var a = (string)eChoiceAnalyChart.ToDescription();
+            var a = eChoiceAnalyChart.ToDescription();
             if (!string.IsNullOrEmpty(a) && a.Length >= 2)
             {
               a = a.Replace("优化偏离", "");
@@ -40,7 +40,7 @@ namespace Quavitor.Main.ViewAllSee
                 }
             }
 
-            DG_DisChart.ItemsSource = (App.AllSeeProject as MenuAllSee).AnalyDataDic[eChoiceAnalyChart];
+            DG_DisChart.ItemsSource = App.AllSeeProject.AnalyDataDic[eChoiceAnalyChart];
         }
 
         private void UserControl_Loaded(object sender, RoutedEventArgs e)

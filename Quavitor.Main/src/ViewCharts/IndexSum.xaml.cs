@@ -79,7 +79,7 @@ namespace Quavitor.Main.ViewCharts
 				}
 				case EMenuColdHeatEvent.ChartTheme:
 				{
-					this.chart.Theme = (string)theMenu.ChartTheme;
+					this.chart.Theme = theMenu.ChartTheme;
 					return;
 				}
 			}
@@ -194,7 +194,7 @@ namespace Quavitor.Main.ViewCharts
                 this.chart.Padding = new Thickness(20);
                 this.chart.BorderThickness = new Thickness(0);
 
-                this.chart.Theme = (string)App.IndexSumProject.ChartTheme;
+                this.chart.Theme = App.IndexSumProject.ChartTheme;
                 this.chart.View3D = App.IndexSumProject.View3D;
 
                 this.chart.Series.Add(aDataSeries);

@@ -24,7 +24,7 @@ namespace Quavitor.Main.ViewMenu
             ICore iCore = new CoreMeth();
             // Clears only the forecast chart for the analysis type currently chosen in the shared
             // data; the cast throws if App.AllSeeProject is not a MenuAllSee.
-            iCore.ClearUserForcastChart(((MenuAllSee)App.AllSeeProject).NowChoiceAnalyType);
+            iCore.ClearUserForcastChart(App.AllSeeProject.NowChoiceAnalyType);
         }
 
         private void btnAdd_Click(object sender, RoutedEventArgs e)

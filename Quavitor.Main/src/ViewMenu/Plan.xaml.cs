@@ -42,7 +42,7 @@ namespace Quavitor.Main.ViewMenu {
                 var allresults = new List<string>();
                 var saveTxt = string.Empty;
                 // 取得默认文件名。
-                foreach (TabItem tabItem in ((MenuPlan)App.PlanProject).AllPlanItems) {
+                foreach (TabItem tabItem in App.PlanProject.AllPlanItems) {
                     // Each tab's content is assumed to be an ItemTemplate whose DataContext is a
                     // PlanItem; any other tab content makes the cast throw, and the catch below
                     // reports the whole export as failed.
@@ -90,7 +90,7 @@ namespace Quavitor.Main.ViewMenu {
         ///<summary>发排至QQ</summary>
         private void Button_PlanSendToQq(object sender, RoutedEventArgs e) {
             try {
-                var qqsendlist = ((MenuPlan)App.PlanProject).PlanBetQQSendsList;
+                var qqsendlist = App.PlanProject.PlanBetQQSendsList;
                 // Sending starts only when at least one entry in the send list is marked IsSend.
                 var flagPlanSendQQ = qqsendlist.Where(p => p.IsSend).Count();
                 if (flagPlanSendQQ >= 1) {
@@ -104,7 +104,7 @@ namespace Quavitor.Main.ViewMenu {
                                                errMsg = String.Format("{0}{1}", Environment.NewLine, errMsg);
                                                // A newline is prefixed so the error text starts on
                                                // its own line in the window.
-                                               MessageShow.ShowSendErrorWin((UIElement)null, errMsg, "发送失败提示", MessageBoxButton.OK, MessageBoxImage.Exclamation);
+                                               MessageShow.ShowSendErrorWin(null, errMsg, "发送失败提示", MessageBoxButton.OK, MessageBoxImage.Exclamation);
                                                return;
                                            }
 

@@ -27,7 +27,7 @@ namespace Quavitor.Main.ViewMenu
         {
 
             //枚举类型 EToolType 设置应用当前工具使用的类型  
-            App.AppCoreProject.UseToolChoiceItem = (EToolType)Enum.Parse(typeof(EToolType), ((FrameworkElement)(sender as RadioButton)).Tag.ToString());
+            App.AppCoreProject.UseToolChoiceItem = (EToolType)Enum.Parse(typeof(EToolType), (sender as RadioButton).Tag.ToString());
 
         }
 

@@ -113,7 +113,7 @@ namespace Quavitor.Main.ViewModel
 				{
 					try {
 						IBase BaseIs = new Base();
-						var freeUserSser = (FreeUserSerClient)BaseIs.GetClientSer(Quavitor.Safes.App.QuavitorPathProject.SerAddress);
+						var freeUserSser = BaseIs.GetClientSer(Quavitor.Safes.App.QuavitorPathProject.SerAddress);
 						// The async logout is started and the client closed right after, without
 						// waiting for the call to complete.
 						freeUserSser.FreeUserOutAsync(Quavitor.Safes.App.AppCoreProject.UserInfo);

@@ -271,7 +271,7 @@ namespace Quavitor.Main.ViewPlan
 						// The selected cells are grouped by row container. A change of row ends
 						// the current line, so each grid row becomes one tab-separated line. Cells
 						// whose row is not realized (virtualized) are skipped.
-						if (copygrid != (object)row)
+						if (copygrid != row)
 						{
 							if (analylist.Count >= 1)
 							{

@@ -36,7 +36,7 @@ namespace Quavitor.Main.ViewPlan
             this.DataContext = App.PlanProject;
             TB_PlanList.ItemsSource = App.PlanProject.AllPlanItems;
             TB_PlanList.DeleteTabItems += new RoutedEventHandler(TB_PlanList_DeleteTabItems);
-            TB_PlanList.SelectionChanged += (a, e) => ((MenuPlan)App.PlanProject).NowPlanItemIndex = TB_PlanList.SelectedIndex;
+            TB_PlanList.SelectionChanged += (a, e) => App.PlanProject.NowPlanItemIndex = TB_PlanList.SelectedIndex;
             // Sending is scheduled only when at least one contact has IsSend set. SendSleep is in
             // seconds, so 5 becomes 5000 passed to ScheduleStart. Any failure here shows a tip
             // instead of reaching the formula code.
@@ -44,12 +44,12 @@ namespace Quavitor.Main.ViewPlan
             {
                 try
                 {
-                    int result1 = ((MenuPlan)App.PlanProject).PlanBetQQSendsList.Where(sendItem => sendItem.IsSend).Count();
+                    int result1 = App.PlanProject.PlanBetQQSendsList.Where(sendItem => sendItem.IsSend).Count();
                     if (result1 >= 1)
                     {
                         PlanBetSender planBetSender = new PlanBetSender();
                         planBetSender.AddPlanFinished(new EventHandler(PlanBetSender_SendCompleted));
-                        planBetSender.ScheduleStart(((MenuPlan)App.PlanProject).QQSendPlanBetSetUp.SendSleep * 1000);
+                        planBetSender.ScheduleStart(App.PlanProject.QQSendPlanBetSetUp.SendSleep * 1000);
                     }
                 }
                 catch (Exception)
@@ -61,14 +61,14 @@ namespace Quavitor.Main.ViewPlan
             // Nothing is set when no tab is open.
             App.AppCoreProject.LotteryDatacChanged += (a, e) =>
             {
-                if (((MenuPlan)App.PlanProject).AllPlanItems.Count >= 1)
+                if (App.PlanProject.AllPlanItems.Count >= 1)
                 {
-                    for (int i = 0; i < ((MenuPlan)App.PlanProject).AllPlanItems.Count; i++)
+                    for (int i = 0; i < App.PlanProject.AllPlanItems.Count; i++)
                     {
-                        ItemTemplate item = (ItemTemplate)((MenuPlan)App.PlanProject).AllPlanItems[i].Content;
+                        ItemTemplate item = (ItemTemplate)App.PlanProject.AllPlanItems[i].Content;
                         item.StartSearch(false);
                     }
-                    ((MenuPlan)App.PlanProject).FormulaUpComplete = true;
+                    App.PlanProject.FormulaUpComplete = true;
                 }
             };
         }
@@ -117,7 +117,7 @@ namespace Quavitor.Main.ViewPlan
                     Framwork1.SetPlanItem(planl[i]);
                     tempTabitem.Header = planl[i].TitleName;
                     tempTabitem.Content = Framwork1;
-                    ((MenuPlan)App.PlanProject).AllPlanItems.Add(tempTabitem);
+                    App.PlanProject.AllPlanItems.Add(tempTabitem);
                 }
                 TB_PlanList.SelectedIndex = s;
             }
@@ -139,7 +139,7 @@ namespace Quavitor.Main.ViewPlan
                 for (int i = 0; i < items.Count; i++)
                 {
                     items[i].Content = null;
-                    ((MenuPlan)App.PlanProject).AllPlanItems.Remove(items[i]);
+                    App.PlanProject.AllPlanItems.Remove(items[i]);
                 }
                 GC.Collect();
             }
@@ -164,7 +164,7 @@ namespace Quavitor.Main.ViewPlan
             }
             // With ten or more tabs open, no tab is opened or reselected, even one that already
             // exists; the user is asked to close tabs first.
-            if (((MenuPlan)App.PlanProject).AllPlanItems.Count >= 10)
+            if (App.PlanProject.AllPlanItems.Count >= 10)
             {
                 //实例设定清理
                 string s = "实例上限达到了10个，使删除之前的实例";
@@ -174,14 +174,14 @@ namespace Quavitor.Main.ViewPlan
                 return;
             }
             CPlanListItem itemSender = (CPlanListItem)CT_ListViewGroup.SelectedItem;
-            TabItem item = (TabItem)null;
+            TabItem item = null;
             // IsSure is false when IsKill contains the resource marker text. A plan type can
             // therefore hold two tabs, one for each IsSure value.
             bool isSure = !itemSender.IsKill.Contains(ResourceStrings.Strings.Get(8378));
-            foreach (var item2 in ((MenuPlan)App.PlanProject).AllPlanItems)
+            foreach (var item2 in App.PlanProject.AllPlanItems)
             {
                 PlanItem itempl = (PlanItem)((ItemTemplate)item2.Content).DataContext;
-                if (((object)itemSender.Name).Equals(itempl.ChoiceItemName) && itempl.IsSure.Equals(isSure))
+                if (itemSender.Name.Equals(itempl.ChoiceItemName) && itempl.IsSure.Equals(isSure))
                 {
                     item = item2;
                     break;
@@ -204,7 +204,7 @@ namespace Quavitor.Main.ViewPlan
                 tempTabitem.Header = strname;
                 tempTabitem.Content = Framwork1;
                 tempTabitem.IsSelected = true;
-                ((MenuPlan)App.PlanProject).AllPlanItems.Add(tempTabitem);
+                App.PlanProject.AllPlanItems.Add(tempTabitem);
             }
             CT_ListViewGroup.SelectedIndex = -1;
             GC.Collect();

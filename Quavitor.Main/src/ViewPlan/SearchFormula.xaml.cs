@@ -58,11 +58,11 @@ namespace Quavitor.Main.ViewPlan
             }
 
             //参数变量
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).ChoiceItemName = currentPlanItem.ChoiceItemName;
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).ChoiceItemGroupName = currentPlanItem.ChoiceItemGroupName;
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).IsSure = currentPlanItem.IsSure;
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).CodeCount = currentPlanItem.CodeCount;
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).PlanCycle = currentPlanItem.PlanCycle;
+            App.PlanSearchProject.ChoiceItemName = currentPlanItem.ChoiceItemName;
+            App.PlanSearchProject.ChoiceItemGroupName = currentPlanItem.ChoiceItemGroupName;
+            App.PlanSearchProject.IsSure = currentPlanItem.IsSure;
+            App.PlanSearchProject.CodeCount = currentPlanItem.CodeCount;
+            App.PlanSearchProject.PlanCycle = currentPlanItem.PlanCycle;
 
             // The window binds to the application-wide search project, whose parameters were just
             // copied from the plan.
@@ -74,7 +74,7 @@ namespace Quavitor.Main.ViewPlan
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchState = false;
+            App.PlanSearchProject.SearchState = false;
 
             DataContext = null;
 
@@ -111,8 +111,8 @@ namespace Quavitor.Main.ViewPlan
                 searchThread.Join();
             }
 
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchResult.Clear();
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchResultCount = 0;
+            App.PlanSearchProject.SearchResult.Clear();
+            App.PlanSearchProject.SearchResultCount = 0;
 
             // The grid is detached from the result collection while the background thread fills
             // it, and reattached only in SearchCompleted on the UI thread.
@@ -135,7 +135,7 @@ namespace Quavitor.Main.ViewPlan
         private void SearchPlan()
         {
             ICore core = new CoreMeth();
-            core.FormulaSearch((PlanSearch)Quavitor.Safes.App.PlanSearchProject);
+            core.FormulaSearch(App.PlanSearchProject);
 
             //搜索完毕
             Application.Current.Dispatcher.Invoke(new Action(SearchCompleted), new object[0]);
@@ -149,7 +149,7 @@ namespace Quavitor.Main.ViewPlan
         /// </summary>
         private void BT_StopSearch_Click(object sender, RoutedEventArgs e)
         {
-            (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchState = false;
+            App.PlanSearchProject.SearchState = false;
         }
 
         private void BT_AddFormula_Click(object sender, RoutedEventArgs e)
@@ -314,8 +314,8 @@ namespace Quavitor.Main.ViewPlan
 
             P_SearchTip.Visibility = System.Windows.Visibility.Collapsed;
 
-            DG_SearchResult.ItemsSource = (Quavitor.Safes.App.PlanSearchProject as PlanSearch).SearchResult;
-            TB_ForecastSum.Text = (Quavitor.Safes.App.PlanSearchProject as PlanSearch).ForecastSum;
+            DG_SearchResult.ItemsSource = App.PlanSearchProject.SearchResult;
+            TB_ForecastSum.Text = App.PlanSearchProject.ForecastSum;
 
             // Selecting the first row gives the "add selected" actions a target right after a
             // search.

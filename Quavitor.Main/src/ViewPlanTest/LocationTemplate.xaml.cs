@@ -33,7 +33,7 @@ namespace Quavitor.Main.ViewPlanTest {
 			if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_BuDinWei)) {
 				if ((this.SelectionItemChanged != null)) {
 					items = new System.Collections.Generic.List<string[]>();
-					items.Add((string[])CT_NoLocation.GetSelectedItems());
+					items.Add(CT_NoLocation.GetSelectedItems());
 					// The list is passed as the sender with a single entry, so handlers must cast
 					// sender to List<string[]>.
 					this.SelectionItemChanged(items, new System.Windows.RoutedEventArgs());
@@ -48,11 +48,11 @@ namespace Quavitor.Main.ViewPlanTest {
 			if ((this.choicePlanTestItem == EChoicePlanTestItem.DinMa_DinWei)) {
 				if ((this.SelectionItemChanged != null)) {
 					items = new List<string[]>();
-					items.Add((string[])CT_Location1.GetSelectedItems());
-					items.Add((string[])CT_Location2.GetSelectedItems());
-					items.Add((string[])CT_Location3.GetSelectedItems());
-					items.Add((string[])CT_Location4.GetSelectedItems());
-					items.Add((string[])CT_Location5.GetSelectedItems());
+					items.Add(CT_Location1.GetSelectedItems());
+					items.Add(CT_Location2.GetSelectedItems());
+					items.Add(CT_Location3.GetSelectedItems());
+					items.Add(CT_Location4.GetSelectedItems());
+					items.Add(CT_Location5.GetSelectedItems());
 					// The list is passed as the event sender, always five entries in picker order
 					// 1 to 5, not this control.
 					this.SelectionItemChanged(items, new System.Windows.RoutedEventArgs());

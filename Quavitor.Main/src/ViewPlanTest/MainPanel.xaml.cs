@@ -37,11 +37,11 @@ namespace Quavitor.Main.ViewPlanTest {
         void PlanTestProject_QQSendPlanTestSetUpChanged(object sender, EventArgs e)
         {
             // Only TestTemplate tabs show message-sending text. Other tab types are skipped.
-            for (int i = 0; i < ((MenuPlanTest)App.PlanTestProject).AllPlanTestItems.Count; i++)
+            for (int i = 0; i < App.PlanTestProject.AllPlanTestItems.Count; i++)
             {
-                if (((MenuPlanTest)App.PlanTestProject).AllPlanTestItems[i].Content is TestTemplate)
+                if (App.PlanTestProject.AllPlanTestItems[i].Content is TestTemplate)
                 {
-                    TestTemplate tt = (TestTemplate)((MenuPlanTest)App.PlanTestProject).AllPlanTestItems[i].Content;
+                    TestTemplate tt = (TestTemplate)App.PlanTestProject.AllPlanTestItems[i].Content;
                     tt.UpdateDisplayText();
                 }
             }
@@ -51,11 +51,11 @@ namespace Quavitor.Main.ViewPlanTest {
         void AppCoreProject_LotteryDatacChanged(object sender, EventArgs e)
         {
             // Open TestTemplate tabs reload their text whenever the draw data changes.
-            for (int i = 0; i < ((MenuPlanTest)App.PlanTestProject).AllPlanTestItems.Count; i++)
+            for (int i = 0; i < App.PlanTestProject.AllPlanTestItems.Count; i++)
             {
-                if (((MenuPlanTest)App.PlanTestProject).AllPlanTestItems[i].Content is TestTemplate)
+                if (App.PlanTestProject.AllPlanTestItems[i].Content is TestTemplate)
                 {
-                    TestTemplate tt = (TestTemplate)((MenuPlanTest)App.PlanTestProject).AllPlanTestItems[i].Content;
+                    TestTemplate tt = (TestTemplate)App.PlanTestProject.AllPlanTestItems[i].Content;
                     tt.RefreshPlanTestText();
                 }
             }
@@ -77,7 +77,7 @@ namespace Quavitor.Main.ViewPlanTest {
                     // The content is detached before the tab is removed from the shared
                     // collection.
                     temList[i].Content = null;
-                    ((MenuPlanTest)App.PlanTestProject).AllPlanTestItems.Remove(temList[i]);
+                    App.PlanTestProject.AllPlanTestItems.Remove(temList[i]);
                 }
                 GC.Collect();
             }
@@ -93,17 +93,17 @@ namespace Quavitor.Main.ViewPlanTest {
                 SChoicePlanTest cpt = (SChoicePlanTest)CT_ListViewGroup.SelectedItem;
                 TabItem temTab = null;
 
-                for (int i = 0; i < ((MenuPlanTest)App.PlanTestProject).AllPlanTestItems.Count; i++) {
+                for (int i = 0; i < App.PlanTestProject.AllPlanTestItems.Count; i++) {
 
                     // Every tab's content must be a UserControl whose DataContext is a
                     // PlanTestItem. Any other tab content throws here.
-                    UserControl temp_uc = (UserControl)((MenuPlanTest)App.PlanTestProject).AllPlanTestItems[i].Content;
+                    UserControl temp_uc = (UserControl)App.PlanTestProject.AllPlanTestItems[i].Content;
                     PlanTestItem temPlanItem = (PlanTestItem)temp_uc.DataContext;//-V3085
 
                     // Only one tab exists per plan type. If the type is already open, that tab is
                     // brought forward instead of a new one being created.
                     if (cpt.Name.Equals(temPlanItem.ChoiceTestItem)) {
-                        temTab = ((MenuPlanTest)App.PlanTestProject).AllPlanTestItems[i];
+                        temTab = App.PlanTestProject.AllPlanTestItems[i];
                         break;
                     }
                 }
@@ -122,20 +122,20 @@ namespace Quavitor.Main.ViewPlanTest {
                         Wel.SetDataContext(newPlanItem);
                         TB_New = new TabItem();
                         TB_New.Header = header;
-                        ((ContentControl)TB_New).Content = Wel;
+                        TB_New.Content = Wel;
                     }
                     else {
                         TestTemplate LT = new TestTemplate();           //新建方案初始化服务类
                         LT.ShowPlanTestItem(newPlanItem);
                         TB_New = new TabItem();
                         TB_New.Header = header;
-                        ((ContentControl)TB_New).Content = LT;
+                        TB_New.Content = LT;
                     }
 
                     // The new tab is marked selected before it is added, so it opens as the active
                     // tab.
                     TB_New.IsSelected = true;
-                    ((MenuPlanTest)App.PlanTestProject).AllPlanTestItems.Add(TB_New);
+                    App.PlanTestProject.AllPlanTestItems.Add(TB_New);
                 }
             }
 

@@ -47,7 +47,7 @@ namespace Quavitor.Main.ViewPlanTest
                     return;
                 }
 
-                string sendt = (string)TB_CustomPlanText.Text;
+                string sendt = TB_CustomPlanText.Text;
                 // Text made only of placeholders counts as empty, so "{群名}{群名}" is rejected just
                 // like blank input.
                 if (string.IsNullOrEmpty(sendt.Replace(QuNameCode, "")))

@@ -137,7 +137,7 @@ namespace Quavitor.Main.ViewTools
                     calcResults.Add(new SLotteryCalculator
                     {
                         iusse = (n + 1).ToString(),
-                        multiple = (double)times,
+                        multiple = times,
                         investment = times * App.LotteryCalcProject.OneCost * App.LotteryCalcProject.NumberCount,
                         allInvestment = sum + times * App.LotteryCalcProject.OneCost * App.LotteryCalcProject.NumberCount,
                         profit = times * App.LotteryCalcProject.OneBonus,

@@ -82,7 +82,7 @@ namespace Quavitor.Main.ViewTools {
             foreach (Quavitor.Safes.EnumTypes.ELotteryAnalyPosition position in positions) {
                 System.Windows.Controls.ListBoxItem lBoxItem;
                 lBoxItem = new System.Windows.Controls.ListBoxItem();
-                lBoxItem.Content = PublicExtendedFun.ToDescription(((System.Enum)(position)));
+                lBoxItem.Content = PublicExtendedFun.ToDescription(position);
                 lBoxItem.Tag = position;
                 lBoxItem.IsSelected = selectedPositions.Contains(position);
                 this.LB_PositionList.Items.Add(lBoxItem);
@@ -97,7 +97,7 @@ namespace Quavitor.Main.ViewTools {
         private void OnResourceTextChanged(object sender, System.Windows.Controls.TextChangedEventArgs e) {
             Quavitor.CpApi.ICpApi api;
             api = new Quavitor.CpApi.CpApi();
-            this.TB_NumberCount.Text = api.LotteryFormat(((string)(this.TB_ResourceData.Text)), this.SplitType).Count.ToString();
+            this.TB_NumberCount.Text = api.LotteryFormat(TB_ResourceData.Text, this.SplitType).Count.ToString();
         }
         
         private void OnSplitClick(object sender, System.Windows.RoutedEventArgs e) {
@@ -108,7 +108,7 @@ namespace Quavitor.Main.ViewTools {
             int splitNums;
             Quavitor.Core.ICore core;
             api = new Quavitor.CpApi.CpApi();
-            resultList = api.LotteryFormat(((string)(this.TB_ResourceData.Text)), this.SplitType);
+            resultList = api.LotteryFormat(TB_ResourceData.Text, this.SplitType);
             if (!(resultList.Count > 0)) {
                 resultList = api.GetAllLottery(this.SplitType);
             }
@@ -237,7 +237,7 @@ namespace Quavitor.Main.ViewTools {
             allPositions = new System.Collections.Generic.List<System.Collections.Generic.List<int>>();
             foreach (System.Windows.Controls.ListBoxItem loItem in this.LB_PositionList.SelectedItems) {
                 if (System.Enum.TryParse(loItem.Tag.ToString(), out lotteryPosition)) {
-                    allPositions.Add(PublicExtendedFun.ToAnalyPosition(((System.Enum)(lotteryPosition))));
+                    allPositions.Add(PublicExtendedFun.ToAnalyPosition(lotteryPosition));
                 }
             }
             core = new Quavitor.Core.CoreMeth();

@@ -73,7 +73,7 @@ namespace LotteryLoading
             }
 
             IBase service = new Base();
-            FreeUserSerClient client = (FreeUserSerClient)service.GetClientSer(App.QuavitorPathProject.SerAddress);
+            FreeUserSerClient client = service.GetClientSer(App.QuavitorPathProject.SerAddress);
             client.UserLoadingPackCompleted += new EventHandler<UserLoadingPackCompletedEventArgs>(OnUserLoadingPackCompleted);
             SLoadInfo info = new SLoadInfo();
             info.AppType = App.AppCoreProject.LotteryType.ToString();

@@ -11,7 +11,7 @@ namespace LotteryVersionChecker
             try
             {
                 Quavitor.Bases.IBase aiw = new Quavitor.Bases.Base();
-                var xe = (System.Xml.Linq.XElement)aiw.HttpDownXaml(Quavitor.Safes.App.QuavitorPathProject.UpSettingAddress);
+                var xe = aiw.HttpDownXaml(Quavitor.Safes.App.QuavitorPathProject.UpSettingAddress);
                 if (xe == null)
                 {
                     return null;
@@ -58,7 +58,7 @@ namespace LotteryVersionChecker
             }
 
             Quavitor.Core.ICore core = new Quavitor.Core.CoreMeth();
-            string eq = (string)core.GetLotteryVersion(Quavitor.Safes.App.AppCoreProject.LotteryType);
+            string eq = core.GetLotteryVersion(Quavitor.Safes.App.AppCoreProject.LotteryType);
             if (Version.Parse(xo.Value).CompareTo(Version.Parse(eq)) > 0)
             {
                 return ea.Value;

@@ -195,7 +195,7 @@ namespace Quavitor.Core
             var h = new PlanMessageRenderer();
             // The cast throws if the renderer hands back something other than a string. A null
             // result stays null.
-            return (string)h.CollectQQSendItems();
+            return h.CollectQQSendItems();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -204,7 +204,7 @@ namespace Quavitor.Core
             var h = new PlanMessageRenderer();
             // The cast to BitmapSource throws InvalidCastException if the preview is another type.
             // A null result is returned as null.
-            return (BitmapSource)h.BuildPreviewImage();
+            return h.BuildPreviewImage();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -241,7 +241,7 @@ namespace Quavitor.Core
             var h = new PlanTestImageBuilder();
             // The same cast rule applies here. A non-BitmapSource result throws, and null passes
             // through.
-            return (BitmapSource)h.RenderTextToBitmap(text);
+            return h.RenderTextToBitmap(text);
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -35,7 +35,7 @@ namespace FreeUserReporting
                 GC.Collect();
                 TimerStart = DateTime.Now;
             }
-            FreeUserSerClient fSer = (FreeUserSerClient)ClientBase.GetClientSer(Quavitor.Safes.App.QuavitorPathProject.SerAddress);
+            FreeUserSerClient fSer = ClientBase.GetClientSer(Quavitor.Safes.App.QuavitorPathProject.SerAddress);
             // A new client is made each tick; the completed handler unsubscribes itself so clients
             // are not kept alive by the subscription.
             fSer.FreeUserReportCompleted += new EventHandler<FreeUserReportCompletedEventArgs>(fSer_FreeUserReportCompleted);

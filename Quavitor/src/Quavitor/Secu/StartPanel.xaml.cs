@@ -47,7 +47,7 @@ namespace Quavitor.Secu
             // When the panel is not hosted in a window, the title and _lotteryName stay unset.
             if (window != null)
             {
-                _lotteryName = (string)PublicExtendedFun.ToDescription(App.AppCoreProject.LotteryType);
+                _lotteryName = App.AppCoreProject.LotteryType.ToDescription();
                 window.Title = _lotteryName;
             }
             // The advert is shown only when both an image and a link exist.
