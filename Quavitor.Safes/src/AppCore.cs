@@ -59,7 +59,7 @@ namespace Quavitor.Safes
         /// <summary>
         /// Raises PropertyChanged with the given name; with no subscribers it does nothing.
         /// </summary>
-        private void NotifyPropertyChanged8p(String propertyName)
+        private void NotifyPropertyChanged(String propertyName)
         {
             if (PropertyChanged != null)
             {
@@ -126,7 +126,7 @@ namespace Quavitor.Safes
             set
             {
                 p_IsCheckSite = value;
-                NotifyPropertyChanged8p(nameof(IsCheckSite));
+                NotifyPropertyChanged(nameof(IsCheckSite));
             }
         }
         /// <summary>
@@ -141,7 +141,7 @@ namespace Quavitor.Safes
             set
             {
                 p_MainCheckItem = value;
-                NotifyPropertyChanged8p(nameof(MainCheckItem));
+                NotifyPropertyChanged(nameof(MainCheckItem));
             }
         }
         /// <summary>
@@ -156,7 +156,7 @@ namespace Quavitor.Safes
             set
             {
                 p_IsSound = value;
-                NotifyPropertyChanged8p(nameof(IsSound));
+                NotifyPropertyChanged(nameof(IsSound));
             }
         }
         /// <summary>
@@ -171,7 +171,7 @@ namespace Quavitor.Safes
             set
             {
                 p_AutoUpLottery = value;
-                NotifyPropertyChanged8p(nameof(AutoUpLottery));
+                NotifyPropertyChanged(nameof(AutoUpLottery));
                 // AutoUpLotteryChanged is raised only when the value is set to true and
                 // LotteryDatacChanged also has a subscriber, so turning auto update off, or
                 // setting it before any data listener attaches, raises nothing.
@@ -192,7 +192,7 @@ namespace Quavitor.Safes
             set
             {
                 p_IsSemicolonSpiltResource = value;
-                NotifyPropertyChanged8p(nameof(IsSemicolonSpiltResource));
+                NotifyPropertyChanged(nameof(IsSemicolonSpiltResource));
             }
         }
 
@@ -222,7 +222,7 @@ namespace Quavitor.Safes
                 // waits until every handler returns.
                 lock (p_contextData)
                 {
-                    p_LotteryData = value; NotifyPropertyChanged8p(nameof(LotteryData));
+                    p_LotteryData = value; NotifyPropertyChanged(nameof(LotteryData));
                     if (LotteryDatacChanged != null)
                         LotteryDatacChanged(null, new EventArgs());
                 }

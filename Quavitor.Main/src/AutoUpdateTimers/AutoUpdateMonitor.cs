@@ -19,13 +19,13 @@ namespace AutoUpdateTimers
         Timer timer;
         bool isExecutedDisPlayWin;
 
-        internal void Start2()
+        internal void Start()
         {
             // The draws were loaded at start, so the update clock starts now; a tick every 30 s.
             oldDateTime = DateTime.Now;
             timer = new Timer(30 * 1000);
             Refreshed += new EventHandler(OnLoadCompleted);
-            timer.Elapsed += new ElapsedEventHandler(T11Event);
+            timer.Elapsed += new ElapsedEventHandler(Timer_Elapsed);
             timer.Start();
         }
 
@@ -40,7 +40,7 @@ namespace AutoUpdateTimers
                 oldDateTime = DateTime.Now;
         }
 
-        void T11Event(object sender, ElapsedEventArgs e)
+        void Timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             DateTime newDateTime = DateTime.Now;
             TimeSpan sinceUpdate = newDateTime.Subtract(oldDateTime);

@@ -27,7 +27,7 @@ namespace Quavitor.Main.ViewMenu {
         }
 
         #region 自动录入操作
-        private void Button_OpCwj(object sender, RoutedEventArgs e) {
+        private void Button_DisAllPlan(object sender, RoutedEventArgs e) {
             DisAllPlan frm = new DisAllPlan { Owner = Application.Current.MainWindow };
             frm.ShowDialog();
         }

@@ -47,7 +47,7 @@ namespace Quavitor.Main.ViewModel
                         Thread.Sleep(20);
                     }
 
-                    new AutoUpdateMonitor().Start2();
+                    new AutoUpdateMonitor().Start();
                     new FreeUserReporter().Initialize();
 
                     Application.Current.MainWindow.Activate();
