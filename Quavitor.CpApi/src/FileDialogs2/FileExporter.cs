@@ -72,10 +72,10 @@ namespace FileDialogs2
                 // content is only committed on close.
                 try
                 {
-                    DrawImage2(context, bitmap, new Rect(0, 0, GetImageWidth(bitmap), GetImageHeight(bitmap)));
+                    DrawImage(context, bitmap, new Rect(0, 0, GetImageWidth(bitmap), GetImageHeight(bitmap)));
                     // The caption origin sits 128 units left of the right edge and 60 units above
                     // the bottom, e.g. (672, 540) on an 800 x 600 panel.
-                    DrawText2(context, text, new System.Windows.Point(GetActualWidth(element) - 128, GetActualHeight(element) - 60));
+                    DrawText(context, text, new System.Windows.Point(GetActualWidth(element) - 128, GetActualHeight(element) - 60));
                 }
                 finally
                 {
@@ -351,14 +351,14 @@ namespace FileDialogs2
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawImage2(object a, object b, System.Windows.Rect i)
+        internal static void DrawImage(object a, object b, System.Windows.Rect i)
 
         {
             ((System.Windows.Media.DrawingContext)a).DrawImage((System.Windows.Media.ImageSource)b, i);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
-        internal static void DrawText2(object a, object b, System.Windows.Point i)
+        internal static void DrawText(object a, object b, System.Windows.Point i)
 
         {
             ((System.Windows.Media.DrawingContext)a).DrawText((System.Windows.Media.FormattedText)b, i);

@@ -277,10 +277,10 @@ namespace AppFiltering {
             return ((Quavitor.Safes.NarrowBind.NarrowFive)target).ResourceBindBinds;
         }
         /// <summary>
-        /// Writes NarrowResult; the 2 belongs only to this method's name.
+        /// Writes NarrowResult.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        internal static void SetNarrowResult2(object target, object value) {
+        internal static void SetNarrowFiveNarrowResult(object target, object value) {
             ((Quavitor.Safes.NarrowBind.NarrowFive)target).NarrowResult = (Quavitor.Safes.NarrowBind.NarrowResults)value;
         }
         /// <summary>

@@ -177,7 +177,7 @@ namespace AppFiltering
             SetResourceGroupOne(GetResourceBind(GetNarrowFiveProject()), BuildNarrowResourceNumItem(5, true));
             SetResourceGroupTwo(GetResourceBind(GetNarrowFiveProject()), BuildNarrowResourceNumItem(5, true));
             // As in the four-digit run, the results are reset last, with a new NarrowResults.
-            SetNarrowResult2(GetNarrowFiveProject(), new NarrowResults());
+            SetNarrowFiveNarrowResult(GetNarrowFiveProject(), new NarrowResults());
         }
     }
 }
