@@ -45,7 +45,7 @@ namespace DelimitedText
         internal static List<string> ChunkText(object a,int cutLen,int cutColumns,object cutSign) {
             List<string> o = new List<string>();
 
-            a = Regex.Replace((string)a, @",|;|\n", "");
+            a = Regex.Replace((string)a, @",|;|\r|\n", "");
             List<string> codeBuf = new List<string>();
             // Integer division drops a trailing partial piece: 7 characters with cutLen 2 give
             // three pieces.
